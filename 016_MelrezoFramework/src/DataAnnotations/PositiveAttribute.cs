@@ -1,0 +1,60 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+
+namespace Melrezo.Framework.DataAnnotations
+{
+        /// <summary>
+        /// Validation attribute to use with DataAnnotatione to verify a number is a positive integer or double
+        /// </summary>
+        public class PositiveAttribute : ValidationAttribute
+        {
+            private bool includeZero;
+
+            /// <summary>
+            /// constructue to verify a number is a positive integer or double
+            /// </summary>
+            /// <param name="includeZero">default is True, if false Positive but not Zero</param>
+            public PositiveAttribute(bool includeZero=true)
+            {
+                this.includeZero = includeZero;
+
+                // The message key depends on includeZero, so it is fixed here once for the
+                // attribute's lifetime.
+                ErrorMessageResourceName = (includeZero) ? "ZeroOrPositive_ValidationError" : "Positive_ValidationError";
+                ErrorMessageResourceType = typeof(TranslationFramework.Framework);
+            }
+
+            public override bool IsValid(object value)
+            {
+                // Only the exact runtime types Int32, double and string are checked. Any other
+                // type, such as long, float or decimal, returns false.
+                Type type = value.GetType();
+                if (type == typeof(Int32))
+                {
+                    if (includeZero)
+                    {
+                        return Convert.ToInt32(value) >= 0;
+                    }
+                    return Convert.ToInt32(value) > 0;
+
+                }
+                else if (type == typeof(double))
+                {
+                    if (includeZero)
+                    {
+                        return Convert.ToDouble(value) >= 0;
+                    }
+                    return Convert.ToDouble(value) > 0;
+                }
+                else if (type == typeof(string))
+                {
+                    if (includeZero)
+                    {
+                        return Convert.ToDouble(value) >= 0;
+                    }
+                    return Convert.ToDouble(value) > 0;
+                }
+                return false;
+            }
+        }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace Melrezo.ProductDesign
+{
+    /// <summary>
+    /// Product arguments.
+    /// </summary>
+    public class ProductEventArgs : EventArgs
+    {
+    }
+}

@@ -1,0 +1,11 @@
+namespace Melrezo.Selection.Reporting
+{
+    /// <summary>
+    /// Picks whether a SummaryMinMax uses Min/Max or BooleanValue.
+    /// </summary>
+    public enum SummaryMinMaxValueType
+    {
+        OneValue,
+        BooleanValue
+    }
+}
