@@ -6,6 +6,32 @@ namespace Melrezo.Windows
   {
     private unsafe GMessageBoxLocalizer* m_pActualLocalizer;
 
+    public unsafe MessageBoxLocalizer()
+    {
+      // Allocates the native localizer and constructs it with the application object
+      // (AfxGetApp: the module state's current application, at offset 4). The memory is freed
+      // only when construction threw.
+      GMessageBoxLocalizer* pLocalizer = (GMessageBoxLocalizer*)Module1.@new(1u);
+      GMessageBoxLocalizer* pConstructed = null;
+      bool constructed = false;
+      try
+      {
+        if (pLocalizer != null)
+        {
+          pConstructed = Module1.MessageBoxLocalizerConstruct(pLocalizer, *(CWinApp**)((byte*)Module1.AfxGetModuleState() + 4));
+        }
+        constructed = true;
+      }
+      finally
+      {
+        if (!constructed)
+        {
+          Module1.delete((void*)pLocalizer);
+        }
+      }
+      m_pActualLocalizer = pConstructed;
+    }
+
     private unsafe void ReleaseLocalizer()
     {
       GMessageBoxLocalizer* pLocalizer = m_pActualLocalizer;
@@ -13,7 +39,7 @@ namespace Melrezo.Windows
       {
         // The hook handle is module-wide, not per instance, and is reset to zero after unhooking.
         Module1.UnhookWindowsHookEx(Module1.hw);
-        Module1.hw = 0;
+        Module1.hw = null;
         Module1.delete((void*)pLocalizer);
       }
     }
@@ -26,7 +52,7 @@ namespace Melrezo.Windows
         if (pLocalizer != null)
         {
           Module1.UnhookWindowsHookEx(Module1.hw);
-          Module1.hw = 0;
+          Module1.hw = null;
 
           Module1.delete((void*)pLocalizer);
         }
