@@ -56,835 +56,835 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe public static extern void* EncodePointer(void* Ptr);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("Part005.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     unsafe internal static extern bool StringIsEmpty(ATL.u* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("Part005.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern ATL.r* CreateString(ATL.r* p0, ATL.u* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("Part005.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern ATL.r* CreateString(ATL.r* p0, sbyte* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("Part005.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern int StringFindChar(ATL.r* p0, sbyte p1, int p2);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("Part005.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern ATL.r* StringLeft(ATL.r* p0, ATL.r* p1, int p2);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("Part005.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern ATL.r* StringRight(ATL.r* p0, ATL.r* p1, int p2);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("Part005.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern void ConcatenateStrings(ATL.u* p0, sbyte* p1, int p2, sbyte* p3, int p4);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("Part005.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern ATL.r* InitializeString(ATL.r* p0, ATL.IAtlStringMgr* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("Part005.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern ATL.IAtlStringMgr* GetStringManager(ATL.r* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("Part005.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern ATL.r* InitializeString(ATL.r* p0, sbyte* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("GDI32.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern uint SetTextAlign(HDC__* p0, uint p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("mfc100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern int AttachGdiObject(CGdiObject* p0, void* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("GDI32.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern HFONT__* CreateFontIndirectA(tagLOGFONTA* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("mfc100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern int DeleteGdiObject(CGdiObject* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("mfc100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern int AfxMessageBox(sbyte* p0, uint p1, uint p2);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("Part005.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern GSettings* GetSharedSettings();
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("Part005.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern tagLOGFONTA* GetLogFont(FONTFORMAT* p0, tagLOGFONTA* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("GDI32.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern int ExtTextOutA(HDC__* p0, int p1, int p2, uint p3, tagRECT* p4, sbyte* p5, uint p6, int* p7);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("Part005.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern ATL.r* InitializeString(ATL.r* p0, ATL.r* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("Part005.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern void DestroySimpleString(ATL.u* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("Part005.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern ATL.r* AssignString(ATL.r* p0, ATL.r* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("Part005.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern void DestroyString(ATL.r* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("Part005.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern ATL.r* InitializeString(ATL.r* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("Part005.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern sbyte* GetStringBuffer(ATL.u* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("Part005.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern int GetStringLength(ATL.u* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("GDI32.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern int GetTextExtentExPointA(HDC__* p0, sbyte* p1, int p2, int p3, int* p4, int* p5, tagSIZE* p6);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCP100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern void ThrowOutOfRange(sbyte* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern void* memmove(void* p0, void* p1, uint p2);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCP100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern void ThrowLengthError(sbyte* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern void* @new(uint p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern std.exception* ConstructException(std.exception* p0, sbyte** p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern void FreeMemory(void* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern void DestroyException(std.exception* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern std.exception* ConstructException(std.exception* p0, std.exception* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern void __CxxUnregisterExceptionObject(void* p0, int p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern int __CxxQueryExceptionSize();
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern int __CxxDetectRethrow(void* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern int __CxxRegisterExceptionObject(void* p0, void* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern void delete(void* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("Part005.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern GRangeD* ConstructRange(GRangeD* p0, double p1, double p2);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("Part005.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern GRangeD* ConstructRange(GRangeD* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("GDI32.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern int GetTextExtentPoint32A(HDC__* p0, sbyte* p1, int p2, tagSIZE* p3);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("mfc100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern CPen* SelectObject(CDC* p0, CPen* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("GDI32.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern HPEN__* CreatePen(int p0, int p1, uint p2);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("GDI32.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern int GetTextMetricsA(HDC__* p0, tagTEXTMETRICA* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("mfc100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern uint SetDcTextColor(CDC* p0, uint p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("mfc100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern CPen* ConstructPen(CPen* p0, int p1, int p2, uint p3);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("mfc100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern int DcLineTo(CDC* p0, int p1, int p2);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("mfc100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern CPoint* DcMoveTo(CDC* p0, CPoint* p1, int p2, int p3);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern double modf(double p0, double* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern int _finite(double p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("USER32.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern int EqualRect(tagRECT* p0, tagRECT* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("USER32.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern int InflateRect(tagRECT* p0, int p1, int p2);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("Part005.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern GPointD* ConstructPoint(GPointD* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("Part005.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern GRectD* ConstructRect(GRectD* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCP100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern sbyte* StreamBufferEback(std.bq* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCP100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern sbyte* StreamBufferPbase(std.bq* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCP100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern sbyte* StreamBufferEgptr(std.bq* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCP100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern void StreamBufferSetg(std.bq* p0, sbyte* p1, sbyte* p2, sbyte* p3);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCP100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern sbyte* StreamBufferEpptr(std.bq* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCP100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern void StreamBufferSetp(std.bq* p0, sbyte* p1, sbyte* p2);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCP100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern void StreamBufferSetp(std.bq* p0, sbyte* p1, sbyte* p2, sbyte* p3);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCP100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern std.br* ConstructBasicIos(std.br* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCP100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern std.bn* ConstructIstream(std.bn* p0, std.bq* p1, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p2, int p3);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCP100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern std.bs* ConstructOstream(std.bs* p0, std.bq* p1, int p2);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCP100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern std.bq* ConstructStreamBuffer(std.bq* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCP100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern long StreamBufferSgetn(std.bq* p0, sbyte* p1, long p2);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCP100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern sbyte IosFill(std.br* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCP100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern int StreamBufferSgetc(std.bq* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCP100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern int StreamBufferSbumpc(std.bq* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCP100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     unsafe internal static extern bool CtypeIs(std.cf* p0, short p1, sbyte p2);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCP100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     unsafe internal static extern bool IstreamPrefix(std.bn* p0, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCP100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern long IosWidth(std.ios_base* p0, long p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCP100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern int StreamBufferSputc(std.bq* p0, sbyte p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     unsafe internal static extern bool UncaughtException();
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCP100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern int IosFlags(std.ios_base* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCP100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern void OstreamSuffix(std.bt* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCP100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern std.bq* IosRdbuf(std.br* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCP100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern std.bt* OstreamFlush(std.bt* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCP100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern std.bt* IosTie(std.br* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCP100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     unsafe internal static extern bool IosGood(std.ios_base* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCP100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern long IosWidth(std.ios_base* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCP100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern std.locale* IosGetLocale(std.ios_base* p0, std.locale* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCP100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern uint LocaleIdToIndex(std.locale.id* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCP100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern uint GetCtypeFacet(std.locale.facet** p0, std.locale* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern std.bad_cast* ConstructBadCast(std.bad_cast* p0, sbyte* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCP100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern void IosSetState(std.br* p0, int p1, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p2);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCP100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern void FacetAddReference(std.locale.facet* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCP100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern std.locale._Locimp* LocaleInitialize();
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCP100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     unsafe internal static extern bool IosFail(std.ios_base* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("Part005.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern void OrphanAll(std._Container_base0* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCP100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern void DestroyOstream(std.bs* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCP100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern void StreamBufferPbump(std.bq* p0, int p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCP100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern void StreamBufferGbump(std.bq* p0, int p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCP100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern sbyte* StreamBufferGptr(std.bq* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCP100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern sbyte* StreamBufferGnextIncrement(std.bq* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCP100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern sbyte* StreamBufferPptr(std.bq* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCP100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern void LockitConstruct(int p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCP100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern void LockitDestroy(int p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCP100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern std.locale.facet* FacetReleaseReference(std.locale.facet* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCP100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern void DestroyStreamBuffer(std.bq* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCP100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern void DestroyIstream(std.bn* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("gdiplus.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern Gdiplus.Status GdipDrawString(Gdiplus.GpGraphics* p0, char* p1, int p2, Gdiplus.GpFont* p3, Gdiplus.RectF* p4, Gdiplus.GpStringFormat* p5, Gdiplus.GpBrush* p6);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("gdiplus.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern Gdiplus.Status GdipSetStringFormatFlags(Gdiplus.GpStringFormat* p0, int p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("gdiplus.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern Gdiplus.Status GdipDeleteStringFormat(Gdiplus.GpStringFormat* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("gdiplus.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern Gdiplus.Status GdipDrawLinesI(Gdiplus.GpGraphics* p0, Gdiplus.GpPen* p1, Gdiplus.Point* p2, int p3);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("gdiplus.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern Gdiplus.Status GdipDrawLineI(Gdiplus.GpGraphics* p0, Gdiplus.GpPen* p1, int p2, int p3, int p4, int p5);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("gdiplus.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern Gdiplus.Status GdipSetPenDashArray(Gdiplus.GpPen* p0, float* p1, int p2);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("gdiplus.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern Gdiplus.Status GdipSetPenDashStyle(Gdiplus.GpPen* p0, Gdiplus.DashStyle p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("gdiplus.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern Gdiplus.Status GdipSetPenWidth(Gdiplus.GpPen* p0, float p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("gdiplus.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern Gdiplus.Status GdipSetPenColor(Gdiplus.GpPen* p0, uint p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("gdiplus.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern Gdiplus.Status GdipDrawRectangleI(Gdiplus.GpGraphics* p0, Gdiplus.GpPen* p1, int p2, int p3, int p4, int p5);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("gdiplus.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern Gdiplus.Status GdipFillRectangleI(Gdiplus.GpGraphics* p0, Gdiplus.GpBrush* p1, int p2, int p3, int p4, int p5);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("gdiplus.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern Gdiplus.Status GdipCloneBrush(Gdiplus.GpBrush* p0, Gdiplus.GpBrush** p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("gdiplus.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern void* GdipAlloc(uint p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("gdiplus.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern void GdipFree(void* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("gdiplus.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern Gdiplus.Status GdipDeleteBrush(Gdiplus.GpBrush* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("gdiplus.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern Gdiplus.Status GdipCreateSolidFill(uint p0, Gdiplus.GpSolidFill** p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("gdiplus.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern Gdiplus.Status GdipMeasureString(Gdiplus.GpGraphics* p0, char* p1, int p2, Gdiplus.GpFont* p3, Gdiplus.RectF* p4, Gdiplus.GpStringFormat* p5, Gdiplus.RectF* p6, int* p7, int* p8);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCP100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern void DestroyBasicIos(std.br* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("gdiplus.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern Gdiplus.Status GdipSetSmoothingMode(Gdiplus.GpGraphics* p0, Gdiplus.SmoothingMode p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("gdiplus.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern Gdiplus.Status GdipSetPageUnit(Gdiplus.GpGraphics* p0, Gdiplus.Unit p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("gdiplus.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern Gdiplus.Status GdipDeletePen(Gdiplus.GpPen* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("gdiplus.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern Gdiplus.Status GdipCreatePen1(uint p0, float p1, Gdiplus.Unit p2, Gdiplus.GpPen** p3);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("gdiplus.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern Gdiplus.Status GdipDeleteGraphics(Gdiplus.GpGraphics* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("gdiplus.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern Gdiplus.Status GdipCreateFromHDC(HDC__* p0, Gdiplus.GpGraphics** p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("gdiplus.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern Gdiplus.Status GdiplusStartup(uint* p0, Gdiplus.GdiplusStartupInput* p1, Gdiplus.GdiplusStartupOutput* p2);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("Part005.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern void ReleaseCultureSubscriber(CurrentUICultureSubscriber* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("mfc100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern int WinAppExitInstance(CWinApp* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("Part005.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern CurrentUICultureSubscriber* ConstructCultureSubscriber(CurrentUICultureSubscriber* p0, CWinApp* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("mfc100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern void DestroyWinApp(CWinApp* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("mfc100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern CWinApp* ConstructWinApp(CWinApp* p0, sbyte* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("GDI32.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern int GetCurrentPositionEx(HDC__* p0, tagPOINT* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("GDI32.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern int GetObjectA(void* p0, int p1, void* p2);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("mfc100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern CGdiObject* GdiObjectFromHandle(void* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("GDI32.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern void* GetCurrentObject(HDC__* p0, uint p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("mfc100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern CBrush* SelectObject(CDC* p0, CBrush* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("mfc100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern CBrush* ConstructBrush(CBrush* p0, uint p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("GDI32.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern int PatBlt(HDC__* p0, int p1, int p2, int p3, int p4, uint p5);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("Part005.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern int StringFind(ATL.r* p0, sbyte* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("Part005.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern ATL.r* StringTrim(ATL.r* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("Part005.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern ATL.r* AssignString(ATL.r* p0, char* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("Part005.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     unsafe internal static extern bool RangeIntersect(GRangeD* p0, tagRANGED p1, tagRANGED p2);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("Part005.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern void RangeInclude(GRangeD* p0, double p1, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p2);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("Part005.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern double DoubleMaxValue();
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("Part005.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern double DoubleMinValue();
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("Part005.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern double DoubleQuietNaN();
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern int StringToInt(sbyte* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("Part005.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern ATL.u* ConstructSimpleString(ATL.u* p0, ATL.IAtlStringMgr* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("mfc100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern ATL.IAtlStringMgr* AfxGetStringManager();
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("Part005.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern void SimpleStringReleaseBuffer(ATL.u* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("Part005.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     unsafe internal static extern bool IsSettingEnabled(GSettings* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("Part005.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern ATL.r* ConvertNumber(ATL.r* p0, double p1, ConversionCulture p2, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p3, int p4);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("GDI32.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern int BitBlt(HDC__* p0, int p1, int p2, int p3, int p4, HDC__* p5, int p6, int p7, uint p8);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("mfc100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern CGdiObject* SelectGdiObject(HDC__* p0, void* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("mfc100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern int AttachDc(CDC* p0, HDC__* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("GDI32.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern HDC__* CreateCompatibleDC(HDC__* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("mfc100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern void DestroyDc(CDC* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("mfc100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern CDC* ConstructDc(CDC* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("mfc100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern AFX_MODULE_STATE* AfxGetModuleState();
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("USER32.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern void* LoadImageA(HINSTANCE__* p0, sbyte* p1, uint p2, int p3, int p4, uint p5);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("USER32.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern int PtInRect(tagRECT* p0, tagPOINT p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("mfc100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern void DestroyMaintainState(AFX_MAINTAIN_STATE2* p0);
@@ -893,22 +893,22 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern AFX_MODULE_STATE* AfxGetStaticModuleState();
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("mfc100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern AFX_MAINTAIN_STATE2* ConstructMaintainState(AFX_MAINTAIN_STATE2* p0, AFX_MODULE_STATE* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern double ceil(double p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("Part005.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern int StringLoad(ATL.r* p0, uint p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern void DeleteCriticalSection(_RTL_CRITICAL_SECTION* p0);
@@ -917,12 +917,12 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern int InternalDllMain(HINSTANCE__* p0, uint p1, void* p2);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("mfc100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern int AfxIsModuleDll();
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("mfc100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern HINSTANCE__* AfxGetInstanceHandleHelper();
@@ -935,7 +935,7 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern void* _getFiberPtrId();
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern void _amsg_exit(int p0);
@@ -944,22 +944,22 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern void __security_init_cookie();
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern void Sleep(uint p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern void _cexit();
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern void terminate();
