@@ -13,14 +13,14 @@ namespace Melrezo.Framework.DataAnnotations
             /// <summary>
             /// constructue to verify a number is a positive integer or double
             /// </summary>
-            /// <param name="includeZero">default is True, if false Positive but not Zero</param>
-            public PositiveAttribute(bool includeZero=true)
+            /// <param name="allowZero">default is True, if false Positive but not Zero</param>
+            public PositiveAttribute(bool allowZero=true)
             {
-                this.includeZero = includeZero;
+                this.includeZero = allowZero;
 
-                // The message key depends on includeZero, so it is fixed here once for the
+                // The message key depends on allowZero, so it is fixed here once for the
                 // attribute's lifetime.
-                ErrorMessageResourceName = (includeZero) ? "ZeroOrPositive_ValidationError" : "Positive_ValidationError";
+                ErrorMessageResourceName = (allowZero) ? "ZeroOrPositive_ValidationError" : "Positive_ValidationError";
                 ErrorMessageResourceType = typeof(TranslationFramework.Framework);
             }
 

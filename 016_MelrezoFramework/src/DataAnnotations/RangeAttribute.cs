@@ -22,6 +22,19 @@ namespace Melrezo.Framework.DataAnnotations
     [AttributeUsage(AttributeTargets.Field | AttributeTargets.Parameter | AttributeTargets.Property, AllowMultiple=false)]
     public class RangeAttribute : ValidationAttribute
     {
+        private readonly bool allowZero;
+
+        /// <summary>
+        /// An inclusive range from <paramref name="minimum"/> to <paramref name="maximum"/>;
+        /// with <paramref name="allowZero"/> a value of zero passes as well, even outside the range.
+        /// </summary>
+        public RangeAttribute(double minimum, double maximum, bool allowZero = false)
+        {
+            Minimum = minimum;
+            Maximum = maximum;
+            BoundsInclusive = true;
+            this.allowZero = allowZero;
+        }
 
         public override bool IsValid(object value)
         {
@@ -65,6 +78,10 @@ namespace Melrezo.Framework.DataAnnotations
                     return false;
                 }
                 validnumber = true;
+                if (allowZero && valueAsNumber == 0)
+                {
+                    return true;
+                }
                 // With BoundsInclusive true, a range of 1 to 100 accepts 1 and 100. With it false,
                 // only values strictly between them pass.
                 return (((BoundsInclusive ? (Minimum.CompareTo(valueAsNumber) <= 0) : (Minimum.CompareTo(valueAsNumber) < 0)) && (BoundsInclusive ? (Maximum.CompareTo(valueAsNumber) >= 0) : (Maximum.CompareTo(valueAsNumber) > 0))));
@@ -83,7 +100,7 @@ namespace Melrezo.Framework.DataAnnotations
         public double Maximum { private set; get; }
 
         /// <summary>
-        /// Defaults to false, so bounds are exclusive unless this is set.
+        /// The constructor sets it true; set it false to make the bounds exclusive.
         /// </summary>
         public bool BoundsInclusive { get; set; }
 
