@@ -848,12 +848,12 @@ namespace d
         internal unsafe static bool RangeContains(GRangeD* a, double value)
         {
             double low = *(double*)a;
-            if (!(value > low) && !Equals(value, low, 6))
+            if (!(value > low) && !Module1.Equals(value, low, 6))
             {
                 return false;
             }
             double high = *(double*)((nint)a + 8);
-            if (!(value < high) && !Equals(value, high, 6))
+            if (!(value < high) && !Module1.Equals(value, high, 6))
             {
                 return false;
             }
@@ -868,10 +868,10 @@ namespace d
         internal unsafe static bool RangeContainsStrictly(GRangeD* a, double value)
         {
             double low = *(double*)a;
-            if (!Equals(value, low, 6) && value > low)
+            if (!Module1.Equals(value, low, 6) && value > low)
             {
                 double high = *(double*)((nint)a + 8);
-                if (!Equals(value, high, 6) && value < high)
+                if (!Module1.Equals(value, high, 6) && value < high)
                 {
                     return true;
                 }

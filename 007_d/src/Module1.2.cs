@@ -1,0 +1,44 @@
+namespace d
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using System.Security;
+
+    internal partial class Module1
+    {
+        /// <summary>
+        /// Fills the log handle that LogHandleGet and LogHandleDeref read, with log4net's logger of that name;
+        /// FreeLogHandle frees it.
+        /// </summary>
+        [SecuritySafeCritical]
+        internal unsafe static bh* InitLogHandle(bh* a, sbyte* name)
+        {
+            IntPtr ptr = (IntPtr)GCHandle.Alloc(log4net.LogManager.GetLogger(new string(name)));
+            *(void**)a = ptr.ToPointer();
+            return a;
+        }
+
+        /// <summary>
+        /// The inverse of ConvertLogicalToPoints: returns -Points * dpi / 720, rounded by MulDiv. For example,
+        /// 90 (tenths of a point) at 96 dpi gives -12. With no pDC the screen DC is borrowed and then released.
+        /// </summary>
+        internal unsafe static int ConvertPointsToLogical(int Points, CDC* pDC)
+        {
+            HDC__* hdc;
+            if (pDC != null)
+            {
+                hdc = *(HDC__**)((nint)pDC + 8);
+            }
+            else
+            {
+                hdc = GetDC(null);
+            }
+            int num = -MulDiv(Points, GetDeviceCaps(hdc, 90), 720);
+            if (pDC == null)
+            {
+                ReleaseDC(null, hdc);
+            }
+            return num;
+        }
+    }
+}
