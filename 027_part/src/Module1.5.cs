@@ -524,7 +524,7 @@ internal partial class Module1
 		if (*(int*)vector != 0)
 		{
 			apyg((std._Container_base0*)vector);
-			delete(*(int*)vector);
+			delete((void*)*(int*)vector);
 		}
 		*(int*)vector = 0;
 		*(int*)((nint)vector + 4) = 0;
@@ -541,7 +541,7 @@ internal partial class Module1
 		if (*(int*)vector != 0)
 		{
 			apyg((std._Container_base0*)vector);
-			delete(*(int*)vector);
+			delete((void*)*(int*)vector);
 		}
 		*(int*)vector = 0;
 		*(int*)((nint)vector + 4) = 0;
@@ -567,7 +567,7 @@ internal partial class Module1
 					current = (std.nq*)((nint)current + 12);
 				} while ((nint)current != (nint)end);
 			}
-			delete(*(int*)vector);
+			delete((void*)*(int*)vector);
 		}
 		*(int*)vector = 0;
 		*(int*)((nint)vector + 4) = 0;
@@ -584,7 +584,7 @@ internal partial class Module1
 
 	internal unsafe static void ReleaseBuffer(std.oe* buffer)
 	{
-		delete(*(int*)buffer);
+		delete((void*)*(int*)buffer);
 	}
 
 	internal unsafe static void Deallocate(std.og* allocator, std.of._Node* _Ptr, uint count)
@@ -689,7 +689,7 @@ internal partial class Module1
 
 	internal unsafe static void ReleaseBuffer(std.nz* buffer)
 	{
-		delete(*(int*)buffer);
+		delete((void*)*(int*)buffer);
 	}
 
 	internal unsafe static void ConstructCopy(std.ok* _Alval, GTableProperty** _Pdest, GTableProperty** _Src)
@@ -719,7 +719,7 @@ internal partial class Module1
 		// When the data pointer at +12 is zero, Notes is left as it was.
 		if (data != 0u)
 		{
-			apur(data + 20u, Notes);
+			apur((ATL.ae*)(data + 20u), Notes);
 		}
 	}
 
@@ -956,7 +956,7 @@ internal partial class Module1
 		return aase((GFieldBase*)((nint)table + 108));
 	}
 
-	internal unsafe static void RegisterExitHandler()
+	internal unsafe static void RegisterAmszExitHandler()
 	{
 		// Each call adds another registration, so amsz runs once per call at exit.
 		_atexit_m((delegate*<void>)(&amsz));

@@ -305,7 +305,7 @@ internal partial class Module1 {
         pThis->m_pNodeHead = null;
         pThis->m_nCount = 0;
         pThis->m_pFreeList = null;
-        apua(pThis->m_pBlocks);
+        apua((int)pThis->m_pBlocks);
         pThis->m_pBlocks = null;
     }
 
@@ -343,7 +343,7 @@ internal partial class Module1 {
             pThis->m_pNodeHead = null;
             pThis->m_nCount = 0;
             pThis->m_pFreeList = null;
-            apua(pThis->m_pBlocks);
+            apua((int)pThis->m_pBlocks);
             pThis->m_pBlocks = null;
         }
     }
@@ -411,7 +411,7 @@ internal partial class Module1 {
             pThis->m_pNodeHead = null;
             pThis->m_nCount = 0;
             pThis->m_pFreeList = null;
-            apua(pThis->m_pBlocks);
+            apua((int)pThis->m_pBlocks);
             pThis->m_pBlocks = null;
         }
     }
@@ -594,7 +594,7 @@ internal partial class Module1 {
             pThis->m_pNodeHead = null;
             pThis->m_nCount = 0;
             pThis->m_pFreeList = null;
-            apua(pThis->m_pBlocks);
+            apua((int)pThis->m_pBlocks);
             pThis->m_pBlocks = null;
         }
     }
