@@ -81,7 +81,7 @@ namespace Melrezo.CES.Exporters
                 if (!string.IsNullOrEmpty(this.Units))
                 {
                     var unit = new Unit() { Item = this.Units };
-                    var units = new Units()
+                    var units = new InitialXml.Units()
                     {
                         Unit = new Unit[1],
                         description = Units,

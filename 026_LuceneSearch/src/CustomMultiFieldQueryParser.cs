@@ -1,8 +1,8 @@
 using Lucene.Net.Analysis;
-using Lucene.Net.QueryParsers;
+using Lucene.Net.QueryParsers.Classic;
 using Lucene.Net.Search;
 using Lucene.Net.Util;
-using System.Collections;
+using System.Collections.Generic;
 
 namespace LuceneSearch
 {
@@ -17,7 +17,7 @@ namespace LuceneSearch
 		/// <param name="matchVersion">The lucene version.</param>
 		/// <param name="fields">The default fields for query terms.</param>
 		/// <param name="analyzer">The analyzer that will be used to analyse the index.</param>
-		public CustomMultiFieldQueryParser(Version matchVersion, string[] fields, Analyzer analyzer)
+		public CustomMultiFieldQueryParser(LuceneVersion matchVersion, string[] fields, Analyzer analyzer)
 			: base(matchVersion, fields, analyzer)
 		{ }
 
@@ -28,7 +28,7 @@ namespace LuceneSearch
 		/// <param name="fields">The default fields for query terms.</param>
 		/// <param name="analyzer">The analyzer that will be used to analyse the index.</param>
 		/// <param name="boosts">Containing mappings from per-field boosts to boost factors</param>
-		public CustomMultiFieldQueryParser(Version matchVersion, string[] fields, Analyzer analyzer, IDictionary boosts)
+		public CustomMultiFieldQueryParser(LuceneVersion matchVersion, string[] fields, Analyzer analyzer, IDictionary<string, float> boosts)
 			: base(matchVersion, fields, analyzer, boosts)
 		{ }
 

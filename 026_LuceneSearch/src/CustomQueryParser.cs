@@ -1,5 +1,5 @@
 using Lucene.Net.Analysis;
-using Lucene.Net.QueryParsers;
+using Lucene.Net.QueryParsers.Classic;
 using Lucene.Net.Search;
 using Lucene.Net.Util;
 
@@ -16,7 +16,7 @@ namespace LuceneSearch
 		/// <param name="matchVersion">The lucene version.</param>
 		/// <param name="f">The default field for query terms.</param>
 		/// <param name="a">The analyzer that will be used to analyse the index.</param>
-		public CustomQueryParser(Version matchVersion, string f, Analyzer a)
+		public CustomQueryParser(LuceneVersion matchVersion, string f, Analyzer a)
 			: base(matchVersion, f, a) { }
 
 		/// <inheritdoc />

@@ -16,9 +16,10 @@ namespace LuceneSearch
 		/// </returns>
 		public static string Escape(string query)
 		{
-			// Only the colon is escaped. For example, "a:b" becomes "a\:b". Other Lucene operators
-			// such as quotes, wildcards and AND/OR still take effect. A null query throws here.
-			return query.Replace(":", "\\:");
+			// Only the colon, and the slash that Lucene 4 reads as a regular expression, are
+			// escaped. For example, "a:b" becomes "a\:b". Other Lucene operators such as quotes,
+			// wildcards and AND/OR still take effect. A null query throws here.
+			return query.Replace(":", "\\:").Replace("/", "\\/");
 		}
 	}
 }

@@ -1,7 +1,6 @@
 namespace LuceneSearch
 {
 	using System;
-	using System.Collections;
 	using System.Collections.Generic;
 	using System.Globalization;
 	using System.IO;
@@ -9,15 +8,14 @@ namespace LuceneSearch
 	using Melrezo.Selection.Search;
 	using Lucene.Net.Analysis;
 	using Lucene.Net.Documents;
-	using Lucene.Net.Highlight;
 	using Lucene.Net.Index;
-	using Lucene.Net.QueryParsers;
+	using Lucene.Net.QueryParsers.Classic;
 	using Lucene.Net.Search;
 	using Lucene.Net.Store;
 	using Lucene.Net.Util;
 	using LuceneAnalyzer;
 	using Query = Lucene.Net.Search.Query;
-	using Version = Lucene.Net.Util.Version;
+	using Version = Lucene.Net.Util.LuceneVersion;
 
 	/// <summary>
 	/// Lucene index of database records.
@@ -157,18 +155,18 @@ namespace LuceneSearch
 		public ISearchHighlightFormatter CreateHighlightFormatter(string searchTerms)
 		{
 			// The parser covers only DATAFIELD, which matches the field the highlighter scores.
-			QueryParser parser = LuceneIndex.CreateQueryParser(Version.LUCENE_29, LuceneIndex.DataField, this.Analyzer);
-			parser.SetDefaultOperator(QueryParser.Operator.AND);
+			QueryParser parser = LuceneIndex.CreateQueryParser(Version.LUCENE_48, LuceneIndex.DataField, this.Analyzer);
+			parser.DefaultOperator = Operator.AND;
 			// Scoring boolean rewrite turns wildcard and prefix queries into concrete terms that
 			// the highlighter can match. Too many expansions can throw TooManyClauses.
-			parser.SetMultiTermRewriteMethod(MultiTermQuery.SCORING_BOOLEAN_QUERY_REWRITE);
+			parser.MultiTermRewriteMethod = MultiTermQuery.SCORING_BOOLEAN_QUERY_REWRITE;
 			Lucene.Net.Search.Query query = parser.Parse(searchTerms);
 
-			var newSearcher = new IndexSearcher(this.directory, true);
+			var newSearcher = new IndexSearcher(DirectoryReader.Open(this.directory));
 			// The rewrite runs against the disk index only, so wildcard terms that exist only in
 			// user records are not highlighted.
 			query = newSearcher.Rewrite(query);
-			newSearcher.Dispose();
+			newSearcher.IndexReader.Dispose();
 
 			return new SearchHighlightingTextFormatter(query, this.Analyzer);
 		}
@@ -211,7 +209,7 @@ namespace LuceneSearch
 		/// <returns>
 		/// The instance of <see cref="QueryParser"/>.
 		/// </returns>
-		public static QueryParser CreateMultiFieldQueryParser(Version matchVersion, string[] fields, Analyzer analyzer, IDictionary boosts)
+		public static QueryParser CreateMultiFieldQueryParser(Version matchVersion, string[] fields, Analyzer analyzer, IDictionary<string, float> boosts)
 		{
 			return new CustomMultiFieldQueryParser(matchVersion, fields, analyzer, boosts);
 		}
@@ -252,7 +250,7 @@ namespace LuceneSearch
 
 			// With create set to false, this appends to the RAM index that the constructor
 			// initialised.
-			var writer = new IndexWriter(this.userRecordsDirectory, this.Analyzer, false, IndexWriter.MaxFieldLength.UNLIMITED);
+			var writer = new IndexWriter(this.userRecordsDirectory, new IndexWriterConfig(Version.LUCENE_48, this.Analyzer) { OpenMode = OpenMode.APPEND });
 
 			var recordIdQuery = new TermQuery(new Lucene.Net.Index.Term(RecordIdField, Convert.ToString(recordIdentity)));
 			var tableNameQuery = new TermQuery(new Lucene.Net.Index.Term(TableNameField, tableName));
@@ -260,13 +258,13 @@ namespace LuceneSearch
 			var booleanQuery = new BooleanQuery();
 			// Both clauses are required, so only the record with this id in this table is removed.
 			// The same id in another table is kept.
-			booleanQuery.Add(recordIdQuery, BooleanClause.Occur.MUST);
-			booleanQuery.Add(tableNameQuery, BooleanClause.Occur.MUST);
+			booleanQuery.Add(recordIdQuery, Occur.MUST);
+			booleanQuery.Add(tableNameQuery, Occur.MUST);
 
 			writer.DeleteDocuments(booleanQuery);
 
 			writer.Commit();
-			writer.Close();
+			writer.Dispose();
 		}
 
 		/// <summary>
@@ -282,7 +280,7 @@ namespace LuceneSearch
 			if (this.userRecordsDirectory == null)
 				return;
 
-			var writer = new IndexWriter(this.userRecordsDirectory, this.Analyzer, false, IndexWriter.MaxFieldLength.UNLIMITED);
+			var writer = new IndexWriter(this.userRecordsDirectory, new IndexWriterConfig(Version.LUCENE_48, this.Analyzer) { OpenMode = OpenMode.APPEND });
 
 			var doc = new Document();
 			// Table and id are stored un-analysed, so the exact-term delete and filter queries can
@@ -310,13 +308,13 @@ namespace LuceneSearch
 			}
 
 			writer.AddDocument(doc);
-			writer.Close();
+			writer.Dispose();
 		}
 		private void ResetUserRecordsIndex()
 		{
 			// With create set to true, any existing user documents are discarded.
-			var writer = new IndexWriter(this.userRecordsDirectory, this.Analyzer, true, IndexWriter.MaxFieldLength.UNLIMITED);
-			writer.Close();
+			var writer = new IndexWriter(this.userRecordsDirectory, new IndexWriterConfig(Version.LUCENE_48, this.Analyzer) { OpenMode = OpenMode.CREATE });
+			writer.Dispose();
 		}
 
 		/// <summary>
@@ -344,9 +342,11 @@ namespace LuceneSearch
 
 			// Create is always true, so the on-disk index is replaced even when createNew is
 			// false.
-			indexWriter = new IndexWriter(this.directory, this.Analyzer, true, IndexWriter.MaxFieldLength.UNLIMITED);
-			indexWriter.SetUseCompoundFile(true);
-			indexWriter.SetRAMBufferSizeMB(64.0);
+			indexWriter = new IndexWriter(this.directory, new IndexWriterConfig(Version.LUCENE_48, this.Analyzer) { OpenMode = OpenMode.CREATE, UseCompoundFile = true, RAMBufferSizeMB = 64.0 });
+			// A new writer on an empty folder commits the empty index at once, so the meta
+			// document check in EndUpdate can open a reader.
+			if (!DirectoryReader.IndexExists(this.directory))
+				indexWriter.Commit();
 
 			if (createNew)
 			{
@@ -369,9 +369,9 @@ namespace LuceneSearch
 
 			if (indexWriter != null)
 			{
-				// Optimize merges segments before close. On a large index this is slow.
-				indexWriter.Optimize();
-				indexWriter.Close();
+				// ForceMerge(1) merges segments before close. On a large index this is slow.
+				indexWriter.ForceMerge(1);
+				indexWriter.Dispose();
 				indexWriter = null;
 			}
 		}
@@ -404,7 +404,7 @@ namespace LuceneSearch
 			IndexSearcher searcher = null;
 			try
 			{
-				searcher = new IndexSearcher(this.directory, true);
+				searcher = new IndexSearcher(DirectoryReader.Open(this.directory));
 				var query = new TermQuery(new Lucene.Net.Index.Term(MetaDocumentFieldName, MetaDocumentFieldValue));
 				var hits = searcher.Search(query, 1);
 				// When there is no meta document, or the index cannot be read, IndexVersion is -1,
@@ -415,7 +415,7 @@ namespace LuceneSearch
 					return;
 				}
 
-				var foundDoc = searcher.Doc(hits.ScoreDocs[0].doc);
+				var foundDoc = searcher.Doc(hits.ScoreDocs[0].Doc);
 				int version;
 				string versionString = foundDoc.Get(VersionFieldName);
 				// A stored value that is not an integer also gives -1.
@@ -437,7 +437,7 @@ namespace LuceneSearch
 			{
 				if (searcher != null)
 				{
-					searcher.Close();
+					searcher.IndexReader.Dispose();
 				}
 			}
 		}
@@ -452,7 +452,7 @@ namespace LuceneSearch
 
 			try
 			{
-				searcher = new IndexSearcher(directory, true);
+				searcher = new IndexSearcher(DirectoryReader.Open(directory));
 				var query = new TermQuery(new Lucene.Net.Index.Term(MetaDocumentFieldName, MetaDocumentFieldValue));
 
 				var hits = searcher.Search(query, 1);
@@ -462,7 +462,7 @@ namespace LuceneSearch
 				}
 				else
 				{
-					var foundDoc = searcher.Doc(hits.ScoreDocs[0].doc);
+					var foundDoc = searcher.Doc(hits.ScoreDocs[0].Doc);
 					string language = foundDoc.Get(LanguageFieldName);
 					DatabaseLanguage result;
 					if (Enum.TryParse(language, out result))
@@ -479,7 +479,7 @@ namespace LuceneSearch
 			{
 				if (searcher != null)
 				{
-					searcher.Close();
+					searcher.IndexReader.Dispose();
 				}
 			}
 
@@ -493,7 +493,7 @@ namespace LuceneSearch
 		private void CreateMetaDocument()
 		{
 			// check to see if a meta-document exists already
-			var searcher = new IndexSearcher(this.directory, false);
+			var searcher = new IndexSearcher(DirectoryReader.Open(this.directory));
 			var query = new TermQuery(new Lucene.Net.Index.Term(MetaDocumentFieldName, MetaDocumentFieldValue));
 
 			var hits = searcher.Search(query, 1);
@@ -516,7 +516,7 @@ namespace LuceneSearch
 				indexWriter.AddDocument(metaDocument);
 			}
 
-			searcher.Close();
+			searcher.IndexReader.Dispose();
 		}
 
 		/// <summary>
@@ -559,10 +559,10 @@ namespace LuceneSearch
 		/// </summary>
 		public int GetDiskDocumentsCount()
 		{
-			IndexReader reader = IndexReader.Open(this.directory, true);
+			IndexReader reader = DirectoryReader.Open(this.directory);
 			// NumDocs excludes deleted documents. The meta document counts as one.
-			int result = reader.NumDocs();
-			reader.Close();
+			int result = reader.NumDocs;
+			reader.Dispose();
 			return result;
 		}
 
@@ -572,9 +572,9 @@ namespace LuceneSearch
 		/// </summary>
 		public int GetRamDocumentsCount()
 		{
-			IndexReader reader = IndexReader.Open(this.userRecordsDirectory, true);
-			int result = reader.NumDocs();
-			reader.Close();
+			IndexReader reader = DirectoryReader.Open(this.userRecordsDirectory);
+			int result = reader.NumDocs;
+			reader.Dispose();
 			return result;
 		}
 
@@ -585,9 +585,9 @@ namespace LuceneSearch
 			{
 				// Opening the reader and reading NumDocs tests that the index can be read. Any
 				// exception maps to false.
-				var reader = IndexReader.Open(this.directory, true);
-				reader.NumDocs();
-				reader.Close();
+				var reader = DirectoryReader.Open(this.directory);
+				_ = reader.NumDocs;
+				reader.Dispose();
 				return true;
 			}
 			catch
@@ -610,13 +610,13 @@ namespace LuceneSearch
 				return null;
 
 			// Create two new searchers to search single directories and multisearcher to join than together.
-			var seachers = new IndexSearcher[] { new IndexSearcher(this.directory, true), new IndexSearcher(this.userRecordsDirectory, true) };
-			// The MultiSearcher joins the disk index and the RAM index. Document numbers from it
-			// are valid only on this searcher, before Close.
-			var multiSearcher = new MultiSearcher(seachers);
+			var seachers = new IndexReader[] { DirectoryReader.Open(this.directory), DirectoryReader.Open(this.userRecordsDirectory) };
+			// The MultiReader joins the disk index and the RAM index. Document numbers from it
+			// are valid only on this searcher, before its reader is disposed.
+			var multiSearcher = new IndexSearcher(new MultiReader(seachers));
 
 			// create query parser and parse q.
-			var parser = LuceneIndex.CreateMultiFieldQueryParser(Version.LUCENE_29,
+			var parser = LuceneIndex.CreateMultiFieldQueryParser(Version.LUCENE_48,
 				new[] { LuceneIndex.DataField, LuceneIndex.RecordNameField, LuceneIndex.RecordPathField }, this.Analyzer);
 			// A parse error propagates here and is not wrapped. Search wraps it in
 			// SearchParserException.
@@ -634,8 +634,8 @@ namespace LuceneSearch
 				results = multiSearcher.Search(query, maxResults);
 			}
 
-			var foundDocs = results.ScoreDocs.Select(scoreDoc => new Tuple<Document, float>(multiSearcher.Doc(scoreDoc.doc), scoreDoc.score)).ToArray();
-			multiSearcher.Close();
+			var foundDocs = results.ScoreDocs.Select(scoreDoc => new Tuple<Document, float>(multiSearcher.Doc(scoreDoc.Doc), scoreDoc.Score)).ToArray();
+			multiSearcher.IndexReader.Dispose();
 
 			return foundDocs;
 		}
@@ -655,28 +655,30 @@ namespace LuceneSearch
 			}
 
 			// Create two new searchers to search single directories and multisearcher to join than together.
-			var seachers = new IndexSearcher[] { new IndexSearcher(this.directory, true), new IndexSearcher(this.userRecordsDirectory, true) };
-			var multiSearcher = new MultiSearcher(seachers);
+			var seachers = new IndexReader[] { DirectoryReader.Open(this.directory), DirectoryReader.Open(this.userRecordsDirectory) };
+			var multiSearcher = new IndexSearcher(new MultiReader(seachers));
 
-			var filter = new QueryWrapperFilter(new TermQuery(new Lucene.Net.Index.Term(LuceneIndex.TableNameField, tableName)));
+			// A term can't hold a null text here, so there is no filter when no table is given.
+			var filter = tableName == null ? null : new QueryWrapperFilter(new TermQuery(new Lucene.Net.Index.Term(LuceneIndex.TableNameField, tableName)));
 
 			// create query parser and parse q.
-			var boosts = new Hashtable();
+			var boosts = new Dictionary<string, float>();
 			// Matches in the name and the path weigh 10 times more than DATAFIELD matches, which
-			// keep the default boost of 1.
+			// keep the default boost of 1 (every field needs an entry in the map).
+			boosts.Add(DataField, 1);
 			boosts.Add(RecordNameField, RecordNameBoot);
 			boosts.Add(RecordPathField, RecordNameBoot);
 
 			var parser = LuceneIndex.CreateMultiFieldQueryParser(
-				Version.LUCENE_29,
+				Version.LUCENE_48,
 				new[] { LuceneIndex.DataField, LuceneIndex.RecordNameField, LuceneIndex.RecordPathField },
 				this.Analyzer,
 				boosts);
 
 			// With AND, every term must match. For example, "steel tube" needs both words in one
 			// of the fields.
-			parser.SetDefaultOperator(QueryParser.Operator.AND);
-			parser.SetMultiTermRewriteMethod(MultiTermQuery.SCORING_BOOLEAN_QUERY_REWRITE);
+			parser.DefaultOperator = Operator.AND;
+			parser.MultiTermRewriteMethod = MultiTermQuery.SCORING_BOOLEAN_QUERY_REWRITE;
 
 			Query query;
 			try
@@ -701,7 +703,7 @@ namespace LuceneSearch
 					results = multiSearcher.Search(query, filter, this.MaxResults);
 				}
 			}
-			catch (BooleanQuery.TooManyClauses ex)
+			catch (BooleanQuery.TooManyClausesException ex)
 			{
 				// Too many wildcard expansions or too little memory are both reported as too many
 				// results.
@@ -721,13 +723,13 @@ namespace LuceneSearch
 
 			foreach (var scoreDoc in results.ScoreDocs)
 			{
-				var document = multiSearcher.Doc(scoreDoc.doc);
+				var document = multiSearcher.Doc(scoreDoc.Doc);
 				// The meta document has no RecordId, so a hit on it makes Convert.ToInt32(null)
 				// give 0.
-				resultsList.Add(new SearchResult(Convert.ToInt32(document.Get(LuceneIndex.RecordIdField)), document.Get(LuceneIndex.TableNameField), scoreDoc.score));
+				resultsList.Add(new SearchResult(Convert.ToInt32(document.Get(LuceneIndex.RecordIdField)), document.Get(LuceneIndex.TableNameField), scoreDoc.Score));
 			}
 
-			multiSearcher.Close();
+			multiSearcher.IndexReader.Dispose();
 			return resultsList;
 		}
 
@@ -743,25 +745,15 @@ namespace LuceneSearch
 		/// <returns>List of table names.</returns>
 		public IEnumerable<string> GetTableNames()
 		{
-			var reader = IndexReader.Open(this.directory, true);
-			// Terms are sorted by field, then by text. The walk starts at the first TableName term
-			// and stops when it reaches another field.
-			var termEnum = reader.Terms(new Lucene.Net.Index.Term(LuceneIndex.TableNameField));
-			do
+			var reader = DirectoryReader.Open(this.directory);
+			// Terms are sorted by field, then by text. The walk covers the TableName terms only.
+			// If the index has no TableName field, GetTerms returns null and this dereference
+			// throws.
+			var termEnum = MultiFields.GetTerms(reader, LuceneIndex.TableNameField).GetEnumerator();
+			while (termEnum.MoveNext())
 			{
-				var currentTerm = termEnum.Term();
-				// If no term exists at or after this point, Term() returns null and this
-				// dereference throws.
-				if (currentTerm.Field() != LuceneIndex.TableNameField)
-				{
-					break;
-				}
-				else
-				{
-					yield return currentTerm.Text();
-				}
+				yield return termEnum.Term.Utf8ToString();
 			}
-			while (termEnum.Next());
 		}
 	}
 }

@@ -3,7 +3,7 @@ namespace LuceneSearch
 	using System.IO;
 	using Melrezo.Selection.Search;
 	using Lucene.Net.Analysis;
-	using Lucene.Net.Highlight;
+	using Lucene.Net.Search.Highlight;
 	using Lucene.Net.Search;
 
 	/// <summary>
@@ -13,7 +13,7 @@ namespace LuceneSearch
 	{
 		private bool match;
 		private readonly QueryScorer scorer;
-		private readonly Fragmenter fragmenter;
+		private readonly IFragmenter fragmenter;
 		private readonly Highlighter highlighter;
 
 		private readonly Analyzer analyzer;
@@ -33,7 +33,7 @@ namespace LuceneSearch
 			// input with markup added.
 			this.fragmenter = new NullFragmenter();
 			highlighter = new Highlighter(scorer);
-			highlighter.SetTextFragmenter(fragmenter);
+			highlighter.TextFragmenter = fragmenter;
 		}
 
 		/// <summary>
@@ -47,7 +47,7 @@ namespace LuceneSearch
 		{
 			// The field name passed to the analyzer is not checked against the scorer field.
 			// Tokens are scored by text only.
-			var disambiguationStream = this.analyzer.TokenStream("Field1", new StringReader(textValue));
+			var disambiguationStream = this.analyzer.GetTokenStream("Field1", new StringReader(textValue));
 			string rawText = highlighter.GetBestFragment(disambiguationStream, textValue);
 
 			if (!string.IsNullOrEmpty(rawText))
