@@ -694,7 +694,7 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal static unsafe void cwj(mn* _Alval, ms* _Pdest)
+	internal static unsafe void cwj(std.mn* _Alval, ms* _Pdest)
 	{
 		cxg(_Pdest, 0u);
 	}
@@ -925,7 +925,7 @@ internal partial class Module1
 		return ptr;
 	}
 
-	internal static unsafe void cym(mn* _Alval, ms* _Pdest, ms* _Src)
+	internal static unsafe void cym(std.mn* _Alval, ms* _Pdest, ms* _Src)
 	{
 		cyn(_Alval, _Pdest, _Src);
 	}
@@ -943,7 +943,7 @@ internal partial class Module1
 	/// Constructs a copy in place at _Ptr. A null target does nothing. If the copy throws, the
 	/// storage is released.
 	/// </summary>
-	internal static unsafe void cyn(mn* h, ms* _Ptr, ms* _Val)
+	internal static unsafe void cyn(std.mn* h, ms* _Ptr, ms* _Val)
 	{
 		ms* ptr = _Ptr;
 		bool flag = false;
