@@ -394,6 +394,16 @@ namespace Melrezo.ProductDesign
         /// <param name="material"></param>
         /// <returns></returns>
         double? GetCarbon(BomMaterial material);
+
+        /// <summary>
+        /// The configured energy, for processes that need no material (finishing).
+        /// </summary>
+        double? GetEnergy();
+
+        /// <summary>
+        /// The configured carbon, for processes that need no material (finishing).
+        /// </summary>
+        double? GetCarbon();
         #endregion
 
 
@@ -712,7 +722,13 @@ namespace Melrezo.ProductDesign
         Kerosene,
 
 
-        LPG
+        LPG,
+
+
+        /// <summary>
+        /// A fuel that is not bought, so its use costs nothing.
+        /// </summary>
+        DoNotUse
     }
 
     public enum ProcessType

@@ -3,9 +3,7 @@ using System.ComponentModel;
 using Melrezo.Data;
 using Melrezo.Data.Values;
 using Melrezo.ProductDesign.Config;
-using Melrezo.Units;
 using Melrezo.CES.Units.DataValues;
-using Melrezo.Utils.Media;
 using System.ComponentModel.DataAnnotations;
 
 namespace Melrezo.ProductDesign
@@ -92,6 +90,16 @@ namespace Melrezo.ProductDesign
             // Same rule as GetEnergy: the configured CarbonValue is used for every material, and
             // the material's own data only when it is null.
             return CarbonValue ?? material.GetDoubleData(Carbon);
+        }
+
+        public double? GetEnergy()
+        {
+            return EnergyValue;
+        }
+
+        public double? GetCarbon()
+        {
+            return CarbonValue;
         }
 
         [DataAttribute("Continuous")]

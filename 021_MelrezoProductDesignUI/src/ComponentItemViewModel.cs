@@ -12,6 +12,7 @@ using Melrezo.Framework;
 using Melrezo.Framework.DataAnnotations;
 using Melrezo.PresentationFramework.Win32;
 using Melrezo.ProductDesign.Data;
+using Melrezo.Data.Values;
 
 using Microsoft.Practices.Prism.Commands;
 using Melrezo.TranslationFramework;
@@ -244,7 +245,7 @@ namespace Melrezo.ProductDesign.UI
         {
             get
             {
-                return Component.Process != null && Component.Process.Type == ProcessType.Manufacturing;
+                return Component.Process != null && Component.Process.Type == ProcessType.Continuous;
             }
         }
 

@@ -15,7 +15,7 @@ namespace Melrezo.ProductDesign.UI
         /// Set by the drop handler and read after DoDragDrop returns; cleared only when a move
         /// completes.
         /// </summary>
-        private TransportItemViewModel targetItem = null;
+        private ComponentItemViewModel targetItem = null;
 
         #region Lifecycle
 
@@ -28,18 +28,18 @@ namespace Melrezo.ProductDesign.UI
 
         #region Event Callbacks
         /// <summary>
-        /// Refuses the drop unless the pointer is over a row bound to a transport item.
+        /// Refuses the drop unless the pointer is over a row bound to a component item.
         /// </summary>
         private void OnDataGridCheckDropTarget(object sender, DragEventArgs e)
         {
             DataGridRow dgrow = TreeWalker.FindVisualParent<DataGridRow>(e.OriginalSource as UIElement);
-            if (dgrow == null || !(dgrow.Item is TransportItemViewModel))
+            if (dgrow == null || !(dgrow.Item is ComponentItemViewModel))
             {
                 e.Effects = DragDropEffects.None;
             }
         }
         /// <summary>
-        /// Defaults to no effect, so a drop outside a transport row makes DoDragDrop return None.
+        /// Defaults to no effect, so a drop outside a component row makes DoDragDrop return None.
         /// </summary>
         private void OnDataGridDrop(object sender, DragEventArgs e)
         {
@@ -50,7 +50,7 @@ namespace Melrezo.ProductDesign.UI
             {
                 // Recorded here because DoDragDrop blocks until the drop, then the caller reads
                 // this field.
-                targetItem = dgrow.Item as TransportItemViewModel;
+                targetItem = dgrow.Item as ComponentItemViewModel;
                 if (targetItem != null)
                 {
                     e.Effects = DragDropEffects.Move;
@@ -63,7 +63,7 @@ namespace Melrezo.ProductDesign.UI
             if (e.LeftButton == MouseButtonState.Pressed)
             {
                 e.GetPosition(dataGrid1);
-                TransportItemViewModel dragItem = dataGrid1.SelectedItem as TransportItemViewModel;
+                ComponentItemViewModel dragItem = dataGrid1.SelectedItem as ComponentItemViewModel;
                 if (dragItem != null)
                 {
                     // Verify that this row isn't the Header or Placeholder Row
@@ -82,8 +82,8 @@ namespace Melrezo.ProductDesign.UI
                             // Don't do anything if this item is minding it's own business
                             if (targetItem != dragItem)
                             {
-                                // reorder  TransportItems
-                                ObservableCollection<TransportItemViewModel> viewCollection = dataGrid1.ItemsSource as ObservableCollection<TransportItemViewModel>;
+                                // reorder  components
+                                ObservableCollection<ComponentItemViewModel> viewCollection = dataGrid1.ItemsSource as ObservableCollection<ComponentItemViewModel>;
                                 // Both indexes come from the bound collection, so the move also
                                 // reorders the underlying data.
                                 int srcIdx = viewCollection.IndexOf(dragItem);

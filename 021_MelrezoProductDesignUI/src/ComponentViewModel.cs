@@ -10,6 +10,7 @@ using Microsoft.Practices.Prism.Commands;
 using Melrezo.Framework;
 using Melrezo.ProductDesign.Data;
 using Melrezo.CES.Units;
+using Melrezo.TranslationFramework;
 
 namespace Melrezo.ProductDesign.UI
 {

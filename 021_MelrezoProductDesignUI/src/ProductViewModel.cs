@@ -16,7 +16,6 @@ using Melrezo.ProductDesign.UI.Summary;
 using Melrezo.Windows;
 using Microsoft.Practices.Prism.Commands;
 using Melrezo.TranslationFramework;
-using Microsoft.Practices.Prism.ViewModel;
 
 namespace Melrezo.ProductDesign.UI
 {

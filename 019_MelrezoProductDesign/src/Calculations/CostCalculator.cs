@@ -1,6 +1,5 @@
 using System.Linq;
 using Melrezo.Data.Values.Units;
-using Melrezo.ProductDesign.Calculations.Unit;
 
 namespace Melrezo.ProductDesign.Calculations
 {

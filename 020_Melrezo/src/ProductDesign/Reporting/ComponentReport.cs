@@ -77,9 +77,9 @@ namespace Melrezo.ProductDesign.Reporting
             //recycle grade
             if (component.MaterialGrade != null)
             {
-                // A Faint grade shows the percentage with one decimal place, for example "37.5%".
+                // A Percentage grade shows the percentage with one decimal place, for example "37.5%".
                 // Any other grade shows its name.
-                RecycleGrade = component.MaterialGrade.MaterialGrade == MaterialGrades.Faint ?
+                RecycleGrade = component.MaterialGrade.MaterialGrade == MaterialGrades.Percentage ?
                     string.Format("{0:F1}%", component.PercentageGrade.Percentage) : component.MaterialGrade.Name;
             }
             else

@@ -25,7 +25,7 @@ namespace Melrezo.ProductDesign.Reporting
         {
             switch (component.EolOption)
             {
-                case EndOfLifeOptions.Blank:
+                case EndOfLifeOptions.None:
                     return new BlankEOLReport(component, eolFactors);
                 case EndOfLifeOptions.Landfill:
                     return new LandfillEOLReport(component, eolFactors);
@@ -35,7 +35,7 @@ namespace Melrezo.ProductDesign.Reporting
                     return new RecycleEOLReport(component, eolFactors);
                 case EndOfLifeOptions.Downcycle:
                     return new DowncycleEOLReport(component, eolFactors);
-                case EndOfLifeOptions.ReEngineer:
+                case EndOfLifeOptions.Reengineer:
                     return new ReEngineerEOLReport(component, eolFactors);
                 case EndOfLifeOptions.Reuse:
                     return new ReuseEOLReport(component, eolFactors);

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Melrezo.CES;
-using Melrezo.InternalServices;
 using Melrezo.Windows;
 using Microsoft.Reporting.WinForms;
 using Melrezo.TranslationFramework;
@@ -284,9 +283,10 @@ namespace Melrezo.ProductDesign.Reporting
                     e.DataSources.Add(new ReportDataSource("Melrezo_Product_Report_ProductReport", ProductReportBindingSource));
                     break;
                 case "DetailedBreakdown_EndOfLife":
-                    // End of life uses the component source under the unprefixed name
-                    // "ComponentReport".
+                    // End of life uses the component and end-of-life factor sources under the
+                    // unprefixed names "ComponentReport" and "EOLFactorsReport".
                     e.DataSources.Add(new ReportDataSource("ComponentReport", ComponentReportBindingSource));
+                    e.DataSources.Add(new ReportDataSource("EOLFactorsReport", EOLFactorsBindingSource));
                     break;
                 case "DetailedBreakdown_Notes":
                     e.DataSources.Add(new ReportDataSource("Melrezo_Product_Report_ProductReport", ProductReportBindingSource));

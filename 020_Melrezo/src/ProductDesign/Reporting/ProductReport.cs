@@ -72,9 +72,7 @@ namespace Melrezo.ProductDesign.Reporting
                 ProductionCost += report.ProductionCost;
                 ManufacturingCost += report.ProcessingCost;
                 DisposalCost += report.DisposalCost;
-                // The EOL potential cost is added to EOLPotentialCO2 here, and EOLPotentialCost is
-                // never summed.
-                EOLPotentialCO2 += report.EolPotentialCost;
+                EOLPotentialCost += report.EolPotentialCost;
             }
 
             ComponentsManufacture = new List<ComponentManufactureReport>();
@@ -175,6 +173,8 @@ namespace Melrezo.ProductDesign.Reporting
             UseEnergy = this.UseReport.StaticUseEnergy + (this.UseReport.MobileUseEnergy);
             UseCO2 = this.UseReport.StaticUseCO2 + (this.UseReport.MobileUseCO2);
             UseCost = this.UseReport.StaticUseCost + (this.UseReport.MobileUseCost);
+
+            EOLFactorsReport = new EOLFactorsReport(product.EolConfiguration);
 
             //share transport and mobile use between components by mass
             foreach (ComponentReport report in Components)

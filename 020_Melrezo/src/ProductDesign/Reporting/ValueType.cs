@@ -2,7 +2,6 @@ using System;
 using Melrezo.Framework;
 using System.ComponentModel.DataAnnotations;
 using Melrezo.TranslationFramework;
-using Melrezo.ProductDesign.Networks;
 using Melrezo.CES.Units;
 
 namespace Melrezo.ProductDesign.Reporting

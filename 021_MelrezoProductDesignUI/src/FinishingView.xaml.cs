@@ -1,0 +1,13 @@
+using System.Diagnostics.CodeAnalysis;
+
+namespace Melrezo.ProductDesign.UI
+{
+    [ExcludeFromCodeCoverage]
+    public partial class FinishingView
+    {
+        public FinishingView()
+        {
+            InitializeComponent();
+        }
+    }
+}
