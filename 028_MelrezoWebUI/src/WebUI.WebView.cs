@@ -38,6 +38,34 @@ namespace Melrezo.WebUI
 		}
 
 		/// <summary>
+		/// Opens the page's services, then the browser at <paramref name="address" />; the page
+		/// calls the services as it loads.
+		/// </summary>
+		public WebView(string address, ServiceHost.IServiceHost serviceHost, bool webDebug)
+		{
+			this._clientAdapter = new ClientAdapterPtr(this);
+			this._serviceHost = serviceHost;
+			this._webDebug = webDebug;
+			this.Initialize(address);
+			this._serviceHost.Open();
+			this._clientAdapter.Browser = Cef.CefBrowser.CreateBrowser(this._clientAdapter, this._address);
+		}
+
+		/// <summary>
+		/// Closes the browser, then the page's services.
+		/// </summary>
+		private void ReleaseBrowser()
+		{
+			Cef.CefBrowser browser = this._clientAdapter.Browser;
+			if (browser != null)
+			{
+				this._clientAdapter.Browser = null;
+				browser.CloseBrowser();
+				this._serviceHost.Close();
+			}
+		}
+
+		/// <summary>
 		/// Copying the delegate to a local keeps a concurrent unsubscribe from nulling it between
 		/// the check and the call.
 		/// </summary>

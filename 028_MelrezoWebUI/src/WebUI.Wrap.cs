@@ -18,6 +18,15 @@ namespace Melrezo.WebUI
 			}
 		}
 
+		private void ReleaseCallbackInfo()
+		{
+			if (this.cbInfo != null)
+			{
+				Marshal.FreeHGlobal((IntPtr)this.cbInfo);
+				this.cbInfo = null;
+			}
+		}
+
 		public void Dispose()
 		{
 			this.Dispose(true);

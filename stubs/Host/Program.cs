@@ -20,6 +20,10 @@ namespace Melrezo.Host
                     return Search.Run(args);
                 case "export":
                     return Export.Run(args);
+                case "report":
+                    return Report.Run(args);
+                case "services":
+                    return Services.Run(args);
                 default:
                     return Usage();
             }
@@ -32,6 +36,7 @@ namespace Melrezo.Host
             Console.Error.WriteLine("                                     a currency code stands for the currency unit, as in USD/kg");
             Console.Error.WriteLine("  search DB QUERY [TABLE]            indexes the records of DB, then prints the table, name and path of each hit");
             Console.Error.WriteLine("  export DB TABLE RECORD... OUT      exports the named records of TABLE with the shipped exporter to OUT");
+            Console.Error.WriteLine("  report DB [TABLE]                  opens the selection report of an example project on TABLE of DB");
             Console.Error.WriteLine("DATABASE defaults to example.xml beside Melrezo.Host.exe.");
             return 2;
         }
