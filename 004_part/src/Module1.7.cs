@@ -311,7 +311,7 @@ internal static partial class Module1
             *(int*)((byte*)@this + 16) = 0;
             *(int*)((byte*)@this + 8) = 0;
             *(int*)((byte*)@this + 4) = 0;
-            ivx(*(int*)((byte*)@this + 20));
+            ivx((void*)*(int*)((byte*)@this + 20));
             *(int*)((byte*)@this + 20) = 0;
         }
     }
@@ -331,7 +331,7 @@ internal static partial class Module1
             *(int*)((byte*)@this + 16) = 0;
             *(int*)((byte*)@this + 8) = 0;
             *(int*)((byte*)@this + 4) = 0;
-            ivx(*(int*)((byte*)@this + 20));
+            ivx((void*)*(int*)((byte*)@this + 20));
             *(int*)((byte*)@this + 20) = 0;
         }
     }
@@ -713,7 +713,7 @@ internal static partial class Module1
             *(int*)((byte*)@this + 8) = 0;
             *(int*)((byte*)@this + 12) = 0;
             *(int*)((byte*)@this + 4) = 0;
-            ivx(*(int*)((byte*)@this + 16));
+            ivx((void*)*(int*)((byte*)@this + 16));
             *(int*)((byte*)@this + 16) = 0;
         }
     }

@@ -29,13 +29,13 @@ internal partial class Module1
     internal static unsafe void ifw(er* self, CArchive* ar, er.CNode* node)
     {
         hyh(ar, (GRecordInfo**)((nint)node + 16), 1);
-        er.CNode* child = *(int*)((nint)node + 8);
+        er.CNode* child = (er.CNode*)*(int*)((nint)node + 8);
         if (child != null)
         {
             do
             {
                 ifw(self, ar, child);
-                child = *(int*)child;
+                child = (er.CNode*)*(int*)child;
             } while (child != null);
         }
     }
@@ -47,12 +47,12 @@ internal partial class Module1
 
     internal static unsafe void igi(std.be* self)
     {
-        delete(*(int*)((nint)self + 4));
+        delete((void*)*(int*)((nint)self + 4));
     }
 
     internal static unsafe int igo(GStage* self)
     {
-        return hiz(*(int*)((nint)self + 4), *(int*)((nint)self + 16));
+        return hiz((GProject*)*(int*)((nint)self + 4), (GStageContext*)*(int*)((nint)self + 16));
     }
 
     internal static unsafe void igp(GStage* self, [MarshalAs(UnmanagedType.U1)] bool scale, GProjectErrorLog* pErrorLog)
@@ -62,12 +62,12 @@ internal partial class Module1
 
     internal static unsafe GProjectDatabase* igq(GStage* self)
     {
-        return *(int*)((nint)self + 8);
+        return (GProjectDatabase*)*(int*)((nint)self + 8);
     }
 
     internal static unsafe GDataset* igr(GStage* self)
     {
-        return *(int*)((nint)self + 12);
+        return (GDataset*)*(int*)((nint)self + 12);
     }
 
     /// <summary>
@@ -77,9 +77,9 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool igs(GStage* self, GProjectDatabase* pDatabase, GProjectErrorLog* pErrorlog)
     {
-        int dataset = hts(pDatabase);
+        int dataset = (int)hts(pDatabase);
         *(int*)((nint)self + 12) = dataset;
-        *(int*)((nint)self + 8) = pDatabase;
+        *(int*)((nint)self + 8) = (int)pDatabase;
         return true;
     }
 
@@ -103,12 +103,12 @@ internal partial class Module1
 
     internal static unsafe GStage* ihv(GStageContext* self)
     {
-        return *(int*)((nint)self + 4);
+        return (GStage*)*(int*)((nint)self + 4);
     }
 
     internal static unsafe GProject* ihw(GStageContext* self)
     {
-        return *(int*)((nint)self + 8);
+        return (GProject*)*(int*)((nint)self + 8);
     }
 
     internal static unsafe void ihz(GStageContext* self, ATL.ag* notes)
@@ -118,7 +118,7 @@ internal partial class Module1
 
     internal static unsafe int iih(GStageContext* self)
     {
-        return hiv(*(int*)((nint)self + 8), self);
+        return hiv((GProject*)*(int*)((nint)self + 8), self);
     }
 
     internal static unsafe int iik(GStageContext* self)
@@ -301,7 +301,7 @@ internal partial class Module1
 
     internal static unsafe GStageData* ijq(GStageLabel* self)
     {
-        return *(int*)((nint)self + 108);
+        return (GStageData*)*(int*)((nint)self + 108);
     }
 
     internal static unsafe void ijv(msclr.interop.details.qv* self)
@@ -316,13 +316,13 @@ internal partial class Module1
     {
         __POSITION* position;
         int index = 1;
-        position = *(int*)((nint)self + 4);
+        position = (__POSITION*)*(int*)((nint)self + 4);
         if (position != null)
         {
             do
             {
                 __POSITION* current = position;
-                position = *(int*)position;
+                position = (__POSITION*)*(int*)position;
                 if (*(int*)((nint)current + 8) == (nint)pStage)
                 {
                     return index;
@@ -343,23 +343,23 @@ internal partial class Module1
         int remaining = index - 1;
         if (remaining < *(int*)((nint)self + 12) && remaining >= 0)
         {
-            fq.CNode* node = *(int*)((nint)self + 4);
+            fq.CNode* node = (fq.CNode*)*(int*)((nint)self + 4);
             if (remaining != 0)
             {
                 do
                 {
                     remaining = remaining - 1;
-                    node = *(int*)node;
+                    node = (fq.CNode*)*(int*)node;
                 } while (remaining != 0);
             }
 
             if (node != null)
             {
-                return *(int*)((nint)node + 8);
+                return (GStageContext*)*(int*)((nint)node + 8);
             }
         }
 
-        return 0;
+        return null;
     }
 
     internal static unsafe void ikb(GStageVisitor* self, GStage* stage)
@@ -528,8 +528,8 @@ internal partial class Module1
             iwy((std._Container_base0*)self);
             std._Nonscalar_ptr_iterator_tag tag, defaultTag;
             tag = defaultTag;
-            ioh(*(int*)self, *(int*)((nint)self + 4), (std.sl*)((nint)self + 12), tag);
-            delete(*(int*)self);
+            ioh((TemplateItem*)*(int*)self, (TemplateItem*)*(int*)((nint)self + 4), (std.sl*)((nint)self + 12), tag);
+            delete((void*)*(int*)self);
         }
 
         *(int*)self = 0;
@@ -574,7 +574,7 @@ internal partial class Module1
             TemplateItem* slotItem;
             // The source is recomputed from the possibly new buffer using the saved index.
             TemplateItem* source = (TemplateItem*)(index * 16 + *(int*)self);
-            slot = *(int*)((nint)self + 4);
+            slot = (TemplateItem*)*(int*)((nint)self + 4);
             slotItem = slot;
             bool constructed = false;
             try
@@ -603,7 +603,7 @@ internal partial class Module1
                 inu(self, 1u);
             }
 
-            endSlot = *(int*)((nint)self + 4);
+            endSlot = (void*)*(int*)((nint)self + 4);
             endItem = (TemplateItem*)endSlot;
             bool constructedEnd = false;
             try
@@ -653,8 +653,8 @@ internal partial class Module1
             iwy((std._Container_base0*)self);
             std._Nonscalar_ptr_iterator_tag tag, defaultTag;
             tag = defaultTag;
-            ioh(*(int*)self, *(int*)((nint)self + 4), (std.sl*)((nint)self + 12), tag);
-            delete(*(int*)self);
+            ioh((TemplateItem*)*(int*)self, (TemplateItem*)*(int*)((nint)self + 4), (std.sl*)((nint)self + 12), tag);
+            delete((void*)*(int*)self);
         }
 
         *(int*)self = 0;
@@ -839,7 +839,7 @@ internal partial class Module1
 
     internal static unsafe void iov(std.tr1.sm* self)
     {
-        delete(*(int*)((nint)self + 12));
+        delete((void*)*(int*)((nint)self + 12));
     }
 
     /// <summary>
@@ -909,7 +909,7 @@ internal partial class Module1
 
     internal static unsafe GProperty* ipr(GTreeCombinedProperty* self)
     {
-        return 0;
+        return null;
     }
 
     /// <summary>
@@ -949,13 +949,13 @@ internal partial class Module1
     {
         __POSITION* position;
         int count = 0;
-        position = *(int*)((nint)self + 112);
+        position = (__POSITION*)*(int*)((nint)self + 112);
         if (position != null)
         {
             do
             {
                 __POSITION* current = position;
-                position = *(int*)position;
+                position = (__POSITION*)*(int*)position;
                 if (*(int*)((nint)current + 8) == 1)
                 {
                     count = count + 1;
@@ -996,7 +996,7 @@ internal partial class Module1
 
             std.dz* slotItem;
             std.dz* source = (std.dz*)(index * 28 + *(int*)self);
-            slot = *(int*)((nint)self + 4);
+            slot = (std.dz*)*(int*)((nint)self + 4);
             slotItem = slot;
             bool constructed = false;
             try
@@ -1028,7 +1028,7 @@ internal partial class Module1
                 iqh(self, 1u);
             }
 
-            endSlot = *(int*)((nint)self + 4);
+            endSlot = (void*)*(int*)((nint)self + 4);
             endItem = (std.dz*)endSlot;
             bool constructedEnd = false;
             try
@@ -1065,11 +1065,11 @@ internal partial class Module1
     {
         if (nIndex >= 0 && nIndex < *(int*)((nint)self + 8))
         {
-            return nIndex * 28 + *(int*)((nint)self + 4);
+            return (jc*)(nIndex * 28 + *(int*)((nint)self + 4));
         }
 
         AfxThrowInvalidArgException();
-        return 0;
+        return null;
     }
 
     /// <summary>
@@ -1088,7 +1088,7 @@ internal partial class Module1
             iqj(self, (int)count, -1);
         }
 
-        iri(archive, *(int*)((nint)self + 4), *(int*)((nint)self + 8));
+        iri(archive, (jc*)*(int*)((nint)self + 4), *(int*)((nint)self + 8));
         return;
     }
 
