@@ -32,11 +32,28 @@ namespace Melrezo.CES.Windows
 
             set
             {
+                if (viewModel != null)
+                {
+                    viewModel.PropertyChanged -= OnViewModelPropertyChanged;
+                }
                 viewModel = value;
-                // Setting DataContext here lets every XAML binding (RecordName, Colour,
-                // RecordNotes, CancelCommand, MergeCommand, AttributesTree) resolve against this
-                // viewmodel; until it is set those bindings stay unresolved.
+                if (viewModel != null)
+                {
+                    viewModel.PropertyChanged += OnViewModelPropertyChanged;
+                }
+                // Setting DataContext here lets every XAML binding (RecordInfo.Name, .Colour,
+                // .Notes and .ViewModel, OkCommand) resolve against this viewmodel; until it is
+                // set those bindings stay unresolved.
                 this.DataContext = viewModel;
+            }
+        }
+
+        private void OnViewModelPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            // OK sets the view model's result, and the window closes with it.
+            if (e.PropertyName == "DialogResult")
+            {
+                DialogResult = viewModel.DialogResult;
             }
         }
 

@@ -191,10 +191,10 @@ namespace Melrezo.CES.Windows.Charting
         {
             // Values are shown with "G4", four significant figures, so an untouched field applied
             // back may differ slightly from the stored range.
-            MinX = XAxis.ConvertToRelativeValue(selection.XRange.LowValue).ToString("G4");
-            MaxX = XAxis.ConvertToRelativeValue(selection.XRange.HighValue).ToString("G4");
-            MinY = YAxis.ConvertToRelativeValue(selection.YRange.LowValue).ToString("G4");
-            MaxY = YAxis.ConvertToRelativeValue(selection.YRange.HighValue).ToString("G4");
+            MinX = XAxis.ConvertToRelativeValue(selection.XRange.MinValue).ToString("G4");
+            MaxX = XAxis.ConvertToRelativeValue(selection.XRange.MaxValue).ToString("G4");
+            MinY = YAxis.ConvertToRelativeValue(selection.YRange.MinValue).ToString("G4");
+            MaxY = YAxis.ConvertToRelativeValue(selection.YRange.MaxValue).ToString("G4");
 
             IsEnabled = selection.IsEnabled;
             HasChanges = false;

@@ -2,7 +2,6 @@ using System.Windows.Controls;
 using Melrezo.CES.Windows.Common;
 using Melrezo.Framework;
 using Melrezo.PresentationFramework;
-using Microsoft.Practices.ServiceLocation;
 
 namespace Melrezo.CES.Windows.Charting
 {

@@ -5,7 +5,6 @@ using System.Linq;
 using Melrezo.CES.Windows.Common;
 using Melrezo.Core;
 using Melrezo.Framework;
-using Melrezo.MaterialSelection;
 using Melrezo.PresentationFramework;
 using Microsoft.Practices.Prism.Commands;
 

@@ -45,5 +45,14 @@ namespace Melrezo.CES.Windows.Compare
         /// Integer 
         /// </summary>
         public int Value { get; set; }
+
+        /// <summary>
+        /// Nice string representation
+        /// </summary>
+        /// <returns>Nice string</returns>
+        public override string ToString()
+        {
+            return Value.ToString();
+        }
     }
 }

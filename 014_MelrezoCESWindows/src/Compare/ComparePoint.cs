@@ -49,5 +49,14 @@ namespace Melrezo.CES.Windows.Compare
                 base.Flag(reference, percentPass);
             }
         }
+
+        /// <summary>
+        /// Nice string representation
+        /// </summary>
+        /// <returns>Nice string</returns>
+        public override string ToString()
+        {
+            return Numbers.ToString(Value);
+        }
     }
 }

@@ -50,5 +50,15 @@ namespace Melrezo.CES.Windows.Compare
                 base.Flag(reference, percent);
             }
         }
+
+        /// <summary>
+        /// Nice string representation
+        /// </summary>
+        /// <returns>Nice string</returns>
+        public override string ToString()
+        {
+            // With the average option on, the range shows as its mean, as it is compared.
+            return Numbers.ToString(Options != null && Options.AverageValueChecked ? (DRange)Value.Mean : Value);
+        }
     }
 }

@@ -5,6 +5,9 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Documents;
 using System.Linq;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Windows.Media;
 using System.Text;
 using System.IO;
 using Melrezo.PresentationFramework;
@@ -25,6 +28,124 @@ namespace Melrezo.CES.Windows.Compare
         public CompareView()
         {
             InitializeComponent();
+            recordPopup.CustomPopupPlacementCallback = PopupPlacement;
+            DataContextChanged += OnDataContextChanged;
+        }
+
+        private void OnDataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
+        {
+            var oldModel = e.OldValue as CompareViewModel;
+            if (oldModel != null)
+            {
+                oldModel.CollectionChanged -= OnRowsChanged;
+            }
+
+            var model = e.NewValue as CompareViewModel;
+            if (model != null)
+            {
+                model.CollectionChanged += OnRowsChanged;
+                FillTables(model);
+            }
+        }
+
+        private void OnRowsChanged(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            FillTables((CompareViewModel)sender);
+        }
+
+        /// <summary>
+        /// Rebuilds both tables from the view model: the record names, then every row under its
+        /// heading; the functional parameters the same way below.
+        /// </summary>
+        private void FillTables(CompareViewModel model)
+        {
+            DaTable.RowGroups.Clear();
+            Parameters.RowGroups.Clear();
+            if (model.Rows == null)
+            {
+                return;
+            }
+
+            var rows = new TableRowGroup();
+            rows.Rows.Add(NewRow(model.RecordNames.Select(name => NewCell(name.Name, name.IsReference, false))));
+            string heading = null;
+            foreach (var row in model.Rows)
+            {
+                if (row.Header != heading)
+                {
+                    heading = row.Header;
+                    rows.Rows.Add(NewHeading(heading, model.RecordNames.Count));
+                }
+                rows.Rows.Add(NewRow(row.Values.Select(value => NewCell(value, model.PercentValueChecked))));
+            }
+            DaTable.RowGroups.Add(rows);
+
+            var parameters = new TableRowGroup();
+            heading = null;
+            foreach (var parameter in model.Parameters)
+            {
+                if (parameter.Header != heading)
+                {
+                    heading = parameter.Header;
+                    parameters.Rows.Add(NewHeading(heading, model.ParametersColumnSizes.Count));
+                }
+                parameters.Rows.Add(NewRow(new[] { NewCell(parameter.Name, false, false), NewCell(parameter.Value, false, false) }));
+            }
+            Parameters.RowGroups.Add(parameters);
+        }
+
+        private static TableRow NewRow(IEnumerable<TableCell> cells)
+        {
+            var row = new TableRow();
+            foreach (var cell in cells)
+            {
+                row.Cells.Add(cell);
+            }
+            return row;
+        }
+
+        private static TableRow NewHeading(string heading, int columns)
+        {
+            var cell = NewCell(heading, true, false);
+            cell.ColumnSpan = Math.Max(columns, 1);
+            return NewRow(new[] { cell });
+        }
+
+        private static TableCell NewCell(string text, bool bold, bool flagged)
+        {
+            var run = new Run(text ?? "");
+            var cell = new TableCell(new Paragraph(run));
+            if (bold)
+            {
+                cell.FontWeight = FontWeights.Bold;
+            }
+            if (flagged)
+            {
+                cell.Foreground = Brushes.Red;
+            }
+            return cell;
+        }
+
+        /// <summary>
+        /// A link cell opens its target; a point or range shows its change from the reference when
+        /// percentages are chosen and it has one.
+        /// </summary>
+        private static TableCell NewCell(CompareItem item, bool percent)
+        {
+            var link = item as CompareLink;
+            var datasheetLink = item as CompareDatasheetLink;
+            if (link != null || datasheetLink != null)
+            {
+                var hyperlink = new Hyperlink(new Run(item.ToString())) { Command = link != null ? link.ClickLink : datasheetLink.ClickLink };
+                return new TableCell(new Paragraph(hyperlink));
+            }
+
+            double? change = item is ComparePoint ? ((ComparePoint)item).PercentValue
+                : item is CompareRange ? ((CompareRange)item).PercentValue : null;
+            var text = percent && !item.IsReference && change.HasValue && !double.IsNaN(change.Value)
+                ? change.Value.ToString("+0.#;-0.#;0") + "%"
+                : item.ToString();
+            return NewCell(text, item.IsReference, item.Flagged);
         }
 
         void OnPrint(object sender, ExecutedRoutedEventArgs e)

@@ -6,7 +6,6 @@ using Melrezo.Selection.Compare;
 using Microsoft.Practices.Prism.Commands;
 using Melrezo.PresentationFramework.Designer;
 using System.Collections.Specialized;
-using Melrezo.Core.NetObjects;
 using System.Collections.Generic;
 using Melrezo.CES;
 using System.Windows.Controls;

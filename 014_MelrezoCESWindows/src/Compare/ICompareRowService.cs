@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Melrezo.CES.Compare;
 
 namespace Melrezo.CES.Windows.Compare
 {

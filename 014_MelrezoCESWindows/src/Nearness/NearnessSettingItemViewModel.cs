@@ -166,7 +166,7 @@ namespace Melrezo.CES.Windows.Nearness
         {
             //Turn off the nearness settings and return to default values
             Selected = false;
-            NearnessType = NearnessCompareType.HIGH;
+            NearnessType = NearnessCompareType.SameOrHigher;
             // Reset weight is 1, the same value that NearnessSetting uses for unselected rows.
             Weight = "1";
         }

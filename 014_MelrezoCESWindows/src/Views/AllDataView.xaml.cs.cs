@@ -8,7 +8,7 @@ namespace Melrezo.CES.Windows.Views
     public partial class AllDataView : UserControl
     {
         /// <summary>
-        /// Its DataContext is expected to expose VisibleNodes, which the list binds one-way.
+        /// Its DataContext is expected to expose AllData, which the list binds one-way.
         /// </summary>
         public AllDataView()
         {

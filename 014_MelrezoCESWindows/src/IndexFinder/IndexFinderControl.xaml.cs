@@ -1,0 +1,58 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using Melrezo.CES.Windows.IndexFinder.Parameters;
+
+namespace Melrezo.CES.Windows.IndexFinder
+{
+    /// <summary>
+    /// Leads from a function and loading through its free variable, fixed variable and limiting
+    /// constraint to what is optimized, and offers that objective as the performance index. Its
+    /// DataContext is the <see cref="FunctionObjectivesCollection"/>.
+    /// </summary>
+    public partial class IndexFinderControl : UserControl
+    {
+        public IndexFinderControl()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Raised when the user sets the chosen objective.
+        /// </summary>
+        public event EventHandler ObjectiveSet;
+
+        /// <summary>
+        /// The objective of the chosen optimize entry, the cyclic one under cyclic loading; null
+        /// until one is chosen.
+        /// </summary>
+        public Objective Objective
+        {
+            get
+            {
+                var optimize = Optimizing.SelectedItem as Optimize;
+                if (optimize == null)
+                {
+                    return null;
+                }
+
+                return CyclicLoading.IsChecked == true ? optimize.CyclicObjective : optimize.StaticObjective;
+            }
+        }
+
+        private void OnObjectiveChanged(object sender, RoutedEventArgs e)
+        {
+            var objective = Objective;
+            ObjectiveImage.Source = objective == null ? null : objective.Image;
+        }
+
+        private void OnSet(object sender, RoutedEventArgs e)
+        {
+            var handler = ObjectiveSet;
+            if (handler != null && Objective != null)
+            {
+                handler(this, EventArgs.Empty);
+            }
+        }
+    }
+}
