@@ -1,3 +1,4 @@
+using ATL;
 using Melrezo.CES;
 using System;
 using System.Windows.Forms;

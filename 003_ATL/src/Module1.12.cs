@@ -1,3 +1,4 @@
+using ATL;
 internal partial class Module1 {
     internal static unsafe void ClearListItems(GGalleryListCtrl* listCtrl) {
         // Finds the first selected item (LVM_GETNEXTITEM from -1 with LVNI_SELECTED); -1 means

@@ -1,3 +1,4 @@
+using ATL;
 internal partial class Module1
 {
     private const uint ListViewItemSelected = 2u;

@@ -1152,7 +1152,7 @@ internal partial class Module1
 		// null.
 		if (16u <= (uint)(*(int*)((byte*)text + 20)))
 		{
-			delete(*(int*)text);
+			delete((void*)(*(int*)text));
 		}
 		*(int*)((byte*)text + 20) = 15;
 		*(int*)((byte*)text + 16) = 0;
@@ -1216,7 +1216,7 @@ internal partial class Module1
 			{
 				ReserveCapacity(vector, 1u);
 			}
-			ConstructElementFromSource((std.StringAllocator*)((byte*)vector + 12), (std.StdString*)(*(int*)((byte*)vector + 4)), (std.StdString*)((int)(index * 28u) + *(int*)vector));
+			ConstructElementFromSource((std.aff*)((byte*)vector + 12), (std.StdString*)(*(int*)((byte*)vector + 4)), (std.StdString*)((int)(index * 28u) + *(int*)vector));
 			*(int*)((byte*)vector + 4) += 28;
 		}
 		else
@@ -1225,7 +1225,7 @@ internal partial class Module1
 			{
 				ReserveCapacity(vector, 1u);
 			}
-			ConstructElementFromSourceVoid((std.StringAllocator*)((byte*)vector + 12), (std.StdString*)(*(int*)((byte*)vector + 4)), _Val);
+			ConstructElementFromSourceVoid((std.aff*)((byte*)vector + 12), (std.StdString*)(*(int*)((byte*)vector + 4)), _Val);
 			*(int*)((byte*)vector + 4) += 28;
 		}
 	}
@@ -1305,12 +1305,12 @@ internal partial class Module1
 				std.StringVector* allocator = (std.StringVector*)((byte*)vector + 12);
 				do
 				{
-					ResetStringToEmpty((std.StringAllocator*)allocator, current);
+					ResetStringToEmpty((std.aff*)allocator, current);
 					current = (std.StdString*)((byte*)current + 28);
 				}
 				while (current != last);
 			}
-			delete(*(int*)vector);
+			delete((void*)(*(int*)vector));
 		}
 		*(int*)vector = 0;
 		*(int*)((byte*)vector + 4) = 0;

@@ -1,3 +1,5 @@
+using ATL;
+using std;
 internal unsafe partial class Module1
 {
     internal static std.afh* InitVectorHeader(std.afh* header, std.aff* _Al)

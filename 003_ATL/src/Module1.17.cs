@@ -1,3 +1,4 @@
+using ATL;
 using System;
 
 internal unsafe partial class Module1
@@ -838,7 +839,7 @@ internal unsafe partial class Module1
         // Undo reads the value Execute stored at this offset, so it must only follow a successful
         // Execute.
         GUnits* units = adgw(qom(*(int*)((nint)command + 16)));
-        ContainsUnit(units, *(int*)((nint)command + 4));
+        ContainsUnit(units, (ATL.NativeStringBuffer*)(*(int*)((nint)command + 4)));
         adrt(units);
     }
 

@@ -1,3 +1,4 @@
+using ATL;
 using basewin;
 using Charting;
 using System;

@@ -1,3 +1,4 @@
+using ATL;
 using System;
 
 internal static unsafe partial class Module1

@@ -1,3 +1,4 @@
+using ATL;
 internal partial class Module1
 {
     internal static unsafe AssocTable.CPair* StorePairValue(AssocTable.CPair* a, GTransportSniff* keyval) {

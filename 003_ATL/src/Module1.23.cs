@@ -1,3 +1,4 @@
+using ATL;
 using System;
 using System.Diagnostics;
 using System.Runtime.InteropServices;

@@ -1,3 +1,4 @@
+using ATL;
 using System;
 
 internal partial class Module1

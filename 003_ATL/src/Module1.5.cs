@@ -9,16 +9,16 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe __POSITION* GetAt(CountedMap* map, int nIndex) {
         if (nIndex < *(int*)((nint)map + 12) && nIndex >= 0) {
-            CountedMap.CNode* node = *(int*)((nint)map + 4);
+            CountedMap.CNode* node = (CountedMap.CNode*)(*(int*)((nint)map + 4));
             if (nIndex != 0) {
                 do {
                     nIndex--;
-                    node = *(int*)((nint)node + 0);
+                    node = (CountedMap.CNode*)(*(int*)((nint)node + 0));
                 } while (nIndex != 0);
             }
             return (__POSITION*)node;
         }
-        return 0;
+        return null;
     }
 
     /// <summary>
@@ -113,7 +113,7 @@ internal partial class Module1 {
     /// Returns the window stored in the target. It does not check that the target has a window.
     /// </summary>
     internal static unsafe CWnd* GetOwnerWindow(ControlTarget* target) {
-        return *(int*)((nint)target + 36);
+        return (CWnd*)(*(int*)((nint)target + 36));
     }
 
     internal static unsafe void SetEnabledFlag(ControlTarget* target, [MarshalAs(UnmanagedType.U1)] bool enabled) {
@@ -257,7 +257,7 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe void SetCapturedTarget(GCtrlCollection* collection, ControlTarget* pCtrl) {
         *(sbyte*)((nint)collection + 40) = 1;
-        *(int*)((nint)collection + 32) = pCtrl;
+        *(int*)((nint)collection + 32) = (int)pCtrl;
     }
 
     internal static unsafe void ReleaseCapture2(GCtrlCollection* collection) {
@@ -343,7 +343,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe __POSITION* GetListHead(ObjectList3* list) {
-        return *(int*)((nint)list + 8);
+        return (__POSITION*)(*(int*)((nint)list + 8));
     }
 
     /// <summary>
@@ -352,7 +352,7 @@ internal partial class Module1 {
     /// null.
     /// </summary>
     internal static unsafe ControlTarget** NextFromHead(ObjectList3* list, __POSITION** rPosition) {
-        ObjectList3.CNode* node = *(int*)((nint)rPosition + 0);
+        ObjectList3.CNode* node = (ObjectList3.CNode*)(*(int*)((nint)rPosition + 0));
         *(int*)((nint)rPosition + 0) = *(int*)((nint)node + 0);
         return (ControlTarget**)((nint)node + 8);
     }
@@ -361,7 +361,7 @@ internal partial class Module1 {
     /// Same as NextFromHead, but it follows the link at offset 4 to walk toward the head.
     /// </summary>
     internal static unsafe ControlTarget** NextFromTail(ObjectList3* list, __POSITION** rPosition) {
-        ObjectList3.CNode* node = *(int*)((nint)rPosition + 0);
+        ObjectList3.CNode* node = (ObjectList3.CNode*)(*(int*)((nint)rPosition + 0));
         *(int*)((nint)rPosition + 0) = *(int*)((nint)node + 4);
         return (ControlTarget**)((nint)node + 8);
     }
@@ -376,18 +376,18 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe StructElement* GetStructAt(StructArray* array, int nIndex) {
         if (nIndex >= 0 && nIndex < *(int*)((nint)array + 8)) {
-            return (nIndex * 20 + *(int*)((nint)array + 4));
+            return ((StructElement*)(nIndex * 20 + *(int*)((nint)array + 4)));
         }
         AfxThrowInvalidArgException();
-        return 0;
+        return null;
     }
 
     internal static unsafe StructElement* GetStructRef(StructArray* array, int nIndex) {
         if (nIndex >= 0 && nIndex < *(int*)((nint)array + 8)) {
-            return (nIndex * 20 + *(int*)((nint)array + 4));
+            return ((StructElement*)(nIndex * 20 + *(int*)((nint)array + 4)));
         }
         AfxThrowInvalidArgException();
-        return 0;
+        return null;
     }
 
     /// <summary>
@@ -415,18 +415,18 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe ControlTarget** GetPointerAt(PointerArray* array, int nIndex) {
         if (nIndex >= 0 && nIndex < *(int*)((nint)array + 8)) {
-            return ((nIndex * 4) + *(int*)((nint)array + 4));
+            return ((ControlTarget**)((nIndex * 4) + *(int*)((nint)array + 4)));
         }
         AfxThrowInvalidArgException();
-        return 0;
+        return null;
     }
 
     internal static unsafe ControlTarget** GetPointerRef(PointerArray* array, int nIndex) {
         if (nIndex >= 0 && nIndex < *(int*)((nint)array + 8)) {
-            return (nIndex * 4 + *(int*)((nint)array + 4));
+            return ((ControlTarget**)(nIndex * 4 + *(int*)((nint)array + 4)));
         }
         AfxThrowInvalidArgException();
-        return 0;
+        return null;
     }
 
     internal static unsafe void SerializePointers(PointerArray* array, CArchive* archive) {
@@ -445,7 +445,7 @@ internal partial class Module1 {
     /// pointer held elsewhere becomes invalid.
     /// </summary>
     internal static unsafe void RemoveAllNodes(ObjectList3* list) {
-        ObjectList3.CNode* node = *(int*)((nint)list + 4);
+        ObjectList3.CNode* node = (ObjectList3.CNode*)(*(int*)((nint)list + 4));
         if (node != null) {
             do {
                 node = (ObjectList3.CNode*)(node->pNext);
@@ -464,8 +464,8 @@ internal partial class Module1 {
     /// the blocks are released at once.
     /// </summary>
     internal static unsafe void FreeNode(ObjectList3* list, ObjectList3.CNode* node) {
-        node->pNext = *(int*)((nint)list + 16);
-        *(int*)((nint)list + 16) = node;
+        node->pNext = (ObjectList3.CNode*)(*(int*)((nint)list + 16));
+        *(int*)((nint)list + 16) = (int)node;
         *(int*)((nint)list + 12) = *(int*)((nint)list + 12) + -1;
         if (*(int*)((nint)list + 12) == 0) {
             RemoveAllNodes(list);
@@ -519,18 +519,18 @@ internal partial class Module1 {
 
     internal static unsafe StructElement* GetStructElement(StructArray* array, int nIndex) {
         if (nIndex >= 0 && nIndex < *(int*)((nint)array + 8)) {
-            return (nIndex * 20 + *(int*)((nint)array + 4));
+            return ((StructElement*)(nIndex * 20 + *(int*)((nint)array + 4)));
         }
         AfxThrowInvalidArgException();
-        return 0;
+        return null;
     }
 
     internal static unsafe StructElement* GetStructElementRef(StructArray* array, int nIndex) {
         if (nIndex >= 0 && nIndex < *(int*)((nint)array + 8)) {
-            return (nIndex * 20 + *(int*)((nint)array + 4));
+            return ((StructElement*)(nIndex * 20 + *(int*)((nint)array + 4)));
         }
         AfxThrowInvalidArgException();
-        return 0;
+        return null;
     }
 
     internal static unsafe void WriteStructArray(CArchive* ar, StructElement* pElements, int nCount) {
@@ -583,18 +583,18 @@ internal partial class Module1 {
 
     internal static unsafe ControlTarget** GetPointerElement(PointerArray* array, int nIndex) {
         if (nIndex >= 0 && nIndex < *(int*)((nint)array + 8)) {
-            return (nIndex * 4 + *(int*)((nint)array + 4));
+            return ((ControlTarget**)(nIndex * 4 + *(int*)((nint)array + 4)));
         }
         AfxThrowInvalidArgException();
-        return 0;
+        return null;
     }
 
     internal static unsafe ControlTarget** GetPointerElementRef(PointerArray* array, int nIndex) {
         if (nIndex >= 0 && nIndex < *(int*)((nint)array + 8)) {
-            return (nIndex * 4 + *(int*)((nint)array + 4));
+            return ((ControlTarget**)(nIndex * 4 + *(int*)((nint)array + 4)));
         }
         AfxThrowInvalidArgException();
-        return 0;
+        return null;
     }
 
     internal static unsafe void ReleasePointers(StructElement* element) {
@@ -605,10 +605,10 @@ internal partial class Module1 {
         HDC__* dcHandle;
         // A null device context sends a null handle, so the message gets no DC.
         if (pDC == null) {
-            dcHandle = 0;
+            dcHandle = null;
         }
         else {
-            dcHandle = *(int*)((nint)pDC + 4);
+            dcHandle = (HDC__*)(*(int*)((nint)pDC + 4));
         }
         SendMessageA(*(int*)((nint)window + 32), 791U, dcHandle, (int)dwFlags);
     }
@@ -624,10 +624,10 @@ internal partial class Module1 {
     internal static unsafe int CopyPixels(CDC* dc, int x, int y, int nWidth, int nHeight, CDC* pSrcDC, int xSrc, int ySrc, uint dwRop) {
         HDC__* sourceHandle;
         if (pSrcDC == null) {
-            sourceHandle = 0;
+            sourceHandle = null;
         }
         else {
-            sourceHandle = *(int*)((nint)pSrcDC + 4);
+            sourceHandle = (HDC__*)(*(int*)((nint)pSrcDC + 4));
         }
         return BitBlt(*(int*)((nint)dc + 4), x, y, nWidth, nHeight, sourceHandle, xSrc, ySrc, dwRop);
     }
@@ -838,15 +838,15 @@ internal partial class Module1 {
         if (selected != -1) {
             return GetConstantAt((CListCtrl*)((nint)page + 492), selected);
         }
-        return 0;
+        return null;
     }
 
     internal static unsafe GUnit* GetSelectedUnit(GDatabaseConstantsPage* page) {
         int selected = SendMessageA(*(int*)((nint)GetUnitCombo(page) + 32), 327U, 0U, 0);
         if (selected != -1) {
-            return SendMessageA(*(int*)((nint)GetUnitCombo(page) + 32), 336U, (uint)selected, 0);
+            return (GUnit*)SendMessageA(*(int*)((nint)GetUnitCombo(page) + 32), 336U, (uint)selected, 0);
         }
-        return 0;
+        return null;
     }
 
     /// <summary>
@@ -857,7 +857,7 @@ internal partial class Module1 {
         int index = 0;
         HWND__* comboHandle;
         CComboBox* combo = GetUnitCombo(page);
-        comboHandle = *(int*)((nint)combo + 32);
+        comboHandle = (HWND__*)(*(int*)((nint)combo + 32));
         if (0 < SendMessageA(comboHandle, 326U, 0U, 0)) {
             do {
                 if (SendMessageA(*(int*)((nint)GetUnitCombo(page) + 32), 336U, (uint)index, 0) == (nint)pUnit) {
@@ -866,7 +866,7 @@ internal partial class Module1 {
                 }
                 index++;
                 combo = GetUnitCombo(page);
-                comboHandle = *(int*)((nint)combo + 32);
+                comboHandle = (HWND__*)(*(int*)((nint)combo + 32));
             } while (index < SendMessageA(comboHandle, 326U, 0U, 0));
         }
     }

@@ -1,3 +1,4 @@
+using ATL;
 using global::System;
 using global::System.Runtime.InteropServices;
 
@@ -49,7 +50,7 @@ internal partial class Module1
 			// data pointer and count read back from the array afterwards.
 			rrq(array, (int)count, -1);
 		}
-		SerializeDoubles(archive, *(int*)((nint)array + 4L), *(int*)((nint)array + 8L));
+		SerializeDoubles(archive, (double*)(*(int*)((nint)array + 4L)), *(int*)((nint)array + 8L));
 	}
 
 	/// <summary>
@@ -112,7 +113,7 @@ internal partial class Module1
 			uint count = aczl(archive);
 			rrt(array, (int)count, -1);
 		}
-		WriteObjectPointers(archive, *(int*)((nint)array + 4L), *(int*)((nint)array + 8L));
+		WriteObjectPointers(archive, (__POSITION**)(*(int*)((nint)array + 4L)), *(int*)((nint)array + 8L));
 	}
 
 	/// <summary>

@@ -1,3 +1,4 @@
+using ATL;
 internal partial class Module1 {
     // Methods
     internal static unsafe void SerializeElementPointers(CArchive* ar, ElementMap** pElements, int nCount) {
