@@ -1,8 +1,9 @@
 // Stand-in for the native program's full-text search (see Program.cs): builds 026's search index
-// from the database file's records, as 003's search-index update does, and searches it, as 002's
+// from the database file's records through 003's search-index creator, and searches it, as 002's
 // database search does.
 using System;
 using System.Linq;
+using CESSearch;
 using LuceneSearch;
 using Melrezo.Selection.Search;
 
@@ -23,23 +24,20 @@ namespace Melrezo.Host
                 return 2;
             }
             Database database = Database.Load(args[1]);
-            string folder = LuceneIndex.GetIndexFolder(System.IO.Path.GetFullPath(args[1]));
-
-            var writer = new LuceneIndex(folder, DatabaseLanguage.English, false);
-            writer.BeginUpdate(true);
-            foreach (Table table in database.Tables)
+            string path = System.IO.Path.GetFullPath(args[1]);
+            var creator = new SearchIndexCreator(path, DatabaseLanguage.English, file => database.Tables.SelectMany(table => table.Records.Select((record, i) =>
+                new IndexRecord(table.Name, i + 1, record.Name, record.Path, record.Attributes.Where(attribute => attribute.Value != null)
+                    .Select(attribute => Tuple.Create(attribute.Name, attribute.Value)).ToList()))));
+            if (!creator.HasError) creator.BeginUpdate(true);
+            if (!creator.HasError) creator.IndexDatabase(path);
+            if (!creator.HasError) creator.EndUpdate();
+            if (creator.HasError)
             {
-                for (int i = 0; i < table.Records.Count; i++)
-                {
-                    Record record = table.Records[i];
-                    var data = record.Attributes.Where(attribute => attribute.Value != null)
-                        .Select(attribute => Tuple.Create(attribute.Name, attribute.Value)).ToList();
-                    writer.AddRecord(table.Name, i + 1, record.Name, record.Path, data);
-                }
+                Console.Error.WriteLine(creator.Error.Message);
+                return 1;
             }
-            writer.EndUpdate();
 
-            var searcher = new LuceneIndex(folder, true);
+            var searcher = new LuceneIndex(LuceneIndex.GetIndexFolder(path), true);
             try
             {
                 foreach (SearchResult result in searcher.Search(args[2], args.Length > 3 ? args[3] : null))
