@@ -68,7 +68,7 @@ internal partial class Module1
                 // break only matters if that call were to return.
                 if (ivu(ar, p, byteCount) != byteCount)
                 {
-                    AfxThrowArchiveException(3, 0);
+                    AfxThrowArchiveException(3, null);
                     break;
                 }
                 n -= batch;
@@ -220,7 +220,7 @@ internal partial class Module1
                 uint byteCount = batch * 4U;
                 if (ivu(ar, p, byteCount) != byteCount)
                 {
-                    AfxThrowArchiveException(3, 0);
+                    AfxThrowArchiveException(3, null);
                     break;
                 }
                 n -= batch;
@@ -671,7 +671,7 @@ internal partial class Module1
                 uint byteCount = batch * 16U;
                 if (ivu(ar, p, byteCount) != byteCount)
                 {
-                    AfxThrowArchiveException(3, 0);
+                    AfxThrowArchiveException(3, null);
                     break;
                 }
                 n -= batch;
@@ -709,7 +709,7 @@ internal partial class Module1
                 uint byteCount = batch * 96U;
                 if (ivu(ar, p, byteCount) != byteCount)
                 {
-                    AfxThrowArchiveException(3, 0);
+                    AfxThrowArchiveException(3, null);
                     break;
                 }
                 n -= batch;

@@ -633,7 +633,7 @@ internal partial class Module1
                 // which raises an archive exception instead of leaving part of the array unfilled.
                 if (ivu(ar, (void*)ptr, size) != size)
                 {
-                    AfxThrowArchiveException(3, 0);
+                    AfxThrowArchiveException(3, null);
                     return;
                 }
                 remaining -= chunk;
@@ -925,7 +925,7 @@ internal partial class Module1
                 uint size = chunk * 4u;
                 if (ivu(ar, (void*)ptr, size) != size)
                 {
-                    AfxThrowArchiveException(3, 0);
+                    AfxThrowArchiveException(3, null);
                     return;
                 }
                 remaining -= chunk;
@@ -966,7 +966,7 @@ internal partial class Module1
                 uint size = chunk * 4u;
                 if (ivu(ar, (void*)ptr, size) != size)
                 {
-                    AfxThrowArchiveException(3, 0);
+                    AfxThrowArchiveException(3, null);
                     return;
                 }
                 remaining -= chunk;

@@ -16,6 +16,9 @@ internal partial class Module1
     internal static extern void AfxThrowArchiveException(int p0, int p1);
     [DllImport("mfc100u.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void AfxThrowArchiveException(int p0, sbyte* p1);
+    [DllImport("mfc100u.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern void AfxThrowInvalidArgException();
     [DllImport("mfc100u.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]

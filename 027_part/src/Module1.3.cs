@@ -42,7 +42,7 @@ internal partial class Module1
 				// in the buffer.
 				if (apud(ar, (void*)current, size) != size)
 				{
-					AfxThrowArchiveException(3, 0);
+					AfxThrowArchiveException(3, null);
 					return;
 				}
 				remaining -= chunk;
@@ -185,7 +185,7 @@ internal partial class Module1
 				uint size = chunk * 4U;
 				if (apud(ar, (void*)current, size) != size)
 				{
-					AfxThrowArchiveException(3, 0);
+					AfxThrowArchiveException(3, null);
 					return;
 				}
 				remaining -= chunk;

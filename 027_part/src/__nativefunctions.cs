@@ -27,6 +27,8 @@ internal partial class Module1
 
     [DllImport("mfc100u.dll"), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void AfxThrowArchiveException(int arg0, int arg1);
+    [DllImport("mfc100u.dll"), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void AfxThrowArchiveException(int arg0, sbyte* arg1);
 
     [DllImport("mfc100u.dll"), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void AfxThrowInvalidArgException();

@@ -77,7 +77,6 @@ namespace Melrezo.Tests
             var creator = new SearchIndexCreator(dbPath, DatabaseLanguage.English, Records);
             creator.Progress += (sender, e) => creator.Cancel();
             Assert.Equal(1, Update(creator, dbPath));
-            Assert.True(creator.IsCancelled);
             Assert.False(creator.HasError);
             Assert.Equal(new[] { "MaterialUniverse/1" }, Hits("steel"));
         }

@@ -67,11 +67,6 @@ namespace CESSearch
 
         public Exception Error { get; private set; }
 
-        public bool IsCancelled
-        {
-            get { return cancelled; }
-        }
-
         /// <summary>
         /// Stops IndexDatabase before its next record. EndUpdate still closes the index, which then
         /// holds the records added so far.
