@@ -16,7 +16,7 @@ namespace Melrezo.HybridSynthesizer
     /// Collects model plug-ins exported under the "Melrezo.HybridModel" contract from this assembly
     /// and a "plugins" folder.
     /// </summary>
-    public class Synthesizer
+    public class ModelLoader
     {
         #region Fields
 
@@ -28,7 +28,7 @@ namespace Melrezo.HybridSynthesizer
 
         #region Constructor
 
-        public Synthesizer()
+        public ModelLoader()
         {
             Models = new List<HybridModel>();
 

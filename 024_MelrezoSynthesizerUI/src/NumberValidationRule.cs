@@ -25,7 +25,7 @@ namespace Melrezo.SynthesizerUI
                 bool success = double.TryParse(str, out n);
                 if (!success)
                 {
-                    return new ValidationResult(false, Framework.ParseDouble_ValidationError);
+                    return new ValidationResult(false, TranslationFramework.Framework.ParseDouble_ValidationError);
                 }
             }
 

@@ -1,6 +1,5 @@
 using System.ComponentModel.DataAnnotations;
 using System.Diagnostics.CodeAnalysis;
-using Melrezo.F4Analysis.ZedLib;
 using Melrezo.Framework.DataAnnotations;
 using Melrezo.HybridBase;
 using Melrezo.TranslationFramework;

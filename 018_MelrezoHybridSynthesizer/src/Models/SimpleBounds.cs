@@ -1,11 +1,8 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Diagnostics.CodeAnalysis;
-using Melrezo.ExtendedPrecision;
-using Melrezo.F4Analysis.ZedLib;
 using Melrezo.Framework.DataAnnotations;
 using Melrezo.HybridBase;
-using Melrezo.Pyro.Utilities;
 using Melrezo.TranslationFramework;
 using System.ComponentModel.Composition;
 using System.ComponentModel.Composition.Hosting;

@@ -58,5 +58,13 @@ namespace Melrezo.SynthesizerUI.ViewModels
                 Children.Add(new RecordTreeItemViewModel(childRecord, this));
             }
         }
+
+        /// <summary>
+        /// The tree matches nodes by this text when it syncs to a record.
+        /// </summary>
+        public override string ToString()
+        {
+            return TreeName;
+        }
     }
 }

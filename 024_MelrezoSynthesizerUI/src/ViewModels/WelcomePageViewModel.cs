@@ -103,11 +103,11 @@ namespace Melrezo.SynthesizerUI.ViewModels
             models = new Collection<ModelOptionViewModel>();
             this.ModelWritersGuideUrl = modelWritersGuideUrl;
 
-            // A fresh list from Synthesizer is built only on reset or first use; otherwise the
+            // A fresh list from ModelLoader is built only on reset or first use; otherwise the
             // existing, possibly filtered, list is reused.
             if (resetModels || WelcomePageViewModel.ModelList == null)
             {
-                Synthesizer synthesizer = new Synthesizer();
+                ModelLoader synthesizer = new ModelLoader();
                 WelcomePageViewModel.ModelList = synthesizer.Models;
             }
 

@@ -6,8 +6,6 @@ using Melrezo.TranslationFramework;
 using Melrezo.HybridBase;
 using Melrezo.HybridSynthesizer.Models.PartCost.SubCalculators.MaterialPlusWasteCostCalculator;
 using Melrezo.HybridSynthesizer.Models.PartCost.SubCalculators.CreditForRecyclingWasteCalculator;
-using Melrezo.TranslationFramework.ErrorWrappers;
-using Melrezo.Resources.Reporting;
 
 namespace Melrezo.HybridSynthesizer.Models.PartCost
 {
