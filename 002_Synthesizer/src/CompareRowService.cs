@@ -52,9 +52,93 @@ internal class CompareRowService : ICompareRowService, IDisposable
         }
     }
 
+	/// <summary>
+	/// Only a service with a project matching its dataset has project data to show.
+	/// </summary>
+	public unsafe bool HasProjectData
+	{
+		get { return m_pProject != null; }
+	}
+
+	/// <summary>
+	/// One row per compared property, each holding one compare item per compared record.
+	/// </summary>
+	public unsafe IEnumerable<CompareRow> GetRows(bool projectAttributesOnly)
+	{
+		var rows = new List<CompareRow>();
+		GCompareItemFactory* pFactory = m_pCompareItemFactory.Pointer;
+		int rowCount = Module1.GetCompareRowCount(pFactory, m_pProject, projectAttributesOnly);
+		int columnCount = NumberOfRecords;
+		for (int row = 0; row < rowCount; row++)
+		{
+			var values = new List<CompareItem>();
+			for (int column = 0; column < columnCount; column++)
+			{
+				values.Add(Module1.GetItemTarget(Module1.GetCompareItemSlot(pFactory, row, column)));
+			}
+			rows.Add(new CompareRow { Header = new String(Module1.GetComparePropertyName(m_pComparePropertyNameFactory.Pointer, row)), Values = values });
+		}
+		return rows;
+	}
+
+	public unsafe int NumberOfRecords
+	{
+		get { return Module1.GetCompareRecordCount(m_pCompareItemFactory.Pointer); }
+	}
+
+	public unsafe IEnumerable<string> GetColumnHeadings()
+	{
+		var headings = new List<string>();
+		for (int column = 0; column < NumberOfRecords; column++)
+		{
+			headings.Add(new String(Module1.GetCompareRecordName(m_pCompareItemFactory.Pointer, column)));
+		}
+		return headings;
+	}
+
+	public unsafe void RemoveColumn(int index)
+	{
+		Module1.RemoveCompareRecord(m_pCompareItemFactory.Pointer, index);
+	}
+
+	public unsafe void SetReference(int index)
+	{
+		Module1.SetCompareReference(m_pCompareItemFactory.Pointer, index);
+	}
+
+	/// <summary>
+	/// Index -1 leaves no record as the reference.
+	/// </summary>
+	public unsafe void ClearReference()
+	{
+		Module1.SetCompareReference(m_pCompareItemFactory.Pointer, -1);
+	}
+
+	public unsafe void ShowLinks(int recordId, int destDatasetId, int linkGroupId)
+	{
+		Module1.ShowRecordLinks(m_pDatabase, m_pDataset, recordId, destDatasetId, linkGroupId);
+	}
+
+	public unsafe void ShowDatasheet(int recordId)
+	{
+		Module1.ShowRecordDatasheet(m_pDatabase, m_pDataset, recordId);
+	}
+
 	#endregion // ICompareRowService Members
 
 	#region Methods
+
+	/// <summary>
+	/// The service owns the factories and the evaluator it makes here, and frees them on Dispose.
+	/// </summary>
+	public unsafe CompareRowService(GProjectDatabase* pDatabase, GDataset* pDataset)
+	{
+		m_pDatabase = pDatabase;
+		m_pDataset = pDataset;
+		m_pCompareItemFactory = new CompareItemFactory(pDataset);
+		m_pComparePropertyNameFactory = new ComparePropertyNameFactory(pDataset);
+		m_pFunctionalGraphEvaluator = new FunctionalGraphEvaluator(pDatabase, pDataset);
+	}
 
     // Sets the project whose dataset matches this service's dataset
     public unsafe void SetProject(GProject* pProject)

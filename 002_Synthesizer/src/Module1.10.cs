@@ -6,7 +6,7 @@ internal partial class Module1
     // Summary:
     //     Returns true if the allocators are the same.
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal unsafe static bool AllocatorsEqual(Allocator3* a, Allocator3* b)
+    internal unsafe static bool AllocatorsEqual(std.Allocator3* a, std.Allocator3* b)
     {
         // Allocators of this type hold no state, so any two compare equal.
         return true;
@@ -14,24 +14,24 @@ internal partial class Module1
     // Summary:
     //     Returns true if the allocators are not the same.
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal unsafe static bool AllocatorsDiffer(Allocator3* _Left, Allocator3* _Right)
+    internal unsafe static bool AllocatorsDiffer(std.Allocator3* _Left, std.Allocator3* _Right)
     {
         return false;
     }
-    internal unsafe static Allocator3* GetStringAllocator(StringBuffer* a, Allocator3* b)
+    internal unsafe static std.Allocator3* GetStringAllocator(std.StringBuffer* a, std.Allocator3* b)
     {
         return b;
     }
-    internal unsafe static StringBuffer* AssignString(StringBuffer* a, StringBuffer* _Right)
+    internal unsafe static std.StringBuffer* AssignString(std.StringBuffer* a, std.StringBuffer* _Right)
     {
         // Copies the whole of _Right: start 0, count uint.MaxValue meaning "to the end".
         return pew(a, _Right, (uint)0, uint.MaxValue);
     }
-    internal unsafe static StringBuffer* ConstructStringCopy(StringBuffer* a, StringBuffer* _Right)
+    internal unsafe static std.StringBuffer* ConstructStringCopy(std.StringBuffer* a, std.StringBuffer* _Right)
     {
         return pew(a, _Right, (uint)0, uint.MaxValue);
     }
-    internal unsafe static StringBuffer* MoveAssignString(StringBuffer* a, StringBuffer* _Right)
+    internal unsafe static std.StringBuffer* MoveAssignString(std.StringBuffer* a, std.StringBuffer* _Right)
     {
         // Self-move is a no-op. Without this check the buffer would be freed before it is read.
         if (a != _Right)
@@ -62,7 +62,7 @@ internal partial class Module1
         }
         return a;
     }
-    internal unsafe static StringBuffer* ForwardString(StringBuffer* _Arg)
+    internal unsafe static std.StringBuffer* ForwardString(std.StringBuffer* _Arg)
     {
         return _Arg;
     }
@@ -70,7 +70,7 @@ internal partial class Module1
     /// Sets the empty inline state first so that MoveAssignString does not free an uninitialised
     /// pointer.
     /// </summary>
-    internal unsafe static StringBuffer* MoveConstructString(StringBuffer* a, StringBuffer* _Right)
+    internal unsafe static std.StringBuffer* MoveConstructString(std.StringBuffer* a, std.StringBuffer* _Right)
     {
         *(int*)((byte*)a + 20) = 15;
         *(int*)((byte*)a + 16) = 0;
@@ -78,7 +78,7 @@ internal partial class Module1
         MoveAssignString(a, _Right);
         return a;
     }
-    internal unsafe static void ResizeString(StringBuffer* a, uint _Newsize, sbyte _Ch)
+    internal unsafe static void ResizeString(std.StringBuffer* a, uint _Newsize, sbyte _Ch)
     {
         // Offset 16 holds the current length. Shrinking truncates and growing pads with the fill
         // character, so ResizeString(s, 3) on "hello" gives "hel".
@@ -91,7 +91,7 @@ internal partial class Module1
     /// <summary>
     /// Same as the overload above, padding with zero characters.
     /// </summary>
-    internal unsafe static void ResizeString(StringBuffer* a, uint _Newsize)
+    internal unsafe static void ResizeString(std.StringBuffer* a, uint _Newsize)
     {
         uint b = (uint)(*(int*)((byte*)a + 16));
         if (_Newsize <= b)
@@ -314,7 +314,7 @@ internal partial class Module1
         *(GValidatingPropertyPage**)((byte*)a + 20) = pPage;
         return a;
     }
-    internal unsafe static CRuntimeClass* GetBaseRuntimeClass()
+    internal unsafe static CRuntimeClass* GetPageBaseRuntimeClass()
     {
         return addq();
     }

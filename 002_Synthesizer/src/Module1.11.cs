@@ -667,7 +667,7 @@ partial class Module1
 	/// <summary>
 	/// Ignores the message and always reports success.
 	/// </summary>
-	internal static unsafe int LogMessage(GLog* self, ChangeInfo* MessageString)
+	internal static unsafe int LogMessage(GLog* self, ATL.ChangeInfo* MessageString)
 	{
 		return 1;
 	}
@@ -702,11 +702,11 @@ partial class Module1
 	/// <summary>
 	/// Stores the builder and dataset pointers and copies the form name into the page.
 	/// </summary>
-	internal static unsafe void InitializeAttributesPage(GExpressionAttributesPage* self, GExpressionBuilder* pBuilder, GDataset* pPrimaryDataset, ChangeInfo* FormName)
+	internal static unsafe void InitializeAttributesPage(GExpressionAttributesPage* self, GExpressionBuilder* pBuilder, GDataset* pPrimaryDataset, ATL.ChangeInfo* FormName)
 	{
 		*(int*)((byte*)self + 676L) = (int)pBuilder;
 		*(int*)((byte*)self + 668L) = (int)pPrimaryDataset;
-		Module1.AssignString((ChangeInfo*)((byte*)self + 672L), FormName);
+		Module1.AssignString((ATL.ChangeInfo*)((byte*)self + 672L), FormName);
 	}
 
 	internal static unsafe void OnColumnClick(GExpressionAttributesPage* self, tagNMHDR* pNMHDR, int* pResult)
@@ -761,13 +761,13 @@ partial class Module1
 		// gives the reversed order.
 		if (ascending)
 		{
-			right = Module1.GetStringChars((CharBuffer*)((byte*)pArse2 + fieldOffset));
-			left = Module1.GetStringChars((CharBuffer*)((byte*)pArse1 + fieldOffset));
+			right = Module1.GetStringChars((ATL.CharBuffer*)((byte*)pArse2 + fieldOffset));
+			left = Module1.GetStringChars((ATL.CharBuffer*)((byte*)pArse1 + fieldOffset));
 		}
 		else
 		{
-			right = Module1.GetStringChars((CharBuffer*)((byte*)pArse1 + fieldOffset));
-			left = Module1.GetStringChars((CharBuffer*)((byte*)pArse2 + fieldOffset));
+			right = Module1.GetStringChars((ATL.CharBuffer*)((byte*)pArse1 + fieldOffset));
+			left = Module1.GetStringChars((ATL.CharBuffer*)((byte*)pArse2 + fieldOffset));
 		}
 		// Compares the two strings byte by byte as signed chars. Equal strings return 0 when the
 		// terminator is reached, and the first differing byte decides 1 or -1.
@@ -835,8 +835,8 @@ partial class Module1
 	internal unsafe static GExpressionAttributesPage.SortListStruct* CopySortEntry(GExpressionAttributesPage.SortListStruct* self, GExpressionAttributesPage.SortListStruct* source)
 	{
 		*(int*)self = *(int*)source;
-		Module1.AssignString((ChangeInfo*)((byte*)self + 4L), (ChangeInfo*)((byte*)source + 4L));
-		Module1.AssignString((ChangeInfo*)((byte*)self + 8L), (ChangeInfo*)((byte*)source + 8L));
+		Module1.AssignString((ATL.ChangeInfo*)((byte*)self + 4L), (ATL.ChangeInfo*)((byte*)source + 4L));
+		Module1.AssignString((ATL.ChangeInfo*)((byte*)self + 8L), (ATL.ChangeInfo*)((byte*)source + 8L));
 		return self;
 	}
 

@@ -42,15 +42,15 @@ internal unsafe partial class Module1 {
     /// </summary>
     internal static GFunctionObjective* CopyFunctionObjective(GFunctionObjective* target, GFunctionObjective* source) {
         *(int*)target = *(int*)source;
-        acca((ChangeInfo*)((nint)target + 4), (ChangeInfo*)((nint)source + 4));
+        acca((ATL.ChangeInfo*)((nint)target + 4), (ATL.ChangeInfo*)((nint)source + 4));
         *(int*)((nint)target + 8) = *(int*)((nint)source + 8);
         *(int*)((nint)target + 12) = *(int*)((nint)source + 12);
         *(int*)((nint)target + 16) = *(int*)((nint)source + 16);
-        acca((ChangeInfo*)((nint)target + 20), (ChangeInfo*)((nint)source + 20));
-        acca((ChangeInfo*)((nint)target + 24), (ChangeInfo*)((nint)source + 24));
-        acca((ChangeInfo*)((nint)target + 28), (ChangeInfo*)((nint)source + 28));
-        acca((ChangeInfo*)((nint)target + 32), (ChangeInfo*)((nint)source + 32));
-        acca((ChangeInfo*)((nint)target + 36), (ChangeInfo*)((nint)source + 36));
+        acca((ATL.ChangeInfo*)((nint)target + 20), (ATL.ChangeInfo*)((nint)source + 20));
+        acca((ATL.ChangeInfo*)((nint)target + 24), (ATL.ChangeInfo*)((nint)source + 24));
+        acca((ATL.ChangeInfo*)((nint)target + 28), (ATL.ChangeInfo*)((nint)source + 28));
+        acca((ATL.ChangeInfo*)((nint)target + 32), (ATL.ChangeInfo*)((nint)source + 32));
+        acca((ATL.ChangeInfo*)((nint)target + 36), (ATL.ChangeInfo*)((nint)source + 36));
         *(byte*)((nint)target + 40) = *(byte*)((nint)source + 40);
         return target;
     }
@@ -183,7 +183,7 @@ internal unsafe partial class Module1 {
         // The current selection decides which unit system is exported. When nothing is selected,
         // the selection is -1.
         int selection = SendMessageA(*(int*)((nint)dialog + 204), 392u, 0u, 0);
-        adju((CListBox*)((nint)dialog + 172), selection, (ChangeInfo*)((nint)dialog + 168));
+        adju((CListBox*)((nint)dialog + 172), selection, (ATL.ChangeInfo*)((nint)dialog + 168));
         acvh((CDialog*)dialog);
     }
 
@@ -196,7 +196,7 @@ internal unsafe partial class Module1 {
                 AfxThrowInvalidArgException();
                 break;
             }
-            sbyte* unitSystemName = acbq((ChangeInfo*)(index * 4 + *(int*)((nint)dialog + 148 + 4)));
+            sbyte* unitSystemName = acbq((ATL.ChangeInfo*)(index * 4 + *(int*)((nint)dialog + 148 + 4)));
             // LB_ADDSTRING appends each unit-system name in array order, unless the list box sorts
             // its entries.
             SendMessageA(*(int*)((nint)dialog + 204), 384u, 0u, unitSystemName);
@@ -218,10 +218,10 @@ internal unsafe partial class Module1 {
         acew((WindowBase*)((nint)dialog + 288), hasSelection);
     }
 
-    internal static ChangeInfo* GetStringArrayElement(CStringArray* array, int nIndex) {
+    internal static ATL.ChangeInfo* GetStringArrayElement(CStringArray* array, int nIndex) {
         if (nIndex >= 0 && nIndex < *(int*)((nint)array + 8)) {
             // Elements are 4-byte string slots. For example, index 3 is at data + 12.
-            return (ChangeInfo*)(nIndex * 4 + *(int*)((nint)array + 4));
+            return (ATL.ChangeInfo*)(nIndex * 4 + *(int*)((nint)array + 4));
         }
         AfxThrowInvalidArgException();
         return null;

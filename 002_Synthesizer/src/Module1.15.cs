@@ -132,7 +132,7 @@ internal partial class Module1
 
     internal static unsafe void FreeHandleBuffer(msclr.interop.details.HandleBuffer* _this)
     {
-        FreeBuffer(*(int*)_this);
+        FreeBuffer((void*)*(int*)_this);
     }
 
     internal static unsafe char* GetHandleBufferPointer(msclr.interop.details.HandleBuffer* _this)
@@ -985,7 +985,7 @@ internal partial class Module1
 
     internal static unsafe CRuntimeClass* GetOptionsSelectionRuntimeClass()
     {
-        return GetBaseRuntimeClass();
+        return GetPageBaseRuntimeClass();
     }
 
     internal static unsafe void ExchangeOptionsSelectionData(GOptionsSelectionPage* _this, CDataExchange* pDX)

@@ -13,8 +13,8 @@ internal partial class Module1
     {
         // Shared pointer layout: the object pointer is at offset 0 and the count block at offset
         // 4.
-        std.tr1._Ref_count_base* refCount = *(int*)((nint)_Other + 4);
-        GSelection* pointer = *(int*)_Other;
+        std.tr1._Ref_count_base* refCount = (std.tr1._Ref_count_base*)*(int*)((nint)_Other + 4);
+        GSelection* pointer = (GSelection*)*(int*)_Other;
         if ((refCount != null) && (nsx(refCount)))
         {
             nyy(self, pointer, refCount);
@@ -40,9 +40,9 @@ internal partial class Module1
         GPickSelection** _Left,
         GPickSelection** _Right)
     {
-        GPickSelection* temp = *(int*)_Left;
+        GPickSelection* temp = (GPickSelection*)*(int*)_Left;
         *(int*)_Left = *(int*)_Right;
-        *(int*)_Right = temp;
+        *(int*)_Right = (int)temp;
     }
 
     unsafe internal static GPickSelection** ForwardPickSelection(GPickSelection** _Arg)
@@ -52,8 +52,8 @@ internal partial class Module1
 
     unsafe internal static PopupMenuFilterer* ConstructPopupMenuFilterer(PopupMenuFilterer* self, GRecordTarget* recordTarget, GProjectDatabase* pProjectDatabase)
     {
-        *(int*)self = recordTarget;
-        *(int*)((nint)self + 4) = pProjectDatabase;
+        *(int*)self = (int)recordTarget;
+        *(int*)((nint)self + 4) = (int)pProjectDatabase;
         return self;
     }
 
@@ -85,17 +85,17 @@ internal partial class Module1
     /// Clears self first, so if the count check fails the result is empty and not left
     /// uninitialized.
     /// </summary>
-    unsafe internal static SharedPointer* ResetSharedPointer(
-      SharedPointer* self,
-      SharedPointer* _Other)
+    unsafe internal static std.tr1.SharedPointer* ResetSharedPointer(
+      std.tr1.SharedPointer* self,
+      std.tr1.SharedPointer* _Other)
     {
         *(int*)self = 0;
         *(int*)((nint)self + 4) = 0;
-        std.tr1._Ref_count_base* refCount = *(int*)((nint)_Other + 4);
-        RecordList* pointer = *(int*)_Other;
+        std.tr1._Ref_count_base* refCount = (std.tr1._Ref_count_base*)*(int*)((nint)_Other + 4);
+        RecordList* pointer = (RecordList*)*(int*)_Other;
         if ((refCount != null) && (nsx(refCount)))
         {
-            tit((SharedHandleBase*)self, pointer, refCount);
+            tit((std.tr1.SharedHandleBase*)self, pointer, refCount);
         }
         return self;
     }
@@ -109,23 +109,23 @@ internal partial class Module1
     unsafe internal static GRecordTarget* DereferenceRecordTarget(
       std.tr1.aec* self)
     {
-        return *(int*)self;
+        return (GRecordTarget*)*(int*)self;
     }
 
     unsafe internal static GRecordTarget* GetRecordTarget(
         std.tr1.aec* self)
     {
-        return *(int*)self;
+        return (GRecordTarget*)*(int*)self;
     }
 
-    unsafe internal static ObjectSharedPointer* CopyObjectSharedPointer(
-      ObjectSharedPointer* self,
-      ObjectSharedPointer* _Other)
+    unsafe internal static std.tr1.ObjectSharedPointer* CopyObjectSharedPointer(
+      std.tr1.ObjectSharedPointer* self,
+      std.tr1.ObjectSharedPointer* _Other)
     {
         *(int*)self = 0;
         *(int*)((nint)self + 4) = 0;
-        std.tr1._Ref_count_base* refCount = *(int*)((nint)_Other + 4);
-        CCmdTarget* pointer = *(int*)_Other;
+        std.tr1._Ref_count_base* refCount = (std.tr1._Ref_count_base*)*(int*)((nint)_Other + 4);
+        CCmdTarget* pointer = (CCmdTarget*)*(int*)_Other;
         if ((refCount != null) && (nsx(refCount)))
         {
             tiu((std.tr1.aeg*)self, pointer, refCount);
@@ -134,7 +134,7 @@ internal partial class Module1
     }
 
     unsafe internal static void ReleaseObjectSharedPointer(
-        ObjectSharedPointer* self)
+        std.tr1.ObjectSharedPointer* self)
     {
         tik((std.tr1.aeg*)self);
     }
@@ -183,8 +183,8 @@ internal partial class Module1
         return (DateTime)handle.Target;
     }
 
-    unsafe internal static SharedHandleBase* InitSharedHandleBase(
-        SharedHandleBase* self)
+    unsafe internal static std.tr1.SharedHandleBase* InitSharedHandleBase(
+        std.tr1.SharedHandleBase* self)
     {
         *(int*)self = 0;
         *(int*)((nint)self + 4) = 0;
@@ -194,7 +194,7 @@ internal partial class Module1
     unsafe internal static GRecordTarget* GetRecordTargetFromBase(
         std.tr1.aef* self)
     {
-        return *(int*)self;
+        return (GRecordTarget*)*(int*)self;
     }
 
     unsafe internal static std.tr1.aeg* InitObjectPointerBase(
@@ -205,8 +205,8 @@ internal partial class Module1
         return self;
     }
 
-    unsafe internal static SharedPointer* ConstructRecordListPointer(
-        SharedPointer* self,
+    unsafe internal static std.tr1.SharedPointer* ConstructRecordListPointer(
+        std.tr1.SharedPointer* self,
         RecordList* _Px)
     {
         *(int*)self = 0;
@@ -229,15 +229,15 @@ internal partial class Module1
     /// The third argument is ignored. Only the object pointer and count block from _Other are
     /// copied in.
     /// </summary>
-    unsafe internal static ObjectSharedPointer* ConvertRecordTargetPointer(
-        ObjectSharedPointer* self,
+    unsafe internal static std.tr1.ObjectSharedPointer* ConvertRecordTargetPointer(
+        std.tr1.ObjectSharedPointer* self,
         std.tr1.aec* _Other,
         void** unused)
     {
         *(int*)self = 0;
         *(int*)((nint)self + 4) = 0;
-        std.tr1._Ref_count_base* refCount = *(int*)((nint)_Other + 4);
-        CCmdTarget* pointer = *(int*)_Other;
+        std.tr1._Ref_count_base* refCount = (std.tr1._Ref_count_base*)*(int*)((nint)_Other + 4);
+        CCmdTarget* pointer = (CCmdTarget*)*(int*)_Other;
         if ((refCount != null) && (nsx(refCount)))
         {
             tiu((std.tr1.aeg*)self, pointer, refCount);
@@ -246,11 +246,11 @@ internal partial class Module1
     }
 
     unsafe internal static void ResetRecordListPointer(
-        SharedHandleBase* self,
-        SharedHandleBase* _Other)
+        std.tr1.SharedHandleBase* self,
+        std.tr1.SharedHandleBase* _Other)
     {
-        std.tr1._Ref_count_base* refCount = *(int*)((nint)_Other + 4);
-        RecordList* pointer = *(int*)_Other;
+        std.tr1._Ref_count_base* refCount = (std.tr1._Ref_count_base*)*(int*)((nint)_Other + 4);
+        RecordList* pointer = (RecordList*)*(int*)_Other;
         if ((refCount != null) && (nsx(refCount)))
         {
             tit(self, pointer, refCount);
@@ -261,8 +261,8 @@ internal partial class Module1
         std.tr1.aeg* self,
         std.tr1.aeg* _Other)
     {
-        std.tr1._Ref_count_base* refCount = *(int*)((nint)_Other + 4);
-        CCmdTarget* pointer = *(int*)_Other;
+        std.tr1._Ref_count_base* refCount = (std.tr1._Ref_count_base*)*(int*)((nint)_Other + 4);
+        CCmdTarget* pointer = (CCmdTarget*)*(int*)_Other;
         if ((refCount != null) && (nsx(refCount)))
         {
             tiu(self, pointer, refCount);
@@ -281,8 +281,8 @@ internal partial class Module1
         std.tr1.aeg* self,
         std.tr1.aef* _Other)
     {
-        std.tr1._Ref_count_base* refCount = *(int*)((nint)_Other + 4);
-        CCmdTarget* pointer = *(int*)_Other;
+        std.tr1._Ref_count_base* refCount = (std.tr1._Ref_count_base*)*(int*)((nint)_Other + 4);
+        CCmdTarget* pointer = (CCmdTarget*)*(int*)_Other;
         if ((refCount != null) && (nsx(refCount)))
         {
             tiu(self, pointer, refCount);
@@ -290,11 +290,11 @@ internal partial class Module1
     }
 
     unsafe internal static void ResetRecordListWithCounter(
-        SharedPointer* self,
+        std.tr1.SharedPointer* self,
         RecordList* _Px,
         std.tr1._Ref_count_base* _Rx)
     {
-        tit((SharedHandleBase*)self, _Px, _Rx);
+        tit((std.tr1.SharedHandleBase*)self, _Px, _Rx);
     }
 
     unsafe internal static void ResetRecordTargetWithCounter(
@@ -346,9 +346,9 @@ internal partial class Module1
     }
 
     unsafe internal static RecordList* GetRecordList(
-        SharedPointer* self)
+        std.tr1.SharedPointer* self)
     {
-        return *(int*)self;
+        return (RecordList*)*(int*)self;
     }
 
     unsafe internal static int HitTestListItem(
@@ -383,7 +383,7 @@ internal partial class Module1
     unsafe internal static GGraphStage* GetGraphStage(
         GGraphStageView* self)
     {
-        return *(int*)((nint)self + 280);
+        return (GGraphStage*)*(int*)((nint)self + 280);
     }
 
     unsafe internal static void IgnoreGraphStageEvent(
@@ -429,7 +429,7 @@ internal partial class Module1
         GGraphStageView* self,
         GGraphStage* pStage)
     {
-        *(int*)((nint)self + 280) = pStage;
+        *(int*)((nint)self + 280) = (int)pStage;
     }
 
     unsafe internal static bool GetStoredPlacement(
@@ -610,7 +610,7 @@ internal partial class Module1
 
     unsafe internal static bool MatchesAnnotation(
         k.aen* self,
-        ElementIterator* pAnnotation)
+        std.ElementIterator* pAnnotation)
     {
         return (byte)(*(int*)pAnnotation == *(int*)self ? 1 : 0) != 0;
     }
@@ -691,7 +691,7 @@ internal partial class Module1
     unsafe internal static void ClearActiveDragLabel(
         GGraphStageView* self)
     {
-        SetActiveDragLabel((GStageDragLabelList*)((nint)self + 316), 0);
+        SetActiveDragLabel((GStageDragLabelList*)((nint)self + 316), (GStageDragLabel*)0);
         *(int*)((nint)self + 292) = 0;
     }
 
@@ -837,8 +837,8 @@ internal partial class Module1
         return self;
     }
 
-    unsafe internal static LabelContainer* InitLabelContainer(
-        LabelContainer* self)
+    unsafe internal static std.LabelContainer* InitLabelContainer(
+        std.LabelContainer* self)
     {
         *(int*)self = 0;
         *(int*)((nint)self + 4) = 0;
@@ -847,13 +847,13 @@ internal partial class Module1
     }
 
     unsafe internal static bool IsLabelContainerEmpty(
-        LabelContainer* self)
+        std.LabelContainer* self)
     {
         return (byte)(*(int*)self == *(int*)((nint)self + 4) ? 1 : 0) != 0;
     }
 
-    unsafe internal static MovedCounterPair* InitMovedCounterPair(
-        MovedCounterPair* self)
+    unsafe internal static std.tr1.MovedCounterPair* InitMovedCounterPair(
+        std.tr1.MovedCounterPair* self)
     {
         *(int*)self = 0;
         *(int*)((nint)self + 4) = 0;
@@ -861,19 +861,19 @@ internal partial class Module1
     }
 
     unsafe internal static StageTool* GetCounterTool(
-        MovedCounterPair* self)
+        std.tr1.MovedCounterPair* self)
     {
-        return *(int*)self;
+        return (StageTool*)*(int*)self;
     }
 
     unsafe internal static void ReleaseSharedHandle(
-        SharedHandle* self)
+        std.tr1.SharedHandle* self)
     {
-        tqs((SharedNoToolHandle*)self);
+        tqs((std.tr1.SharedNoToolHandle*)self);
     }
 
-    unsafe internal static ContainerBase* ConstructPointVector(
-        ContainerBase* self)
+    unsafe internal static std.ContainerBase* ConstructPointVector(
+        std.ContainerBase* self)
     {
         *(int*)self = 0;
         *(int*)((nint)self + 4) = 0;
@@ -881,9 +881,9 @@ internal partial class Module1
         return self;
     }
 
-    unsafe internal static ContainerBase* ConstructPointVector(
-        ContainerBase* self, 
-        ContainerBase* _Right)
+    unsafe internal static std.ContainerBase* ConstructPointVector(
+        std.ContainerBase* self, 
+        std.ContainerBase* _Right)
     {
         *(int*)self = 0;
         *(int*)((nint)self + 4) = 0;
@@ -897,7 +897,7 @@ internal partial class Module1
     /// nothing more.
     /// </summary>
     unsafe internal static void DestroyPointVector(
-        ContainerBase* self)
+        std.ContainerBase* self)
     {
         if (*(int*)self != 0)
         {
@@ -910,14 +910,14 @@ internal partial class Module1
     }
 
     unsafe internal static uint GetPointCount(
-        ContainerBase* self)
+        std.ContainerBase* self)
     {
         // Count = (end - begin) / 8. Example: a 40-byte span holds 5 points.
         return (uint)((*(int*)((nint)self + 4)) - (*(int*)self) >> 3);
     }
 
     unsafe internal static Gdiplus.Point* GetPointAt(
-        ContainerBase* self,
+        std.ContainerBase* self,
         uint _Pos)
     {
         // Does no bounds check. _Pos must be below GetPointCount.
@@ -925,9 +925,9 @@ internal partial class Module1
     }
 
     unsafe internal static Gdiplus.Point* GetFirstPoint(
-        ContainerBase* self)
+        std.ContainerBase* self)
     {
-        return *(int*)self;
+        return (Gdiplus.Point*)*(int*)self;
     }
 
     /// <summary>
@@ -935,7 +935,7 @@ internal partial class Module1
     /// and growing would free that storage before the copy is made.
     /// </summary>
     unsafe internal static void AddPoint(
-        ContainerBase* self,
+        std.ContainerBase* self,
         Gdiplus.Point* _Val)
     {
         uint end = (uint)(*(int*)((nint)self + 4));
@@ -963,34 +963,34 @@ internal partial class Module1
             }
             // Source address is rebuilt from the index and the current begin, which is valid again
             // after growth.
-            ConstructPointAt((Allocator*)((nint)self + 12), *(int*)((nint)self + 4), (Gdiplus.Point*)((int)(index * 8u) +*(int*)self));
-            *(int*)((nint)self + 4) = (Gdiplus.Point*)((nint)(*(int*)((nint)self + 4)) + 8);
+            ConstructPointAt((std.Allocator*)((nint)self + 12), (Gdiplus.Point*)*(int*)((nint)self + 4), (Gdiplus.Point*)((int)(index * 8u) +*(int*)self));
+            *(int*)((nint)self + 4) = (int)(Gdiplus.Point*)((nint)(*(int*)((nint)self + 4)) + 8);
             return;
         }
         if ((int)end == *(int*)((nint)self + 8))
         {
             tqw(self, 1u);
         }
-        CopyPointSafe((Allocator*)((nint)self + 12), *(int*)((nint)self + 4), _Val);
-        *(int*)((nint)self + 4) = (Gdiplus.Point*)((nint)(*(int*)((nint)self + 4)) + 8);
+        CopyPointSafe((std.Allocator*)((nint)self + 12), (Gdiplus.Point*)*(int*)((nint)self + 4), _Val);
+        *(int*)((nint)self + 4) = (int)(Gdiplus.Point*)((nint)(*(int*)((nint)self + 4)) + 8);
     }
 
     unsafe internal static void ReleaseSharedZoomHandle(
-        SharedZoomHandle* self)
+        std.tr1.SharedZoomHandle* self)
     {
-        trc((SharedZoomPtr*)self);
+        trc((std.tr1.SharedZoomPtr*)self);
     }
 
     unsafe internal static void ReleaseSharedLabelHandle(
-        SharedLabelHandle* self)
+        std.tr1.SharedLabelHandle* self)
     {
-        trd((SharedLabelPtr*)self);
+        trd((std.tr1.SharedLabelPtr*)self);
     }
 
-    unsafe internal static ElementIterator* GetCursorElement(
-        ForwardCursor* self)
+    unsafe internal static std.ElementIterator* GetCursorElement(
+        std.ForwardCursor* self)
     {
-        return *(int*)self;
+        return (std.ElementIterator*)*(int*)self;
     }
 
     unsafe internal static InsertCursor* ForwardInsertCursor(
@@ -1000,9 +1000,9 @@ internal partial class Module1
     }
 
     unsafe internal static StageTool* GetPickTool(
-        MovedPickPair* self)
+        std.tr1.MovedPickPair* self)
     {
-        return *(int*)self;
+        return (StageTool*)*(int*)self;
     }
 
     /// <summary>
@@ -1010,8 +1010,8 @@ internal partial class Module1
     /// zeroes _Right so the buffer has exactly one owner and is freed only once.
     /// </summary>
     unsafe internal static void MovePointVector(
-        ContainerBase* self,
-        ContainerBase* _Right)
+        std.ContainerBase* self,
+        std.ContainerBase* _Right)
     {
         // Guard against moving a vector onto itself, which would free the buffer and then copy
         // dangling pointers.
@@ -1037,7 +1037,7 @@ internal partial class Module1
     }
 
     unsafe internal static std.aez* GetPointsBegin(
-        ContainerBase* self,
+        std.ContainerBase* self,
         std.aez* result)
     {
         *(int*)result = *(int*)self;
@@ -1045,7 +1045,7 @@ internal partial class Module1
     }
 
     unsafe internal static bool IsInsidePointVector(
-        ContainerBase* self,
+        std.ContainerBase* self,
         Gdiplus.Point* _Ptr)
     {
         int result;
@@ -1065,7 +1065,7 @@ internal partial class Module1
     /// Same release as DestroyPointVector, leaving an empty vector that can be used again.
     /// </summary>
     unsafe internal static void ClearPointVector(
-        ContainerBase* self)
+        std.ContainerBase* self)
     {
         if ((*(int*)self != 0))
         {
@@ -1078,7 +1078,7 @@ internal partial class Module1
     }
 
     unsafe internal static void DestroyPointRange(
-        ContainerBase* self,
+        std.ContainerBase* self,
         Gdiplus.Point* first,
         Gdiplus.Point* last)
     {
@@ -1086,7 +1086,7 @@ internal partial class Module1
 
     unsafe internal static std.afa* ConstructPointBuffer(
         std.afa* self,
-        Allocator* _Al)
+        std.Allocator* _Al)
     {
         *(int*)self = 0;
         *(int*)((nint)self + 4) = 0;
@@ -1099,15 +1099,15 @@ internal partial class Module1
     {
     }
 
-    unsafe internal static Allocator* CopyAllocator(
-        Allocator* self)
+    unsafe internal static std.Allocator* CopyAllocator(
+        std.Allocator* self)
     {
         return self;
     }
 
-    unsafe internal static Allocator* CopyAllocator(
-        Allocator* self,
-        Allocator* other)
+    unsafe internal static std.Allocator* CopyAllocator(
+        std.Allocator* self,
+        std.Allocator* other)
     {
         return self;
     }
@@ -1115,7 +1115,7 @@ internal partial class Module1
     unsafe internal static Gdiplus.Point* GetIteratorPoint(
         std.aez* self)
     {
-        return *(int*)self;
+        return (Gdiplus.Point*)*(int*)self;
     }
 
     /// <summary>
@@ -1123,7 +1123,7 @@ internal partial class Module1
     /// ConstructPointAt. The inner source is still addressed by index across growth.
     /// </summary>
     unsafe internal static void AddPointChecked(
-        ContainerBase* self,
+        std.ContainerBase* self,
         Gdiplus.Point* _Val)
     {
         uint end = (uint)(*(int*)((nint)self + 4));
@@ -1143,27 +1143,27 @@ internal partial class Module1
             {
                 tqw(self, 1u);
             }
-            CopyPointChecked((Allocator*)((nint)self + 12), *(int*)((nint)self + 4), (Gdiplus.Point*)((int)(index * 8u) +*(int*)self));
-            *(int*)((nint)self + 4) = (Gdiplus.Point*)((nint)(*(int*)((nint)self + 4)) + 8);
+            CopyPointChecked((std.Allocator*)((nint)self + 12), (Gdiplus.Point*)*(int*)((nint)self + 4), (Gdiplus.Point*)((int)(index * 8u) +*(int*)self));
+            *(int*)((nint)self + 4) = (int)(Gdiplus.Point*)((nint)(*(int*)((nint)self + 4)) + 8);
             return;
         }
         if ((int)end == *(int*)((nint)self + 8))
         {
             tqw(self, 1u);
         }
-        CopyPointChecked((Allocator*)((nint)self + 12), *(int*)((nint)self + 4), _Val);
-        *(int*)((nint)self + 4) = (Gdiplus.Point*)((nint)(*(int*)((nint)self + 4)) + 8);
+        CopyPointChecked((std.Allocator*)((nint)self + 12), (Gdiplus.Point*)*(int*)((nint)self + 4), _Val);
+        *(int*)((nint)self + 4) = (int)(Gdiplus.Point*)((nint)(*(int*)((nint)self + 4)) + 8);
     }
 
     unsafe internal static uint GetPointCapacity(
-        ContainerBase* self)
+        std.ContainerBase* self)
     {
         // Capacity is measured from begin to the capacity pointer, in 8-byte points.
         return (uint)((*(int*)((nint)self + 8)) - (*(int*)self) >> 3);
     }
 
     unsafe internal static std.aez* GetPointsEnd(
-        ContainerBase* self,
+        std.ContainerBase* self,
         std.aez* result)
     {
         *(int*)result = *(int*)((nint)self + 4);
@@ -1171,21 +1171,21 @@ internal partial class Module1
     }
 
     unsafe internal static uint GetMaxPointCount(
-        ContainerBase* self)
+        std.ContainerBase* self)
     {
         // The 0x1fffffff limit matches the overflow bound used by GrowPointCapacity.
         return 536870911u;
     }
 
-    unsafe internal static Allocator* GetPointAllocator(
-        ContainerBase* self,
-        Allocator* result)
+    unsafe internal static std.Allocator* GetPointAllocator(
+        std.ContainerBase* self,
+        std.Allocator* result)
     {
         return result;
     }
 
     unsafe internal static void ReleasePointRange(
-        ContainerBase* self,
+        std.ContainerBase* self,
         Gdiplus.Point* _First,
         Gdiplus.Point* _Last)
     {
@@ -1197,7 +1197,7 @@ internal partial class Module1
     /// would pass 0x1fffffff (536870911) the grown value is 0, so _Count alone decides.
     /// </summary>
     unsafe internal static uint GrowPointCapacity(
-        ContainerBase* self,
+        std.ContainerBase* self,
         uint _Count)
     {
         uint result;
@@ -1222,7 +1222,7 @@ internal partial class Module1
     }
 
     unsafe internal static void DeallocatePoints(
-        Allocator* self,
+        std.Allocator* self,
         Gdiplus.Point* _Ptr,
         uint unused)
     {
@@ -1234,21 +1234,21 @@ internal partial class Module1
         Gdiplus.Point* _Parg,
         std._Container_base0* _Pvector)
     {
-        *(int*)self = _Parg;
+        *(int*)self = (int)_Parg;
         return self;
     }
 
     unsafe internal static std.aez* AdvancePointIterator(
         std.aez* self)
     {
-        *(int*)self = (Gdiplus.Point*)((nint)(*(int*)self) + 8);
+        *(int*)self = (int)(Gdiplus.Point*)((nint)(*(int*)self) + 8);
         return self;
     }
 
     unsafe internal static Gdiplus.Point* GetConstIteratorPoint(
         std.aep* self)
     {
-        return *(int*)self;
+        return (Gdiplus.Point*)*(int*)self;
     }
 
     /// <summary>
@@ -1262,14 +1262,14 @@ internal partial class Module1
     }
 
     unsafe internal static Gdiplus.Point* AllocatePoints(
-        Allocator* self,
+        std.Allocator* self,
         uint _Count)
     {
         return tsw(_Count, 0);
     }
 
     unsafe internal static uint GetAllocatorMaxCount(
-        Allocator* self)
+        std.Allocator* self)
     {
         return 536870911u;
     }
@@ -1279,14 +1279,14 @@ internal partial class Module1
         Gdiplus.Point* _Parg,
         std._Container_base0* _Pvector)
     {
-        *(int*)self = _Parg;
+        *(int*)self = (int)_Parg;
         return self;
     }
 
     unsafe internal static std.aep* AdvanceConstPointIterator(
         std.aep* self)
     {
-        *(int*)self = (Gdiplus.Point*)((nint)(*(int*)self) + 8);
+        *(int*)self = (int)(Gdiplus.Point*)((nint)(*(int*)self) + 8);
         return self;
     }
 
@@ -1303,32 +1303,26 @@ internal partial class Module1
     {
     }
 
-    unsafe internal static ElementIterator* CopyElementRange(
-        ElementIterator* _First,
-        ElementIterator* _Last,
-        ElementIterator* _Dest)
+    unsafe internal static std.ElementIterator* CopyElementRange(
+        std.ElementIterator* _First,
+        std.ElementIterator* _Last,
+        std.ElementIterator* _Dest)
     {
-        ElementIterator* source;
-        ElementIterator* target = _Dest;
+        std.ElementIterator* source;
+        std.ElementIterator* target = _Dest;
         // Elements are 8 bytes. The returned pointer is one past the last element written.
-        for (source = _First; source != _Last; source = (ElementIterator*)((nint)source + 8))
+        for (source = _First; source != _Last; source = (std.ElementIterator*)((nint)source + 8))
         {
             tvh(target, source);
-            target = (ElementIterator*)((nint)target + 8);
+            target = (std.ElementIterator*)((nint)target + 8);
         }
         return target;
     }
 
-    unsafe internal static ContainerBase* ForwardPointVector(
-        ContainerBase* _Arg)
+    unsafe internal static std.ContainerBase* ForwardPointVector(
+        std.ContainerBase* _Arg)
     {
         return _Arg;
-    }
-
-    unsafe internal static Gdiplus.Point* ForwardPoint(
-        Gdiplus.Point* _Val)
-    {
-        return _Val;
     }
 
     /// <summary>
@@ -1336,7 +1330,7 @@ internal partial class Module1
     /// written. If the copy throws, the finally block releases the destination slot.
     /// </summary>
     unsafe internal static void ConstructPointAt(
-        Allocator* _Alval,
+        std.Allocator* _Alval,
         Gdiplus.Point* _Pdest,
         Gdiplus.Point* _Src)
     {

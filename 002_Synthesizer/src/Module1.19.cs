@@ -164,7 +164,7 @@ internal partial class Module1
 	internal unsafe static void OnSeriesGraphChanged(GGridGraphView* view, NSeriesGraphChanged* seriesGraphChanged)
 	{
 		acdw((GSeriesGraph*)((byte*)view + 40), *(GSeriesGraph**)((byte*)seriesGraphChanged + 4));
-		adpj((AxisDefinition*)((byte*)view + 244), (ChangeInfo*)((byte*)seriesGraphChanged + 8));
+		adpj((AxisDefinition*)((byte*)view + 244), (ATL.ChangeInfo*)((byte*)seriesGraphChanged + 8));
 		// The incoming pointer lies 180 bytes into the view, so this goes back to the start of the
 		// view before calling uki.
 		uki((GGridGraphView*)((byte*)view - 180));

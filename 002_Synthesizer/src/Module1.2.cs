@@ -26,7 +26,7 @@ internal partial class Module1
         // When the test on the text at offset 76 succeeds, the rect is collapsed to zero width and
         // height at its bottom-right corner instead of being drawn.
         if (acce(
-            (CharBuffer*)((nint)a + 76))
+            (ATL.CharBuffer*)((nint)a + 76))
             )
         {
             var rectPtr = Rect;
@@ -55,7 +55,7 @@ internal partial class Module1
     {
         // Hand cursor and click handling apply only when the test on the text at offset 88 fails.
         if (!acce(
-            (CharBuffer*)((nint)a + 88))
+            (ATL.CharBuffer*)((nint)a + 88))
             )
         {
             // The hand cursor is loaded once and cached in ccu for later calls.
@@ -78,7 +78,7 @@ internal partial class Module1
     internal static unsafe void OnLeftButtonDown(GAttributeNameTgt* a, uint nFlags, CPoint point)
     {
         if (!acce(
-            (CharBuffer*)((nint)a + 88))
+            (ATL.CharBuffer*)((nint)a + 88))
             )
         {
             var numArray = a;
@@ -299,7 +299,7 @@ internal partial class Module1
         var numPtr = a;
         DDX_Control(pDX, 1089, (WindowBase*)((nint)numPtr + 1040));
         DDX_Control(pDX, 1086, (WindowBase*)((nint)numPtr + 200));
-        DDX_Text(pDX, 1087, (ChangeInfo*)((nint)numPtr + 1156));
+        DDX_Text(pDX, 1087, (ATL.ChangeInfo*)((nint)numPtr + 1156));
         var num = (nint)numPtr + 1160;
         DDX_Check(pDX, 1089, (int*)num);
         // The check box picks which of two parameter value sets the grid exchanges data with.
@@ -469,7 +469,7 @@ internal partial class Module1
     }
 
     [SecurityCritical]
-    internal static unsafe std.im* GetFirstIterator(LabelContainer* a, std.im* b)
+    internal static unsafe std.im* GetFirstIterator(std.LabelContainer* a, std.im* b)
     {
         var numPtr = b;
         *(int*)numPtr = *(int*)a;
@@ -477,7 +477,7 @@ internal partial class Module1
     }
 
     [SecurityCritical]
-    internal static unsafe std.im* GetLastIterator(LabelContainer* a, std.im* b)
+    internal static unsafe std.im* GetLastIterator(std.LabelContainer* a, std.im* b)
     {
         var numPtr = b;
         *(int*)numPtr = *(int*)((nint)a + 4);
@@ -485,14 +485,14 @@ internal partial class Module1
     }
 
     [SecurityCritical]
-    internal static unsafe uint GetElementCount(LabelContainer* a)
+    internal static unsafe uint GetElementCount(std.LabelContainer* a)
     {
         // Element count is (end - first) / 8, e.g. 24 bytes in use gives 3 elements.
         return (uint)(*(int*)((nint)a + 4) - *(int*)a >> 3);
     }
 
     [SecurityCritical]
-    internal static unsafe void ClearVector(LabelContainer* a)
+    internal static unsafe void ClearVector(std.LabelContainer* a)
     {
         // Only a vector that owns storage has elements to destroy and a buffer to free; an empty
         // vector skips straight to zeroing.
@@ -506,7 +506,7 @@ internal partial class Module1
             while ((nint)numPtr1 != numPtr)
             {
                 var numPtr2 = (InsertCursor*)((nint)a + 12);
-                DestroyElement(numPtr2, (ElementIterator*)numPtr1);
+                DestroyElement(numPtr2, (std.ElementIterator*)numPtr1);
                 numPtr1 = numPtr1 + 8;
             }
 
@@ -540,7 +540,7 @@ internal partial class Module1
     }
 
     [SecurityCritical]
-    internal static unsafe uint GetMaxVectorSize(LabelContainer* a)
+    internal static unsafe uint GetMaxVectorSize(std.LabelContainer* a)
     {
         // The maximum is the largest count of 8-byte elements whose byte size still fits in 32
         // bits.
@@ -548,7 +548,7 @@ internal partial class Module1
     }
 
     [SecurityCritical]
-    internal static unsafe void RangeInsertElements(LabelContainer* a, ElementIterator* _First, ElementIterator* _Last)
+    internal static unsafe void RangeInsertElements(std.LabelContainer* a, std.ElementIterator* _First, std.ElementIterator* _Last)
     {
         var copyArg = _First;
         if ((nint)_First != (nint)_Last)
@@ -556,26 +556,26 @@ internal partial class Module1
             var numPtr = (InsertCursor*)((nint)a + 12);
             do
             {
-                DestroyElement(numPtr, (ElementIterator*)copyArg);
-                copyArg = (ElementIterator*)((nint)copyArg + 8);
+                DestroyElement(numPtr, (std.ElementIterator*)copyArg);
+                copyArg = (std.ElementIterator*)((nint)copyArg + 8);
             } while ((nint)copyArg != (nint)_Last);
         }
     }
 
     [SecurityCritical]
-    internal static unsafe void DeallocateElements(InsertCursor* a, ElementIterator* _Ptr, uint __unnamed001)
+    internal static unsafe void DeallocateElements(InsertCursor* a, std.ElementIterator* _Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
     [SecurityCritical]
-    internal static unsafe ElementIterator* AllocateNodes(InsertCursor* a, uint _Count)
+    internal static unsafe std.ElementIterator* AllocateNodes(InsertCursor* a, uint _Count)
     {
         return nru(_Count, 0);
     }
 
     [SecurityCritical]
-    internal static unsafe std.im* InitElementCursor(std.im* a, ElementIterator* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.im* InitElementCursor(std.im* a, std.ElementIterator* _Parg, std._Container_base0* _Pvector)
     {
         var numPtr = (std.im*)a;
         *(int*)numPtr = (int)_Parg;
@@ -589,7 +589,7 @@ internal partial class Module1
     }
 
     [SecurityCritical]
-    internal static unsafe ElementIterator* UninitialisedCopyRange(LabelContainer* a, std.im _First, std.im _Last, ElementIterator* _Ptr)
+    internal static unsafe std.ElementIterator* UninitialisedCopyRange(std.LabelContainer* a, std.im _First, std.im _Last, std.ElementIterator* _Ptr)
     {
         var val = default(std._Nonscalar_ptr_iterator_tag);
         var numPtr = (InsertCursor*)((nint)a + 12);
@@ -600,7 +600,7 @@ internal partial class Module1
     }
 
     [SecurityCritical]
-    internal static unsafe void DestroyRange(ElementIterator* _First, ElementIterator* _Last, InsertCursor* _Al)
+    internal static unsafe void DestroyRange(std.ElementIterator* _First, std.ElementIterator* _Last, InsertCursor* _Al)
     {
         var numPtr = _First;
         if ((nint)_First != (nint)_Last)
@@ -608,13 +608,13 @@ internal partial class Module1
             do
             {
                 DestroyElement(_Al, numPtr);
-                numPtr = (ElementIterator*)((nint)numPtr + 8);
+                numPtr = (std.ElementIterator*)((nint)numPtr + 8);
             } while ((nint)numPtr != (nint)_Last);
         }
     }
 
     [SecurityCritical]
-    internal static unsafe ElementIterator* UninitialisedCopyAllocated(std.im _First, std.im _Last, ElementIterator* _Dest, InsertCursor* _Al)
+    internal static unsafe std.ElementIterator* UninitialisedCopyAllocated(std.im _First, std.im _Last, std.ElementIterator* _Dest, InsertCursor* _Al)
     {
         std._Nonscalar_ptr_iterator_tag val;
         std._Nonscalar_ptr_iterator_tag val1 = default;
@@ -623,14 +623,14 @@ internal partial class Module1
     }
 
     [SecurityCritical]
-    internal static unsafe std._Nonscalar_ptr_iterator_tag GetElementCategory(ElementIterator* a, ElementIterator* b)
+    internal static unsafe std._Nonscalar_ptr_iterator_tag GetElementCategory(std.ElementIterator* a, std.ElementIterator* b)
     {
         std._Nonscalar_ptr_iterator_tag val = default;
         return val;
     }
 
     [SecurityCritical]
-    internal static unsafe void DestroyRange(ElementIterator* _First, ElementIterator* _Last, InsertCursor* _Al,
+    internal static unsafe void DestroyRange(std.ElementIterator* _First, std.ElementIterator* _Last, InsertCursor* _Al,
         std._Nonscalar_ptr_iterator_tag __unnamed003)
     {
         if ((nint)_First != (nint)_Last)
@@ -638,34 +638,34 @@ internal partial class Module1
             do
             {
                 DestroyElement(_Al, _First);
-                _First = (ElementIterator*)((nint)_First + 8);
+                _First = (std.ElementIterator*)((nint)_First + 8);
             } while ((nint)_First != (nint)_Last);
         }
     }
 
     [SecurityCritical]
-    internal static unsafe std._Nonscalar_ptr_iterator_tag GetCursorCategory(std.im* a, ElementIterator** b)
+    internal static unsafe std._Nonscalar_ptr_iterator_tag GetCursorCategory(std.im* a, std.ElementIterator** b)
     {
         std._Nonscalar_ptr_iterator_tag val = default;
         return val;
     }
 
     [SecurityCritical]
-    internal static unsafe void DestroyElement(InsertCursor* _Alval, ElementIterator* _Pdest)
+    internal static unsafe void DestroyElement(InsertCursor* _Alval, std.ElementIterator* _Pdest)
     {
         nsl((AnnotationSharedBase*)_Pdest);
     }
 
     [SecurityCritical]
-    internal static unsafe void FreeElement(InsertCursor* a, ElementIterator* _Ptr)
+    internal static unsafe void FreeElement(InsertCursor* a, std.ElementIterator* _Ptr)
     {
         nsl((AnnotationSharedBase*)_Ptr);
     }
 
     [SecurityCritical]
-    internal static unsafe ElementIterator* GetCursorElement(std.im* a)
+    internal static unsafe std.ElementIterator* GetCursorElement(std.im* a)
     {
-        return (ElementIterator*)(*(int*)a);
+        return (std.ElementIterator*)(*(int*)a);
     }
 
     [SecurityCritical]
@@ -697,19 +697,19 @@ internal partial class Module1
     }
 
     [SecurityCritical]
-    internal static unsafe void ConstructElement(InsertCursor* _Alval, ElementIterator* _Pdest, ElementIterator* _Src)
+    internal static unsafe void ConstructElement(InsertCursor* _Alval, std.ElementIterator* _Pdest, std.ElementIterator* _Src)
     {
         ConstructSharedPointer(_Pdest, _Src);
     }
 
     [SecurityCritical]
-    internal static unsafe void DestroySharedPointer(ElementIterator* _Ptr)
+    internal static unsafe void DestroySharedPointer(std.ElementIterator* _Ptr)
     {
         nsl((AnnotationSharedBase*)_Ptr);
     }
 
     [SecurityCritical]
-    internal static unsafe void* DeleteSharedPointer(ElementIterator* a, uint b)
+    internal static unsafe void* DeleteSharedPointer(std.ElementIterator* a, uint b)
     {
         nsl((AnnotationSharedBase*)a);
         // Bit 0 of the flag decides whether the memory itself is freed after the shared pointer is
@@ -723,30 +723,30 @@ internal partial class Module1
     }
 
     [SecurityCritical]
-    internal static unsafe void ConstructElementAt(InsertCursor* a, ElementIterator* _Ptr, ElementIterator* _Val)
+    internal static unsafe void ConstructElementAt(InsertCursor* a, std.ElementIterator* _Ptr, std.ElementIterator* _Val)
     {
         ConstructSharedPointer(_Ptr, _Val);
     }
 
     [SecurityCritical]
-    internal static unsafe void ReleaseSharedPointer(ElementIterator* a)
+    internal static unsafe void ReleaseSharedPointer(std.ElementIterator* a)
     {
         nsl((AnnotationSharedBase*)a);
     }
 
     [SecurityCritical]
-    internal static unsafe ElementIterator* ForwardElement(ElementIterator* _Arg)
+    internal static unsafe std.ElementIterator* ForwardElement(std.ElementIterator* _Arg)
     {
         return _Arg;
     }
 
     [SecurityCritical]
-    internal static unsafe void ConstructSharedPointer(ElementIterator* _Ptr, ElementIterator* _Val)
+    internal static unsafe void ConstructSharedPointer(std.ElementIterator* _Ptr, std.ElementIterator* _Val)
     {
         var flag = false;
         std.tr1._Ref_count_base* numPtr1;
         Annotation* numPtr2;
-        ElementIterator* numPtr3 = _Ptr;
+        std.ElementIterator* numPtr3 = _Ptr;
         void* numPtr = _Ptr;
         try
         {
@@ -779,7 +779,7 @@ internal partial class Module1
 
     [System.Runtime.CompilerServices.SpecialName]
     [SecurityCritical]
-    internal static unsafe ElementIterator* CopySharedPointer(ElementIterator* a, ElementIterator* _Other)
+    internal static unsafe std.ElementIterator* CopySharedPointer(std.ElementIterator* a, std.ElementIterator* _Other)
     {
         *(int*)a = 0;
         *(int*)((nint)a + 4) = 0;
@@ -1082,23 +1082,23 @@ internal partial class Module1
     }
 
     [SecurityCritical]
-    internal static unsafe ForwardCursor* GetFirstIterator(LabelContainer* a, ForwardCursor* b)
+    internal static unsafe std.ForwardCursor* GetFirstIterator(std.LabelContainer* a, std.ForwardCursor* b)
     {
         var numPtr = b;
         *(int*)numPtr = *(int*)a;
-        return (ForwardCursor*)numPtr;
+        return (std.ForwardCursor*)numPtr;
     }
 
     [SecurityCritical]
-    internal static unsafe ForwardCursor* GetLastIterator(LabelContainer* a, ForwardCursor* b)
+    internal static unsafe std.ForwardCursor* GetLastIterator(std.LabelContainer* a, std.ForwardCursor* b)
     {
         var numPtr = b;
         *(int*)numPtr = *(int*)((nint)a + 4);
-        return (ForwardCursor*)numPtr;
+        return (std.ForwardCursor*)numPtr;
     }
 
     [SecurityCritical]
-    internal static unsafe void PushBackElement(LabelContainer* a, ElementIterator* _Val)
+    internal static unsafe void PushBackElement(std.LabelContainer* a, std.ElementIterator* _Val)
     {
         int num;
         var num1 = (uint)(*(int*)((nint)a + 4));
@@ -1125,7 +1125,7 @@ internal partial class Module1
             }
 
             // Rebuilds the source address from the saved index against the possibly new buffer.
-            ConstructSharedPtrAt((InsertCursor*)((nint)a + 12), (ElementIterator*)(*(int*)((nint)a + 4)), (ElementIterator*)(((int)num2 * 8) + *(int*)a));
+            ConstructSharedPtrAt((InsertCursor*)((nint)a + 12), (std.ElementIterator*)(*(int*)((nint)a + 4)), (std.ElementIterator*)(((int)num2 * 8) + *(int*)a));
             *(int*)((nint)a + 4) = *(int*)((nint)a + 4) + 8;
         }
         else
@@ -1137,15 +1137,15 @@ internal partial class Module1
 
             // The value lies outside the storage, so it can be copied from directly after any
             // growth.
-            ConstructElement((InsertCursor*)((nint)a + 12), (ElementIterator*)(*(int*)((nint)a + 4)), _Val);
+            ConstructElement((InsertCursor*)((nint)a + 12), (std.ElementIterator*)(*(int*)((nint)a + 4)), _Val);
             *(int*)((nint)a + 4) = *(int*)((nint)a + 4) + 8;
         }
     }
 
     [SecurityCritical]
-    internal static unsafe SharedCore* GetNodeSelection(std.jc* a)
+    internal static unsafe std.tr1.SharedCore* GetNodeSelection(std.jc* a)
     {
-        return (SharedCore*)(*(int*)a + 8);
+        return (std.tr1.SharedCore*)(*(int*)a + 8);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -1158,7 +1158,7 @@ internal partial class Module1
 
     [System.Runtime.CompilerServices.SpecialName]
     [SecurityCritical]
-    internal static unsafe SharedCore* CopySelectionPointer(SharedCore* a, SharedCore* _Other)
+    internal static unsafe std.tr1.SharedCore* CopySelectionPointer(std.tr1.SharedCore* a, std.tr1.SharedCore* _Other)
     {
         *(int*)a = 0;
         *(int*)((nint)a + 4) = 0;
@@ -1169,23 +1169,23 @@ internal partial class Module1
             nyy((std.tr1.ju*)a, numPtr1, numPtr);
         }
 
-        return (SharedCore*)a;
+        return (std.tr1.SharedCore*)a;
     }
 
     [SecurityCritical]
-    internal static unsafe void ReleaseSelectionPointer(SharedCore* a)
+    internal static unsafe void ReleaseSelectionPointer(std.tr1.SharedCore* a)
     {
         nwu((std.tr1.ju*)a);
     }
 
     [SecurityCritical]
-    internal static unsafe GSelection* GetSelection(SharedCore* a)
+    internal static unsafe GSelection* GetSelection(std.tr1.SharedCore* a)
     {
         return (GSelection*)(*(int*)a);
     }
 
     [SecurityCritical]
-    internal static unsafe ElementIterator* InitNullSharedPointer(ElementIterator* a, void* b)
+    internal static unsafe std.ElementIterator* InitNullSharedPointer(std.ElementIterator* a, void* b)
     {
         *(int*)a = 0;
         *(int*)((nint)a + 4) = 0;
@@ -1195,13 +1195,13 @@ internal partial class Module1
     }
 
     [SecurityCritical]
-    internal static unsafe Annotation* GetAnnotationPointer(ElementIterator* a)
+    internal static unsafe Annotation* GetAnnotationPointer(std.ElementIterator* a)
     {
         return (Annotation*)(*(int*)a);
     }
 
     [SecurityCritical]
-    internal static unsafe Annotation* GetAnnotationPointerCopy(ElementIterator* a)
+    internal static unsafe Annotation* GetAnnotationPointerCopy(std.ElementIterator* a)
     {
         return (Annotation*)(*(int*)a);
     }
@@ -1275,9 +1275,9 @@ internal partial class Module1
     }
 
     [SecurityCritical]
-    internal static unsafe SharedCore* GetNodeValue(std.js._Node* _Pnode)
+    internal static unsafe std.tr1.SharedCore* GetNodeValue(std.js._Node* _Pnode)
     {
-        return (SharedCore*)((nint)_Pnode + 8);
+        return (std.tr1.SharedCore*)((nint)_Pnode + 8);
     }
 
     [System.Runtime.CompilerServices.SpecialName]
@@ -1289,7 +1289,7 @@ internal partial class Module1
 
     [return: MarshalAs(UnmanagedType.U1)]
     [SecurityCritical]
-    internal static unsafe bool IsElementInRange(LabelContainer* a, ElementIterator* _Ptr)
+    internal static unsafe bool IsElementInRange(std.LabelContainer* a, std.ElementIterator* _Ptr)
     {
         int num;
         if ((nuint)(nint)_Ptr >= (uint)(*(int*)((nint)a + 4)) || (uint)(*(int*)a) > (nuint)(nint)_Ptr)
@@ -1305,7 +1305,7 @@ internal partial class Module1
     }
 
     [SecurityCritical]
-    internal static unsafe void OrphanElementRange(LabelContainer* a, ElementIterator* b, ElementIterator* c)
+    internal static unsafe void OrphanElementRange(std.LabelContainer* a, std.ElementIterator* b, std.ElementIterator* c)
     {
     }
 
@@ -1351,9 +1351,9 @@ internal partial class Module1
     }
 
     [SecurityCritical]
-    internal static unsafe ForwardCursor* InitForwardCursor(ForwardCursor* a, ElementIterator* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.ForwardCursor* InitForwardCursor(std.ForwardCursor* a, std.ElementIterator* _Parg, std._Container_base0* _Pvector)
     {
-        var numPtr = (ForwardCursor*)a;
+        var numPtr = (std.ForwardCursor*)a;
         *(int*)numPtr = (int)_Parg;
         return numPtr;
     }
@@ -1406,7 +1406,7 @@ internal partial class Module1
     }
 
     [SecurityCritical]
-    internal static unsafe uint GetVectorCount(LabelContainer* a)
+    internal static unsafe uint GetVectorCount(std.LabelContainer* a)
     {
         // Capacity is (capacity end - first) / 8, counting slots allocated rather than slots
         // filled.
@@ -1414,7 +1414,7 @@ internal partial class Module1
     }
 
     [SecurityCritical]
-    internal static unsafe uint CalculateVectorGrowth(LabelContainer* a, uint _Count)
+    internal static unsafe uint CalculateVectorGrowth(std.LabelContainer* a, uint _Count)
     {
         uint num;
         var num1 = (uint)(*(int*)((nint)a + 8) - *(int*)a >> 3);

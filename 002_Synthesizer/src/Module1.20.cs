@@ -166,7 +166,7 @@ internal unsafe partial class Module1
         while (node != null)
         {
             GSeriesConstraint* constraint = (GSeriesConstraint*)((nint)node + 8);
-            DestroyChangeInfo((ChangeInfo*)((nint)constraint + 16));
+            DestroyChangeInfo((ATL.ChangeInfo*)((nint)constraint + 16));
             // The first word of a node holds its next pointer, and the walk ends on null.
             node = (SeriesConstraintList.CNode*)*(int*)node;
         }

@@ -13,7 +13,6 @@ internal partial class Module1
     /// This matches the endOfFile cause code of MFC's CArchiveException, thrown when a read returns
     /// fewer bytes than asked for.
     /// </summary>
-    private const int ArchiveEndOfFile = 3;
 
     /// <summary>
     /// Stores the "colour chosen" flag at +768 before the colour. The sample reads that flag back,
@@ -159,7 +158,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyFixedValue(FixedValue* fixedValue)
     {
-        acbw((ChangeInfo*)fixedValue);
+        acbw((ATL.ChangeInfo*)fixedValue);
     }
 
     internal static unsafe MessageMap* GetLegendCtrlMessageMap(GLegendCtrl* legendCtrl)
@@ -200,7 +199,7 @@ internal partial class Module1
             do
             {
                 FixedValue* value = (FixedValue*)((long)node + 8);
-                acbw((ChangeInfo*)value);
+                acbw((ATL.ChangeInfo*)value);
             }
             while ((node = (PositionList.CNode*)*(int*)node) != null);
         }
@@ -382,7 +381,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe FixedValue* AssignFixedValue(FixedValue* target, FixedValue* source)
     {
-        acca((ChangeInfo*)target, (ChangeInfo*)source);
+        acca((ATL.ChangeInfo*)target, (ATL.ChangeInfo*)source);
         *(float*)((long)target + 4) = *(float*)((long)source + 4);
         return target;
     }
@@ -393,7 +392,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void* DeleteFixedValue(FixedValue* fixedValue, uint flags)
     {
-        acbw((ChangeInfo*)fixedValue);
+        acbw((ATL.ChangeInfo*)fixedValue);
         bool shouldDelete = (flags & 1u) != 0U;
         if (shouldDelete)
         {
@@ -405,7 +404,7 @@ internal partial class Module1
 
     internal static unsafe FixedValue* DestructFixedValue(FixedValue* fixedValue)
     {
-        acbs((ChangeInfo*)fixedValue);
+        acbs((ATL.ChangeInfo*)fixedValue);
         return fixedValue;
     }
 

@@ -752,13 +752,13 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe TreeMap.CPair* InitTreePair(TreeMap.CPair* pair, int keyval)
+    internal static unsafe std.TreeMap.CPair* InitTreePair(std.TreeMap.CPair* pair, int keyval)
     {
         pair->Key = keyval;
         return pair;
     }
 
-    internal static unsafe TreeMap.CAssoc* InitTreeAssoc(TreeMap.CAssoc* assoc, int key)
+    internal static unsafe std.TreeMap.CAssoc* InitTreeAssoc(std.TreeMap.CAssoc* assoc, int key)
     {
         assoc->Key = key;
         return assoc;
@@ -768,7 +768,7 @@ internal partial class Module1
     /// Writes through the reference returned by GetValueRef, which creates the entry for key if it
     /// does not already exist.
     /// </summary>
-    internal static unsafe void SetAt(TreeMap* map, int key, __POSITION** newValue)
+    internal static unsafe void SetAt(std.TreeMap* map, int key, __POSITION** newValue)
     {
         *GetValueRef(map, key) = *newValue;
     }

@@ -29,7 +29,7 @@ internal partial class Module1
 
     internal static unsafe GMDITabCtrl.TABITEM* DestroyTabItemInPlace(GMDITabCtrl.TABITEM* item)
     {
-        InitializeChangeInfo((ChangeInfo*)item);
+        InitializeChangeInfo((ATL.ChangeInfo*)item);
         return item;
     }
 
@@ -47,7 +47,7 @@ internal partial class Module1
         GMDITabCtrl.TABITEM* item = GetTabItemData(tabs, index);
         if (item != null)
         {
-            DestroyChangeInfo((ChangeInfo*)item);
+            DestroyChangeInfo((ATL.ChangeInfo*)item);
             delete((void*)item);
         }
 
@@ -57,7 +57,7 @@ internal partial class Module1
 
     internal static unsafe void* DeleteTabItem(GMDITabCtrl.TABITEM* item, uint flags)
     {
-        DestroyChangeInfo((ChangeInfo*)item);
+        DestroyChangeInfo((ATL.ChangeInfo*)item);
         // Bit 0 of flags chooses whether the memory is freed as well. Without that bit, only the
         // contents are destroyed, for storage the caller owns.
         if ((flags & 1u) != 0u)
@@ -70,7 +70,7 @@ internal partial class Module1
 
     internal static unsafe void CleanUpTabItem(GMDITabCtrl.TABITEM* item)
     {
-        DestroyChangeInfo((ChangeInfo*)item);
+        DestroyChangeInfo((ATL.ChangeInfo*)item);
     }
 
     internal static unsafe void RemoveAllTabs(GMDITabCtrl* tabs)
@@ -82,7 +82,7 @@ internal partial class Module1
             GMDITabCtrl.TABITEM* item = GetTabItemData(tabs, index);
             if (item != null)
             {
-                DestroyChangeInfo((ChangeInfo*)item);
+                DestroyChangeInfo((ATL.ChangeInfo*)item);
                 delete((void*)item);
             }
         }
@@ -465,7 +465,7 @@ internal partial class Module1
         SetPageModified((CPropertyPage*)page, 1);
     }
 
-    internal static unsafe StringBuffer* ConstructStringFromPointer(StringBuffer* buffer, sbyte* text)
+    internal static unsafe std.StringBuffer* ConstructStringFromPointer(std.StringBuffer* buffer, sbyte* text)
     {
         // Counts the characters up to the terminating zero. The terminator itself is not copied.
         sbyte* end = text;
@@ -958,7 +958,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe bool AddHeadingElement(GPropertyView* view, ChangeInfo* label, ChangeInfo* popupNotes, ChangeInfo* notesUrl)
+    internal static unsafe bool AddHeadingElement(GPropertyView* view, ATL.ChangeInfo* label, ATL.ChangeInfo* popupNotes, ATL.ChangeInfo* notesUrl)
     {
         GPropHeadingProperty* memory = (GPropHeadingProperty*)@new(36u);
         GPropHeadingProperty* heading;

@@ -439,14 +439,14 @@ internal partial class Module1
         return (*(int*)((byte*)target + 44) & 268435456) == 268435456;
     }
 
-    internal static unsafe void SetPopupText(GHeadingTextTgt* target, ChangeInfo* Popup)
+    internal static unsafe void SetPopupText(GHeadingTextTgt* target, ATL.ChangeInfo* Popup)
     {
-        AssignString((ChangeInfo*)((byte*)target + 124), Popup);
+        AssignString((ATL.ChangeInfo*)((byte*)target + 124), Popup);
     }
 
-    internal static unsafe void SetUrlText(GHeadingTextTgt* target, ChangeInfo* Url)
+    internal static unsafe void SetUrlText(GHeadingTextTgt* target, ATL.ChangeInfo* Url)
     {
-        AssignString((ChangeInfo*)((byte*)target + 120), Url);
+        AssignString((ATL.ChangeInfo*)((byte*)target + 120), Url);
     }
 
     internal static unsafe CFont* GetTitleFont(GPropViewFonts* fonts)
@@ -475,14 +475,14 @@ internal partial class Module1
         FreeHighlighterHandle(highlighter);
     }
 
-    internal static unsafe void SetAttributeText(GAttributeNameTgt* target, ChangeInfo* Text)
+    internal static unsafe void SetAttributeText(GAttributeNameTgt* target, ATL.ChangeInfo* Text)
     {
-        AssignString((ChangeInfo*)((byte*)target + 76), Text);
+        AssignString((ATL.ChangeInfo*)((byte*)target + 76), Text);
     }
 
-    internal static unsafe void CopyAttributeText(GAttributeNameTgt* target, ChangeInfo* Text)
+    internal static unsafe void CopyAttributeText(GAttributeNameTgt* target, ATL.ChangeInfo* Text)
     {
-        AssignString(Text, (ChangeInfo*)((byte*)target + 76));
+        AssignString(Text, (ATL.ChangeInfo*)((byte*)target + 76));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -717,14 +717,14 @@ internal partial class Module1
         SetSelectedRecord(target, null);
     }
 
-    internal static unsafe SharedPointer* ResetSharedPointer(SharedPointer* pointer)
+    internal static unsafe std.tr1.SharedPointer* ResetSharedPointer(std.tr1.SharedPointer* pointer)
     {
         *(int*)pointer = 0;
         *(int*)((byte*)pointer + 4) = 0;
         return pointer;
     }
 
-    internal static unsafe RecordList* GetSharedPointer(SharedPointer* pointer)
+    internal static unsafe RecordList* GetSharedPointer(std.tr1.SharedPointer* pointer)
     {
         return (RecordList*)*(int*)pointer;
     }
@@ -734,7 +734,7 @@ internal partial class Module1
         return (GFindSimilarDialog*)*(int*)pointer;
     }
 
-    internal static unsafe SharedPointer* MoveSharedPointer(SharedPointer* pointer, SharedPointer* _Right)
+    internal static unsafe std.tr1.SharedPointer* MoveSharedPointer(std.tr1.SharedPointer* pointer, std.tr1.SharedPointer* _Right)
     {
         *(int*)pointer = 0;
         *(int*)((byte*)pointer + 4) = 0;
@@ -750,7 +750,7 @@ internal partial class Module1
         return pointer;
     }
 
-    internal static unsafe void SwapSharedPointer(SharedPointer* pointer, SharedPointer* _Other)
+    internal static unsafe void SwapSharedPointer(std.tr1.SharedPointer* pointer, std.tr1.SharedPointer* _Other)
     {
         // Both the pointer and the control block are swapped, so reference counts stay unchanged.
         int counter = *(int*)((byte*)pointer + 4);
@@ -766,7 +766,7 @@ internal partial class Module1
         return (GFindSimilarDialog*)*(int*)reference;
     }
 
-    internal static unsafe SharedHandleBase* MoveSharedPointerCopy(SharedHandleBase* pointer, SharedHandleBase* _Right)
+    internal static unsafe std.tr1.SharedHandleBase* MoveSharedPointerCopy(std.tr1.SharedHandleBase* pointer, std.tr1.SharedHandleBase* _Right)
     {
         *(int*)pointer = 0;
         *(int*)((byte*)pointer + 4) = 0;
@@ -782,7 +782,7 @@ internal partial class Module1
         return pointer;
     }
 
-    internal static unsafe void SwapSharedPointers(SharedHandleBase* pointer, SharedHandleBase* _Right)
+    internal static unsafe void SwapSharedPointers(std.tr1.SharedHandleBase* pointer, std.tr1.SharedHandleBase* _Right)
     {
         int counter = *(int*)((byte*)pointer + 4);
         *(int*)((byte*)pointer + 4) = *(int*)((byte*)_Right + 4);
@@ -792,7 +792,7 @@ internal partial class Module1
         *(int*)_Right = value;
     }
 
-    internal static unsafe void SwapIfDifferent(SharedHandleBase* pointer, SharedHandleBase* _Right)
+    internal static unsafe void SwapIfDifferent(std.tr1.SharedHandleBase* pointer, std.tr1.SharedHandleBase* _Right)
     {
         // Swapping an object with itself is skipped.
         if (pointer != _Right)
@@ -811,7 +811,7 @@ internal partial class Module1
         return *(int*)((byte*)list + 12);
     }
 
-    internal static unsafe NearnessDataSharedPointer* InitializeNearnessProvider(NearnessDataSharedPointer* pointer, GNearnessDataProvider* _Px)
+    internal static unsafe std.tr1.NearnessDataSharedPointer* InitializeNearnessProvider(std.tr1.NearnessDataSharedPointer* pointer, GNearnessDataProvider* _Px)
     {
         *(int*)pointer = 0;
         *(int*)((byte*)pointer + 4) = 0;
@@ -831,17 +831,17 @@ internal partial class Module1
         return (GRecordTree**)((byte*)node + 8);
     }
 
-    internal static unsafe SharedPointer* ForwardSharedPointer(SharedPointer* _Arg)
+    internal static unsafe std.tr1.SharedPointer* ForwardSharedPointer(std.tr1.SharedPointer* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe SharedPointer* ForwardSharedPointerCopy(SharedPointer* _Arg)
+    internal static unsafe std.tr1.SharedPointer* ForwardSharedPointerCopy(std.tr1.SharedPointer* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe SharedHandleBase* ForwardSharedPointerRef(SharedHandleBase* _Arg)
+    internal static unsafe std.tr1.SharedHandleBase* ForwardSharedPointerRef(std.tr1.SharedHandleBase* _Arg)
     {
         return _Arg;
     }
@@ -923,7 +923,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void InitializeNearnessShared(NearnessDataSharedPointer* pointer, GNearnessDataProvider* _Px, std.tr1._Ref_count_base* _Rx)
+    internal static unsafe void InitializeNearnessShared(std.tr1.NearnessDataSharedPointer* pointer, GNearnessDataProvider* _Px, std.tr1._Ref_count_base* _Rx)
     {
         ResetPointerBase((std.tr1.NearnessDataPointerBase*)pointer, _Px, _Rx);
     }

@@ -8,7 +8,6 @@ unsafe internal partial class Module1
     /// </summary>
     private const int ArchiveModeOffset = 24;
     private const int ArchiveLoad = 1;
-    private const int ArchiveEndOfFile = 3;
 
     private const uint TreeCursorSize = 12u;
     /// <summary>

@@ -69,7 +69,7 @@ unsafe partial class Module1
         DateCriteria dateCriteria = (DateCriteria)limitCriteria;
         if (dateCriteria.IsLowValueSet && dateCriteria.IsHighValueSet)
         {
-            SummaryMinMax summaryMinMax = new SummaryMinMax(SummaryMinMaxValueType.String);
+            SummaryMinMax summaryMinMax = new SummaryMinMax(SummaryMinMaxValueType.OneValue);
             DateTime highValue = dateCriteria.HighValue;
             // Only the calendar date is compared, so two values on the same day with different
             // times are shown as one date instead of a range.
@@ -87,13 +87,13 @@ unsafe partial class Module1
         }
         else if (!dateCriteria.IsLowValueSet && !dateCriteria.IsHighValueSet)
         {
-            SummaryMinMax summaryMinMax2 = new SummaryMinMax(SummaryMinMaxValueType.String);
+            SummaryMinMax summaryMinMax2 = new SummaryMinMax(SummaryMinMaxValueType.OneValue);
             summaryMinMax2.Min = "";
             summaryAttribute.MinMaxValues.Add(summaryMinMax2);
         }
         else
         {
-            SummaryMinMax summaryMinMax3 = new SummaryMinMax(SummaryMinMaxValueType.String);
+            SummaryMinMax summaryMinMax3 = new SummaryMinMax(SummaryMinMaxValueType.OneValue);
             string str;
             // With only one bound set, a low bound is shown as greater-than and a high bound as
             // less-than.
@@ -115,7 +115,7 @@ unsafe partial class Module1
         RangeCriteria rangeCriteria = (RangeCriteria)limitCriteria;
         if (rangeCriteria.IsLowValueSet && rangeCriteria.IsHighValueSet)
         {
-            SummaryMinMax summaryMinMax = new SummaryMinMax(SummaryMinMaxValueType.String);
+            SummaryMinMax summaryMinMax = new SummaryMinMax(SummaryMinMaxValueType.OneValue);
             // Equal bounds are shown as a single value; for example low 5 and high 5 show "5"
             // rather than "5 to 5".
             if (rangeCriteria.LowValue.Equals(rangeCriteria.HighValue))
@@ -130,13 +130,13 @@ unsafe partial class Module1
         }
         else if (!rangeCriteria.IsLowValueSet && !rangeCriteria.IsHighValueSet)
         {
-            SummaryMinMax summaryMinMax2 = new SummaryMinMax(SummaryMinMaxValueType.String);
+            SummaryMinMax summaryMinMax2 = new SummaryMinMax(SummaryMinMaxValueType.OneValue);
             summaryMinMax2.Min = "";
             summaryAttribute.MinMaxValues.Add(summaryMinMax2);
         }
         else
         {
-            SummaryMinMax summaryMinMax3 = new SummaryMinMax(SummaryMinMaxValueType.String);
+            SummaryMinMax summaryMinMax3 = new SummaryMinMax(SummaryMinMaxValueType.OneValue);
             string str;
             if (rangeCriteria.IsLowValueSet)
             {
@@ -155,7 +155,7 @@ unsafe partial class Module1
     {
         SummaryMinMax summaryMinMax;
         BooleanCriteria booleanCriteria = (BooleanCriteria)limitCriteria;
-        summaryMinMax = new SummaryMinMax(SummaryMinMaxValueType.Bool);
+        summaryMinMax = new SummaryMinMax(SummaryMinMaxValueType.BooleanValue);
         summaryMinMax.BooleanValue = booleanCriteria.Value;
         // Min is set to empty so that only the yes/no value carries the meaning for this row.
         summaryMinMax.Min = "";
@@ -166,7 +166,7 @@ unsafe partial class Module1
     {
         SummaryMinMax summaryMinMax;
         DiscreteCriteria discreteCriteria = (DiscreteCriteria)limitCriteria;
-        summaryMinMax = new SummaryMinMax(SummaryMinMaxValueType.String);
+        summaryMinMax = new SummaryMinMax(SummaryMinMaxValueType.OneValue);
         summaryMinMax.Align = "Left";
         // The description is built with a limit of 15 and aligned left, unlike the other rows.
         summaryMinMax.Min = DiscreteContraintDescriptionCalculator.CalculateDiscreteConstraintDescription(discreteCriteria, 15);
@@ -203,7 +203,7 @@ unsafe partial class Module1
 
     internal static unsafe void AddLimitSummary(GSelectionReportView* view, GLineSelection* selection, SummaryAttribute summaryAttribute, string minValue)
     {
-        SummaryMinMax summaryMinMax = new SummaryMinMax(SummaryMinMaxValueType.String);
+        SummaryMinMax summaryMinMax = new SummaryMinMax(SummaryMinMaxValueType.OneValue);
         string str;
         // A nonzero byte 36 bytes into the selection picks greater-than; zero picks less-than, and
         // the given value is appended after a space.
@@ -221,7 +221,7 @@ unsafe partial class Module1
 
     internal static unsafe void AddEmptySummary(GSelectionReportView* view, SummaryAttribute summaryAttribute)
     {
-        SummaryMinMax summaryMinMax = new SummaryMinMax(SummaryMinMaxValueType.String);
+        SummaryMinMax summaryMinMax = new SummaryMinMax(SummaryMinMaxValueType.OneValue);
         summaryMinMax.Min = "";
         summaryAttribute.MinMaxValues.Add(summaryMinMax);
     }

@@ -7,7 +7,7 @@ internal partial class Module1
 	/// handle is two ints: the object pointer at offset 0 and the reference-count block at offset
 	/// 1.
 	/// </summary>
-	internal unsafe static ElementIterator* CopySharedPtrFrom(ElementIterator* target, std.tr1.DragBoxSharedPtr* _Other, void** unused)
+	internal unsafe static std.ElementIterator* CopySharedPtrFrom(std.ElementIterator* target, std.tr1.DragBoxSharedPtr* _Other, void** unused)
 	{
 		*(int*)target = 0;
 		*((int*)target + 1) = 0;
@@ -25,7 +25,7 @@ internal partial class Module1
 	/// <summary>
 	/// Same two-int layout and copy rule as CopySharedPtrFrom, for selection handles.
 	/// </summary>
-	internal unsafe static SharedCore* CopyWeakPtrFrom(SharedCore* target, std.tr1.BarSelectionSharedPtr* _Other, void** unused)
+	internal unsafe static std.tr1.SharedCore* CopyWeakPtrFrom(std.tr1.SharedCore* target, std.tr1.BarSelectionSharedPtr* _Other, void** unused)
 	{
 		*(int*)target = 0;
 		*((int*)target + 1) = 0;
@@ -50,7 +50,7 @@ internal partial class Module1
 		InsertRange(list, _Where, _First, _Last, tag);
 	}
 
-	internal unsafe static ElementIterator* IdentitySharedPtr(ElementIterator* _Val)
+	internal unsafe static std.ElementIterator* IdentitySharedPtr(std.ElementIterator* _Val)
 	{
 		return _Val;
 	}
@@ -59,9 +59,9 @@ internal partial class Module1
 	/// Placement-constructs a shared annotation handle at _Pdest as a copy of _Src. A null _Pdest
 	/// constructs nothing.
 	/// </summary>
-	internal unsafe static void ConstructSharedPtrAt(InsertCursor* _Alval, ElementIterator* _Pdest, ElementIterator* _Src)
+	internal unsafe static void ConstructSharedPtrAt(InsertCursor* _Alval, std.ElementIterator* _Pdest, std.ElementIterator* _Src)
 	{
-		ElementIterator* target = _Pdest;
+		std.ElementIterator* target = _Pdest;
 		try
 		{
 			if (_Pdest != null)
@@ -113,7 +113,7 @@ internal partial class Module1
 		return allocator;
 	}
 
-	internal unsafe static ElementIterator* CopyRangeToPointer(LabelContainer* container, ElementIterator* _First, ElementIterator* _Last, ElementIterator* _Ptr)
+	internal unsafe static std.ElementIterator* CopyRangeToPointer(std.LabelContainer* container, std.ElementIterator* _First, std.ElementIterator* _Last, std.ElementIterator* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
 		// The allocator handed on is the one three ints into the container.
@@ -125,16 +125,16 @@ internal partial class Module1
 		ReleaseSelection((std.tr1.SelectionPtrBase*)((int*)_Ptr + 2));
 	}
 
-	internal unsafe static void ResetHolder(MovedCounterPair* holder)
+	internal unsafe static void ResetHolder(std.tr1.MovedCounterPair* holder)
 	{
-		ReleaseHandle((MovedPickPair*)holder);
+		ReleaseHandle((std.tr1.MovedPickPair*)holder);
 	}
 
 	/// <summary>
 	/// Swaps both words of the two holders (count block and tool pointer), so ownership moves
 	/// without any count changing.
 	/// </summary>
-	internal unsafe static void SwapHolders(MovedCounterPair* holder, MovedCounterPair* _Other)
+	internal unsafe static void SwapHolders(std.tr1.MovedCounterPair* holder, std.tr1.MovedCounterPair* _Other)
 	{
 		std.tr1._Ref_count_base* refCount = (std.tr1._Ref_count_base*)(*((int*)holder + 1));
 		*((int*)holder + 1) = *((int*)_Other + 1);
@@ -214,7 +214,7 @@ internal partial class Module1
 		return (GBarBoxSelection*)((int*)counter + 4);
 	}
 
-	internal unsafe static void SwapSharedHandles(MovedPickPair* handle, MovedPickPair* _Right)
+	internal unsafe static void SwapSharedHandles(std.tr1.MovedPickPair* handle, std.tr1.MovedPickPair* _Right)
 	{
 		std.tr1._Ref_count_base* refCount = (std.tr1._Ref_count_base*)(*((int*)handle + 1));
 		*((int*)handle + 1) = *((int*)_Right + 1);
@@ -389,7 +389,7 @@ internal partial class Module1
 	/// Takes the tool out of an owning pointer. The source slot is zeroed before ResetStageTool
 	/// runs, so only the new holder owns the tool from then on.
 	/// </summary>
-	internal unsafe static MovedCounterPair* MoveConstructHolder(MovedCounterPair* holder, std.StageToolAutoPtr* _Right)
+	internal unsafe static std.tr1.MovedCounterPair* MoveConstructHolder(std.tr1.MovedCounterPair* holder, std.StageToolAutoPtr* _Right)
 	{
 		*(int*)holder = 0;
 		*((int*)holder + 1) = 0;
@@ -404,7 +404,7 @@ internal partial class Module1
 		return tag;
 	}
 
-	internal unsafe static ElementIterator* ReturnSharedSlot(ElementIterator* _Arg)
+	internal unsafe static std.ElementIterator* ReturnSharedSlot(std.ElementIterator* _Arg)
 	{
 		return _Arg;
 	}
@@ -412,9 +412,9 @@ internal partial class Module1
 	/// <summary>
 	/// Same placement copy as ConstructSharedPtrAt, with the catch releasing _Ptr and rethrowing.
 	/// </summary>
-	internal unsafe static void ConstructSharedPtrAtPointer(InsertCursor* cursor, ElementIterator* _Ptr, ElementIterator* _Val)
+	internal unsafe static void ConstructSharedPtrAtPointer(InsertCursor* cursor, std.ElementIterator* _Ptr, std.ElementIterator* _Val)
 	{
-		ElementIterator* target = _Ptr;
+		std.ElementIterator* target = _Ptr;
 		try
 		{
 			if (_Ptr != null)
@@ -436,12 +436,12 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void StoreSharedPointer(ElementIterator* handle, Annotation* _Px, std.tr1._Ref_count_base* _Rx)
+	internal unsafe static void StoreSharedPointer(std.ElementIterator* handle, Annotation* _Px, std.tr1._Ref_count_base* _Rx)
 	{
 		ResetAnnotation((AnnotationSharedBase*)handle, _Px, _Rx);
 	}
 
-	internal unsafe static ElementIterator* CopyRangeWithAllocator(ElementIterator* _First, ElementIterator* _Last, ElementIterator* _Dest, InsertCursor* _Al)
+	internal unsafe static std.ElementIterator* CopyRangeWithAllocator(std.ElementIterator* _First, std.ElementIterator* _Last, std.ElementIterator* _Dest, InsertCursor* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
 		return UninitializedCopy(_First, _Last, _Dest, _Al, 0, tag);
@@ -512,7 +512,7 @@ internal partial class Module1
 		ReleaseSelection((std.tr1.SelectionPtrBase*)((int*)_Ptr + 2));
 	}
 
-	internal unsafe static MovedPickPair* InitEmptyHandle(MovedPickPair* handle)
+	internal unsafe static std.tr1.MovedPickPair* InitEmptyHandle(std.tr1.MovedPickPair* handle)
 	{
 		*(int*)handle = 0;
 		*((int*)handle + 1) = 0;
@@ -546,7 +546,7 @@ internal partial class Module1
 		return 536870911u;
 	}
 
-	internal unsafe static ElementIterator* GetNullIterator(ElementIterator* _Val)
+	internal unsafe static std.ElementIterator* GetNullIterator(std.ElementIterator* _Val)
 	{
 		return null;
 	}
@@ -566,17 +566,17 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static SharedCore* IdentityWeakHandle(SharedCore* _Val)
+	internal unsafe static std.tr1.SharedCore* IdentityWeakHandle(std.tr1.SharedCore* _Val)
 	{
 		return _Val;
 	}
 
-	internal unsafe static void CopyConstructAt(std.SelectionAllocator* _Alval, SharedCore* _Pdest, SharedCore* _Src)
+	internal unsafe static void CopyConstructAt(std.SelectionAllocator* _Alval, std.tr1.SharedCore* _Pdest, std.tr1.SharedCore* _Src)
 	{
 		ConstructSharedCopy(_Pdest, _Src);
 	}
 
-	internal unsafe static void ConstructAtAssign(std.SelectionAllocator* allocator, SharedCore* _Ptr, SharedCore* _Val)
+	internal unsafe static void ConstructAtAssign(std.SelectionAllocator* allocator, std.tr1.SharedCore* _Ptr, std.tr1.SharedCore* _Val)
 	{
 		ConstructSharedCopy(_Ptr, _Val);
 	}
@@ -589,24 +589,24 @@ internal partial class Module1
 		delete(*(void**)((int*)counter + 3));
 	}
 
-	internal unsafe static void ConstructHolderAt(MovedCounterPair* holder, StageTool* _Px, std.tr1._Ref_count_base* _Rx)
+	internal unsafe static void ConstructHolderAt(std.tr1.MovedCounterPair* holder, StageTool* _Px, std.tr1._Ref_count_base* _Rx)
 	{
-		ResetStageToolHandle((MovedPickPair*)holder, _Px, _Rx);
+		ResetStageToolHandle((std.tr1.MovedPickPair*)holder, _Px, _Rx);
 	}
 
 	/// <summary>
 	/// Placement move: the new slot starts empty and takes _Src's pointer and count, and _Src
 	/// receives the zeros. Counts are untouched, so the number of owners stays the same.
 	/// </summary>
-	internal unsafe static void ConstructSwapSharedAt(InsertCursor* _Alval, ElementIterator* _Pdest, ElementIterator* _Src)
+	internal unsafe static void ConstructSwapSharedAt(InsertCursor* _Alval, std.ElementIterator* _Pdest, std.ElementIterator* _Src)
 	{
-		ElementIterator* target = _Pdest;
+		std.ElementIterator* target = _Pdest;
 		try
 		{
 			if (_Pdest != null)
 			{
 				*(int*)_Pdest = 0;
-				ElementIterator* countSlot = (ElementIterator*)((int*)_Pdest + 1);
+				std.ElementIterator* countSlot = (std.ElementIterator*)((int*)_Pdest + 1);
 				*(int*)countSlot = 0;
 				if ((nint)_Pdest != (nint)_Src)
 				{
@@ -627,7 +627,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static SharedCore* IdentityWeakSlot(SharedCore* _Arg)
+	internal unsafe static std.tr1.SharedCore* IdentityWeakSlot(std.tr1.SharedCore* _Arg)
 	{
 		return _Arg;
 	}
@@ -636,9 +636,9 @@ internal partial class Module1
 	/// Placement copy of a selection handle. Raising the count and storing the pair follow the same
 	/// rule as the annotation copies.
 	/// </summary>
-	internal unsafe static void ConstructSharedCopy(SharedCore* _Ptr, SharedCore* _Val)
+	internal unsafe static void ConstructSharedCopy(std.tr1.SharedCore* _Ptr, std.tr1.SharedCore* _Val)
 	{
-		SharedCore* target = _Ptr;
+		std.tr1.SharedCore* target = _Ptr;
 		try
 		{
 			if (_Ptr != null)
@@ -660,15 +660,15 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void ConstructSwapAtPointer(InsertCursor* _Alval, ElementIterator* _Ptr, ElementIterator* _Val)
+	internal unsafe static void ConstructSwapAtPointer(InsertCursor* _Alval, std.ElementIterator* _Ptr, std.ElementIterator* _Val)
 	{
-		ElementIterator* target = _Ptr;
+		std.ElementIterator* target = _Ptr;
 		try
 		{
 			if (_Ptr != null)
 			{
 				*(int*)_Ptr = 0;
-				ElementIterator* countSlot = (ElementIterator*)((int*)_Ptr + 1);
+				std.ElementIterator* countSlot = (std.ElementIterator*)((int*)_Ptr + 1);
 				*(int*)countSlot = 0;
 				if ((nint)_Ptr != (nint)_Val)
 				{
@@ -693,7 +693,7 @@ internal partial class Module1
 	/// Move-construct for annotation handles. After the call _Right is empty and handle owns what
 	/// _Right held.
 	/// </summary>
-	internal unsafe static ElementIterator* InitEmptyItHandle(ElementIterator* handle, ElementIterator* _Right)
+	internal unsafe static std.ElementIterator* InitEmptyItHandle(std.ElementIterator* handle, std.ElementIterator* _Right)
 	{
 		*(int*)handle = 0;
 		*((int*)handle + 1) = 0;
@@ -751,7 +751,7 @@ internal partial class Module1
 		*(int*)_Right = (int)annotation;
 	}
 
-	internal unsafe static ElementIterator* IdentityItSlot(ElementIterator* _Arg)
+	internal unsafe static std.ElementIterator* IdentityItSlot(std.ElementIterator* _Arg)
 	{
 		return _Arg;
 	}
@@ -1113,7 +1113,7 @@ internal partial class Module1
 	{
 		// Fills the notification's change info from the copy held in the view, starting
 		// ninety-three ints in.
-		CopyChangeInfo((ChangeInfo*)((int*)Notification + 1), (ChangeInfo*)((int*)view + 93));
+		CopyChangeInfo((ATL.ChangeInfo*)((int*)Notification + 1), (ATL.ChangeInfo*)((int*)view + 93));
 	}
 
 	internal unsafe static void HandleGetBrowse(GBrowseView* view, NGetBrowseDataset* Notification)

@@ -432,7 +432,7 @@ internal partial class Module1
 		// Control 1275 and text field 1299 are exchanged at the same offsets as in the selector
 		// view, which uses the same layout for these two members.
 		DDX_Control(pDX, 1275, (WindowBase*)((nint)_This + 280));
-		DDX_Text(pDX, 1299, (ChangeInfo*)((nint)_This + 432));
+		DDX_Text(pDX, 1299, (ATL.ChangeInfo*)((nint)_This + 432));
 	}
 
 	internal static unsafe MessageMap* GetEduPackMessageMap(GSettingsViewEduPack* _This)
@@ -495,7 +495,7 @@ internal partial class Module1
 	internal static unsafe void ExchangeSelectorData(GSettingsViewSelector* _This, CDataExchange* pDX)
 	{
 		DDX_Control(pDX, 1275, (WindowBase*)((nint)_This + 280));
-		DDX_Text(pDX, 1299, (ChangeInfo*)((nint)_This + 432));
+		DDX_Text(pDX, 1299, (ATL.ChangeInfo*)((nint)_This + 432));
 		DDX_Control(pDX, 1288, (WindowBase*)((nint)_This + 476));
 		DDX_Control(pDX, 1352, (WindowBase*)((nint)_This + 592));
 		DDX_Control(pDX, 1373, (WindowBase*)((nint)_This + 708));
@@ -874,7 +874,7 @@ internal partial class Module1
 		return (uint)(*(int*)((nint)_Container + 4));
 	}
 
-	internal static unsafe LabelContainer* MoveAssignLabelContainer(LabelContainer* _This, LabelContainer* _Right)
+	internal static unsafe std.LabelContainer* MoveAssignLabelContainer(std.LabelContainer* _This, std.LabelContainer* _Right)
 	{
 		*(int*)_This = 0;
 		*(int*)((nint)_This + 4) = 0;
@@ -1015,12 +1015,12 @@ internal partial class Module1
 		return _This;
 	}
 
-	internal static unsafe void DeallocateListNode(NodeAllocator* _This, NodeList._Node* _Ptr, uint _Count)
+	internal static unsafe void DeallocateListNode(std.NodeAllocator* _This, NodeList._Node* _Ptr, uint _Count)
 	{
 		@delete(_Ptr);
 	}
 
-	internal static unsafe void MoveLabelContainerInto(LabelContainer* _This, LabelContainer* _Right)
+	internal static unsafe void MoveLabelContainerInto(std.LabelContainer* _This, std.LabelContainer* _Right)
 	{
 		if (_This != _Right)
 		{
@@ -1053,7 +1053,7 @@ internal partial class Module1
 		return _This;
 	}
 
-	internal static unsafe NodeList._Node* GetNodeIteratorNode(NodeIterator* _This)
+	internal static unsafe NodeList._Node* GetNodeIteratorNode(std.NodeIterator* _This)
 	{
 		return (NodeList._Node*)(*(int*)_This);
 	}
@@ -1098,12 +1098,12 @@ internal partial class Module1
 		return _This;
 	}
 
-	internal static unsafe NodeList._Node* AllocateListNodes(NodeAllocator* _This, uint _Count)
+	internal static unsafe NodeList._Node* AllocateListNodes(std.NodeAllocator* _This, uint _Count)
 	{
 		return AllocateNodes(_Count, 0);
 	}
 
-	internal static unsafe void AppendLabelSharedPtr(LabelContainer* _This, ElementIterator* _Val)
+	internal static unsafe void AppendLabelSharedPtr(std.LabelContainer* _This, std.ElementIterator* _Val)
 	{
 		uint num = (uint)(*(int*)((nint)_This + 4));
 		// If _Val lies inside the vector, growing could move it, so its index is saved and the
@@ -1115,7 +1115,7 @@ internal partial class Module1
 			{
 				ReserveLabelCapacity(_This, 1u);
 			}
-			ConstructSwapSharedAt((InsertCursor*)((nint)_This + 12), (ElementIterator*)(*(int*)((nint)_This + 4)), _Val);
+			ConstructSwapSharedAt((InsertCursor*)((nint)_This + 12), (std.ElementIterator*)(*(int*)((nint)_This + 4)), _Val);
 			*(int*)((nint)_This + 4) = *(int*)((nint)_This + 4) + 8;
 		}
 		else
@@ -1127,12 +1127,12 @@ internal partial class Module1
 			{
 				ReserveLabelCapacity(_This, 1u);
 			}
-			ConstructSwapSharedAt((InsertCursor*)((nint)_This + 12), (ElementIterator*)(*(int*)((nint)_This + 4)), (ElementIterator*)((int)(num2 * 8u) + *(int*)_This));
+			ConstructSwapSharedAt((InsertCursor*)((nint)_This + 12), (std.ElementIterator*)(*(int*)((nint)_This + 4)), (std.ElementIterator*)((int)(num2 * 8u) + *(int*)_This));
 			*(int*)((nint)_This + 4) = *(int*)((nint)_This + 4) + 8;
 		}
 	}
 
-	internal static unsafe InsertCursor* GetInsertCursorSelf(LabelContainer* _This, InsertCursor* cursor)
+	internal static unsafe InsertCursor* GetInsertCursorSelf(std.LabelContainer* _This, InsertCursor* cursor)
 	{
 		return cursor;
 	}
@@ -1155,7 +1155,7 @@ internal partial class Module1
 		*(int*)((nint)_This + 16) = (int)_Ptr;
 	}
 
-	internal static unsafe ForwardCursor* AdvanceCursor(ForwardCursor* _This)
+	internal static unsafe std.ForwardCursor* AdvanceCursor(std.ForwardCursor* _This)
 	{
 		*(int*)_This += 8;
 		return _This;
@@ -1168,7 +1168,7 @@ internal partial class Module1
 		return 536870911u;
 	}
 
-	internal static unsafe NodeIterator* InitNodeIterator(NodeIterator* _This, NodeList._Node* _Pnode, NodeListHead* _Plist)
+	internal static unsafe std.NodeIterator* InitNodeIterator(std.NodeIterator* _This, NodeList._Node* _Pnode, NodeListHead* _Plist)
 	{
 		*(int*)_This = (int)_Pnode;
 		return _This;
@@ -1205,7 +1205,7 @@ internal partial class Module1
 		return (GProperty**)((nint)pNode + 8);
 	}
 
-	internal static unsafe ElementIterator* InitSharedAnnotationPtr(ElementIterator* _This, SharedDragLabel* _Other, void** _Unused)
+	internal static unsafe std.ElementIterator* InitSharedAnnotationPtr(std.ElementIterator* _This, SharedDragLabel* _Other, void** _Unused)
 	{
 		*(int*)_This = 0;
 		*(int*)((nint)_This + 4) = 0;
@@ -1228,7 +1228,7 @@ internal partial class Module1
 
 	internal static DragLabelMatchBinding FindDragLabelMatch(LabelIterator _First, LabelIterator _Last, DragLabelMatchBinding _Func)
 	{
-		ForwardIterator last = _Last;
+		LabelIterator last = _Last;
 		return FindDragLabelMatchCore(_First, last, _Func);
 	}
 

@@ -4,7 +4,7 @@ internal partial class Module1
     {
         DDX_Control(pDX, 1013, (WindowBase*)((nint)view + 304));
         DDX_Control(pDX, 1003, (WindowBase*)((nint)view + 424));
-        DDX_Text(pDX, 1280, (ChangeInfo*)((nint)view + 544));
+        DDX_Text(pDX, 1280, (ATL.ChangeInfo*)((nint)view + 544));
         // The control ID is 1014 plus the index at offset 556, and it is bound to the member at
         // offset 548.
         DDX_Control(
@@ -34,18 +34,18 @@ internal partial class Module1
         NBrowseFilterFormChanged* filterName =
             (NBrowseFilterFormChanged*)((nint)Notification + 4);
         sbyte* previousText;
-        sbyte* requestedText = acbq((CharBuffer*)filterName);
+        sbyte* requestedText = acbq((ATL.CharBuffer*)filterName);
         // Message 333 with a start index of -1 searches the whole list and selects the matching
         // entry. It returns -1 when no entry matches.
         if (SendMessageA(*(int*)((nint)view + 68), 333u, uint.MaxValue, requestedText) == -1)
         {
-            previousText = acbq((CharBuffer*)((nint)view + 380));
+            previousText = acbq((ATL.CharBuffer*)((nint)view + 380));
             SendMessageA(*(int*)((nint)view + 68), 333u, uint.MaxValue, previousText);
             return;
         }
         // The new name is stored only after the combo has accepted it, so the stored filter always
         // matches an entry that exists in the list.
-        acca((ChangeInfo*)((nint)view + 380), (ChangeInfo*)filterName);
+        acca((ATL.ChangeInfo*)((nint)view + 380), (ATL.ChangeInfo*)filterName);
         ogh((GBrowseView*)((nint)view - 268));
     }
 
@@ -133,7 +133,7 @@ internal partial class Module1
     [return: global::System.Runtime.InteropServices.MarshalAs(
         global::System.Runtime.InteropServices.UnmanagedType.U1
     )]
-    internal static unsafe bool StringEquals(ChangeInfo* str1, sbyte* psz2)
+    internal static unsafe bool StringEquals(ATL.ChangeInfo* str1, sbyte* psz2)
     {
         // acjo returns 0 when the strings match, so any nonzero result counts as not equal.
         return acjo(str1, psz2) == 0;
@@ -262,9 +262,9 @@ internal partial class Module1
     [return: global::System.Runtime.InteropServices.MarshalAs(
         global::System.Runtime.InteropServices.UnmanagedType.U1
     )]
-    internal static unsafe bool StringEquals(ChangeInfo* str1, ChangeInfo* str2)
+    internal static unsafe bool StringEquals(ATL.ChangeInfo* str1, ATL.ChangeInfo* str2)
     {
-        return acjo(str1, acbq((CharBuffer*)str2)) == 0;
+        return acjo(str1, acbq((ATL.CharBuffer*)str2)) == 0;
     }
 
     internal static unsafe CWaitCursor* EnterWaitCursor(CWaitCursor* cursor)
@@ -300,7 +300,7 @@ internal partial class Module1
         GetWindowRect(*(int*)((nint)window + 32), lpRect);
     }
 
-    internal static unsafe ChangeInfo* GetStringAtPosition2(CStringList* list, __POSITION* position)
+    internal static unsafe ATL.ChangeInfo* GetStringAtPosition2(CStringList* list, __POSITION* position)
     {
         // A null position throws instead of being dereferenced. The string lies 8 bytes into the
         // node.
@@ -308,10 +308,10 @@ internal partial class Module1
         {
             AfxThrowInvalidArgException();
         }
-        return (ChangeInfo*)((nint)position + 8);
+        return (ATL.ChangeInfo*)((nint)position + 8);
     }
 
-    internal static unsafe ChangeInfo* GetNextString2(CStringList* list, __POSITION** rPosition)
+    internal static unsafe ATL.ChangeInfo* GetNextString2(CStringList* list, __POSITION** rPosition)
     {
         // The node's first word links to the next node, and it becomes the new position. When the
         // last node is read, the position becomes null.
@@ -321,7 +321,7 @@ internal partial class Module1
             AfxThrowInvalidArgException();
         }
         *rPosition = *(__POSITION**)node;
-        return (ChangeInfo*)((nint)node + 8);
+        return (ATL.ChangeInfo*)((nint)node + 8);
     }
 
     internal static unsafe __POSITION* GetHeadPosition(CStringList* list)
@@ -668,8 +668,8 @@ internal partial class Module1
     /// pointer and count only if a counter exists and nsx accepts it. Otherwise the target stays a
     /// null reference.
     /// </summary>
-    internal static unsafe ElementIterator* ConvertDragLinePointer(
-        ElementIterator* target,
+    internal static unsafe std.ElementIterator* ConvertDragLinePointer(
+        std.ElementIterator* target,
         std.tr1.lu* _Other,
         void** unused
     )
@@ -685,8 +685,8 @@ internal partial class Module1
         return target;
     }
 
-    internal static unsafe ElementIterator* ConvertDragBubbleBoxPointer(
-        ElementIterator* target,
+    internal static unsafe std.ElementIterator* ConvertDragBubbleBoxPointer(
+        std.ElementIterator* target,
         std.tr1.lv* _Other,
         void** unused
     )
@@ -706,8 +706,8 @@ internal partial class Module1
     /// This follows the same rule as the drag-line conversion: the target is filled only when the
     /// source's counter is present and nsx accepts it.
     /// </summary>
-    internal static unsafe SharedCore* ConvertLineSelectionPointer(
-        SharedCore* target,
+    internal static unsafe std.tr1.SharedCore* ConvertLineSelectionPointer(
+        std.tr1.SharedCore* target,
         std.tr1.lw* _Other,
         void** unused
     )
@@ -723,8 +723,8 @@ internal partial class Module1
         return target;
     }
 
-    internal static unsafe SharedCore* ConvertBoxSelectionPointer(
-        SharedCore* target,
+    internal static unsafe std.tr1.SharedCore* ConvertBoxSelectionPointer(
+        std.tr1.SharedCore* target,
         std.tr1.lx* _Other,
         void** unused
     )

@@ -95,7 +95,7 @@ internal unsafe partial class Module1
         GColourCombo.ColourItem* pColourItem = (GColourCombo.ColourItem*)*(int*)((nint)lpDeleteItemStruct + (nint)16);
         if (pColourItem != null)
         {
-            acbw((ChangeInfo*)pColourItem);
+            acbw((ATL.ChangeInfo*)pColourItem);
             @delete((void*)pColourItem);
         }
     }
@@ -108,7 +108,7 @@ internal unsafe partial class Module1
         GColourCombo.ColourItem* ThisPtr,
         uint deleteThis)
     {
-        acbw((ChangeInfo*)ThisPtr);
+        acbw((ATL.ChangeInfo*)ThisPtr);
         if ((deleteThis & 1U) != 0U)
         {
             @delete((void*)ThisPtr);
@@ -118,7 +118,7 @@ internal unsafe partial class Module1
 
     internal static void ReleaseColourItem(GColourCombo.ColourItem* ThisPtr)
     {
-        acbw((ChangeInfo*)ThisPtr);
+        acbw((ATL.ChangeInfo*)ThisPtr);
     }
 
     /// <summary>
@@ -149,7 +149,7 @@ internal unsafe partial class Module1
 
     internal static void ReleaseColumnItem(GColumnControlItem* ThisPtr)
     {
-        acbw((ChangeInfo*)ThisPtr);
+        acbw((ATL.ChangeInfo*)ThisPtr);
     }
 
     internal static MessageMap* GetColumnControlMessageMap(GColumnControl* ThisPtr)
@@ -719,7 +719,7 @@ internal unsafe partial class Module1
 
     internal static void SetFrameTitle(GCompareFrame* ThisPtr, sbyte* lpszTitle)
     {
-        acca((ChangeInfo*)((nint)(void*)ThisPtr + 228L), lpszTitle);
+        acca((ATL.ChangeInfo*)((nint)(void*)ThisPtr + 228L), lpszTitle);
         acel((WindowBase*)ThisPtr, lpszTitle);
         // Sends WM_MDIREFRESHMENU (564) after the title change so the MDI window menu is rebuilt.
         SendMessageA(*(int*)((nint)(void*)acxh((CMDIChildWnd*)ThisPtr) + 272L), 564U, 0U, 0);
@@ -976,18 +976,18 @@ internal unsafe partial class Module1
     {
         *(int*)((nint)(void*)ThisPtr + (nint)8) = *(int*)((nint)(void*)rhs + (nint)8);
         *(int*)((nint)(void*)ThisPtr + (nint)4) = *(int*)((nint)(void*)rhs + (nint)4);
-        acca((ChangeInfo*)ThisPtr, (ChangeInfo*)rhs);
+        acca((ATL.ChangeInfo*)ThisPtr, (ATL.ChangeInfo*)rhs);
         return ThisPtr;
     }
 
     internal static void ReleaseDiscreteValue(DiscreteValueData* ThisPtr)
     {
-        acbw((ChangeInfo*)ThisPtr);
+        acbw((ATL.ChangeInfo*)ThisPtr);
     }
 
     internal static void* DestroyDiscreteValue(DiscreteValueData* ThisPtr, uint deleteThis)
     {
-        acbw((ChangeInfo*)ThisPtr);
+        acbw((ATL.ChangeInfo*)ThisPtr);
         if ((deleteThis & 1U) != 0U)
         {
             @delete((void*)ThisPtr);
@@ -1007,7 +1007,7 @@ internal unsafe partial class Module1
             do
             {
                 var ptr = (DiscreteValueData*)((nint)(void*)value + (nint)8);
-                acbw((ChangeInfo*)ptr);
+                acbw((ATL.ChangeInfo*)ptr);
                 value = *(int*)(int)value;
             }
             while (value != 0);
@@ -1147,33 +1147,33 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static ChangeInfo*
+    internal static ATL.ChangeInfo*
     GetHeadingBase(GFormHeading* ThisPtr)
     {
-        return (ChangeInfo*)ThisPtr;
+        return (ATL.ChangeInfo*)ThisPtr;
     }
 
-    internal static HeadingListHandle*
+    internal static std.HeadingListHandle*
     GetHeadingList(GFormHeading* ThisPtr)
     {
-        return (HeadingListHandle*)((nint)ThisPtr + 4L);
+        return (std.HeadingListHandle*)((nint)ThisPtr + 4L);
     }
 
-    internal static HeadingsHandle*
+    internal static std.HeadingsHandle*
     GetHeadingsBase(GFormHeadings* ThisPtr)
     {
-        return (HeadingsHandle*)ThisPtr;
+        return (std.HeadingsHandle*)ThisPtr;
     }
 
-    internal static HeadingListIterator*
-    CopyHeadingListIterator(HeadingListHandle* ThisPtr, HeadingListIterator* retval)
+    internal static std.HeadingListIterator*
+    CopyHeadingListIterator(std.HeadingListHandle* ThisPtr, std.HeadingListIterator* retval)
     {
         *(int*)retval = *(int*)ThisPtr;
         return retval;
     }
 
     internal static FormIterator*
-    CopyHeadingsIterator(HeadingsHandle* ThisPtr, FormIterator* retval)
+    CopyHeadingsIterator(std.HeadingsHandle* ThisPtr, FormIterator* retval)
     {
         *(int*)retval = *(int*)ThisPtr;
         return retval;
@@ -1194,7 +1194,7 @@ internal unsafe partial class Module1
     }
 
     internal static GTableProperty**
-    GetTableIteratorValue(HeadingListIterator* ThisPtr)
+    GetTableIteratorValue(std.HeadingListIterator* ThisPtr)
     {
         return (GTableProperty**)(*(int*)ThisPtr + 8L);
     }

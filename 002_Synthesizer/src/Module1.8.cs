@@ -12,7 +12,7 @@ internal partial class Module1
   /// </summary>
   /// <param name="iterator">The first iterator</param>
   /// <param name="_Right">The second iterator</param>
-  internal static unsafe bool TableIteratorEquals(HeadingListIterator* iterator, HeadingListIterator* _Right)
+  internal static unsafe bool TableIteratorEquals(std.HeadingListIterator* iterator, std.HeadingListIterator* _Right)
   {
     // Returns true when the two iterators hold different node addresses. Only the first 32-bit
     // word, the node pointer, is compared.
@@ -27,11 +27,11 @@ internal partial class Module1
   /// </summary>
   /// <param name="_Pnode">A single node</param>
   /// <returns>The link to the next node</returns>
-  internal static unsafe TableNodeList._Node** TableNodeAsHead(TableNodeList._Node* _Pnode)
+  internal static unsafe std.TableNodeList._Node** TableNodeAsHead(std.TableNodeList._Node* _Pnode)
   {
     // The next-node link is the node's first field, so the node address doubles as the address of
     // its link.
-    return (TableNodeList._Node**)_Pnode;
+    return (std.TableNodeList._Node**)_Pnode;
   }
 
   /// <summary>
@@ -39,7 +39,7 @@ internal partial class Module1
   /// </summary>
   /// <param name="_Pnode">A single node</param>
   /// <returns>The value in that node</returns>
-  internal static unsafe GTableProperty** TableValueSlot(TableNodeList._Node* _Pnode)
+  internal static unsafe GTableProperty** TableValueSlot(std.TableNodeList._Node* _Pnode)
   {
     // The value sits 8 bytes into the node, after two 4-byte links. The same layout holds for
     // every list node in this file.
@@ -51,9 +51,9 @@ internal partial class Module1
   /// </summary>
   /// <param name="_Pnode">A single node</param>
   /// <returns>The link to the next node</returns>
-  internal static unsafe FormNodeList._Node** FormNodeAsHead(FormNodeList._Node* _Pnode)
+  internal static unsafe std.FormNodeList._Node** FormNodeAsHead(std.FormNodeList._Node* _Pnode)
   {
-    return (FormNodeList._Node**)_Pnode;
+    return (std.FormNodeList._Node**)_Pnode;
   }
 
   /// <summary>
@@ -61,7 +61,7 @@ internal partial class Module1
   /// </summary>
   /// <param name="_Pnode">A single node</param>
   /// <returns>The value in that node</returns>
-  internal static unsafe GFormHeading* FormValueSlot(FormNodeList._Node* _Pnode)
+  internal static unsafe GFormHeading* FormValueSlot(std.FormNodeList._Node* _Pnode)
   {
     // Same layout as TableValueSlot: two 4-byte links, then the value at offset 8.
     return (GFormHeading*)((IntPtr)_Pnode + 8);
@@ -73,7 +73,7 @@ internal partial class Module1
   /// <param name="iterator">The iterator to set</param>
   /// <param name="_Pnode">The node to point at</param>
   /// <param name="_Plist">The list of the node</param>
-  internal static unsafe FormIterator* InitFormIterator(FormIterator* iterator, FormNodeList._Node* _Pnode, FormListContext* _Plist)
+  internal static unsafe FormIterator* InitFormIterator(FormIterator* iterator, std.FormNodeList._Node* _Pnode, std.FormListContext* _Plist)
   {
     *((int*)iterator) = (int)_Pnode;
     // The list context is not stored. The iterator is only the 32-bit node address, so this code
@@ -98,7 +98,7 @@ internal partial class Module1
   /// <param name="iterator">The iterator to set</param>
   /// <param name="_Pnode">The node to point at</param>
   /// <param name="_Plist">The list of the node</param>
-  internal static unsafe HeadingListIterator* InitTableIterator(HeadingListIterator* iterator, TableNodeList._Node* _Pnode, TableListContext* _Plist)
+  internal static unsafe std.HeadingListIterator* InitTableIterator(std.HeadingListIterator* iterator, std.TableNodeList._Node* _Pnode, std.TableListContext* _Plist)
   {
     *((int*)iterator) = (int)_Pnode;
     // As with InitFormIterator, only the node address is kept and the list argument is ignored.
@@ -110,7 +110,7 @@ internal partial class Module1
   /// </summary>
   /// <param name="iterator">This position</param>
   /// <param name="_Right">The position to compare it with</param>
-  internal static unsafe bool TableIteratorEqualsCheck(HeadingListIterator* iterator, HeadingListIterator* _Right)
+  internal static unsafe bool TableIteratorEqualsCheck(std.HeadingListIterator* iterator, std.HeadingListIterator* _Right)
   {
     return (byte)(*((int*)iterator) == *((int*)_Right) ? 1 : 0) != 0;
   }
@@ -121,7 +121,7 @@ internal partial class Module1
   /// <param name="cursor">The cursor to set</param>
   /// <param name="_Pnode">The node to point at</param>
   /// <param name="_Plist">The list of the node</param>
-  internal static unsafe FormCursor* InitFormCursor(FormCursor* cursor, FormNodeList._Node* _Pnode, FormListContext* _Plist)
+  internal static unsafe std.FormCursor* InitFormCursor(std.FormCursor* cursor, std.FormNodeList._Node* _Pnode, std.FormListContext* _Plist)
   {
     *((int*)cursor) = (int)_Pnode;
     // Only the node address is stored; the list argument is unused.
@@ -134,7 +134,7 @@ internal partial class Module1
   /// <param name="cursor">The cursor to set</param>
   /// <param name="_Pnode">The node to point at</param>
   /// <param name="_Plist">The list of the node</param>
-  internal static unsafe TableCursor* InitTableCursor(TableCursor* cursor, TableNodeList._Node* _Pnode, TableListContext* _Plist)
+  internal static unsafe std.TableCursor* InitTableCursor(std.TableCursor* cursor, std.TableNodeList._Node* _Pnode, std.TableListContext* _Plist)
   {
     *((int*)cursor) = (int)_Pnode;
     // Only the node address is stored; the list argument is unused.
@@ -760,7 +760,7 @@ internal partial class Module1
     {
       // The row service gets the new project before the refresh, so the refresh shows rows for
       // that project.
-      GetRowServiceTarget((RowServiceHandle*)((IntPtr)view + 32)).SetProject(*((int*)((IntPtr)Notification + 4)));
+      GetRowServiceTarget((RowServiceHandle*)((IntPtr)view + 32)).SetProject((GProject*)*((int*)((IntPtr)Notification + 4)));
       RefreshIfDirty((GCompareView*)((IntPtr)view - 156));
     }
   }

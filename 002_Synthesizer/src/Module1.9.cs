@@ -15,7 +15,7 @@ internal partial class Module1 {
         return target;
     }
 
-    internal static unsafe GSelection* GetSharedCoreHandle(SharedCore* core) {
+    internal static unsafe GSelection* GetSharedCoreHandle(std.tr1.SharedCore* core) {
         return *(GSelection**)core;
     }
 
@@ -95,8 +95,8 @@ internal partial class Module1 {
         return *(TreeBase._Node**)iterator == *(TreeBase._Node**)_Right;
     }
 
-    internal static unsafe SharedCore* GetSharedCoreSlot(SharedHolder* holder) {
-        return (SharedCore*)(*(byte**)holder + 8);
+    internal static unsafe std.tr1.SharedCore* GetSharedCoreSlot(SharedHolder* holder) {
+        return (std.tr1.SharedCore*)(*(byte**)holder + 8);
     }
 
     internal static unsafe GCountData** GetNodeValueSlot2(TreeBase._Node* _Pnode) {
@@ -149,7 +149,7 @@ internal partial class Module1 {
     /// The target starts empty and takes the pointer only if the count can still be raised; an
     /// expired or empty source leaves it empty.
     /// </summary>
-    internal static unsafe ElementIterator* CopyWeakPair(ElementIterator* target, WeakPair* _Other, void** unused) {
+    internal static unsafe std.ElementIterator* CopyWeakPair(std.ElementIterator* target, WeakPair* _Other, void** unused) {
         *(void**)target = null;
         *(void**)((byte*)target + 4) = null;
         std.tr1._Ref_count_base* refCount = *(std.tr1._Ref_count_base**)((byte*)_Other + 4);
@@ -408,7 +408,7 @@ internal partial class Module1 {
     /// Ownership moves without touching the reference count; the source is left null so only the
     /// target releases it.
     /// </summary>
-    internal static unsafe MovedCounterPair* MoveCounterPair(MovedCounterPair* target, CounterPair* _Right, void** unused) {
+    internal static unsafe std.tr1.MovedCounterPair* MoveCounterPair(std.tr1.MovedCounterPair* target, CounterPair* _Right, void** unused) {
         *(void**)target = *(void**)_Right;
         *(void**)((byte*)target + 4) = *(void**)((byte*)_Right + 4);
         *(void**)_Right = null;
@@ -477,7 +477,7 @@ internal partial class Module1 {
     /// <summary>
     /// Same transfer as MoveCounterPair: the source is nulled so the count is not dropped twice.
     /// </summary>
-    internal static unsafe MovedPickPair* MovePickPair(MovedPickPair* target, PickPair* _Right) {
+    internal static unsafe std.tr1.MovedPickPair* MovePickPair(std.tr1.MovedPickPair* target, PickPair* _Right) {
         *(void**)target = *(void**)_Right;
         *(void**)((byte*)target + 4) = *(void**)((byte*)_Right + 4);
         *(void**)_Right = null;
@@ -501,8 +501,8 @@ internal partial class Module1 {
     /// Text and length both come from the buffer, so embedded content is drawn by length, not up to
     /// a terminator.
     /// </summary>
-    internal static unsafe int DrawSpacedText(DeviceContext* dc, int x, int y, uint nOptions, tagRECT* lpRect, ChangeInfo* str, int* lpDxWidths) {
-        return ExtTextOutA(*(HDC__**)((byte*)dc + 4), x, y, nOptions, lpRect, GetBufferText((CharBuffer*)str), (uint)GetBufferLength((CharBuffer*)str), lpDxWidths);
+    internal static unsafe int DrawSpacedText(DeviceContext* dc, int x, int y, uint nOptions, tagRECT* lpRect, ATL.ChangeInfo* str, int* lpDxWidths) {
+        return ExtTextOutA(*(HDC__**)((byte*)dc + 4), x, y, nOptions, lpRect, GetBufferText((ATL.CharBuffer*)str), (uint)GetBufferLength((ATL.CharBuffer*)str), lpDxWidths);
     }
 
     internal static unsafe int GetTextMetrics(HDC__* hdc, tagTEXTMETRICA* lptm) {

@@ -115,7 +115,7 @@ internal partial class Module1 {
   internal static unsafe GSeriesConstraint* CopySeriesConstraint(GSeriesConstraint* target, GSeriesConstraint* source) {
     *(int*)target = *(int*)source;
     *(double*)((byte*)target + 8) = *(double*)((byte*)source + 8);
-    CopyConstructString((ChangeInfo*)((byte*)target + 16), (ChangeInfo*)((byte*)source + 16));
+    CopyConstructString((ATL.ChangeInfo*)((byte*)target + 16), (ATL.ChangeInfo*)((byte*)source + 16));
     return target;
   }
 
@@ -124,7 +124,7 @@ internal partial class Module1 {
   }
 
   internal static unsafe void DestroyParameterValue(pvParameterValue* value) {
-    DestroyString((ChangeInfo*)value);
+    DestroyString((ATL.ChangeInfo*)value);
   }
 
   /// <summary>
@@ -263,13 +263,13 @@ internal partial class Module1 {
   }
 
   internal static unsafe pvParameterValue* CopyParameterValue(pvParameterValue* target, pvParameterValue* source) {
-    AssignString((ChangeInfo*)target, (ChangeInfo*)source);
+    AssignString((ATL.ChangeInfo*)target, (ATL.ChangeInfo*)source);
     *(double*)((byte*)target + 8) = *(double*)((byte*)source + 8);
     return target;
   }
 
   internal static unsafe pvParameterValue* ClearParameterValue(pvParameterValue* value) {
-    ConstructString((ChangeInfo*)value);
+    ConstructString((ATL.ChangeInfo*)value);
     return value;
   }
 
@@ -301,7 +301,7 @@ internal partial class Module1 {
     *(double*)((byte*)element + 8) = *(double*)((byte*)newElement + 8);
     // The string is assigned rather than copied bitwise so its shared buffer is reference-counted
     // correctly.
-    AssignString((ChangeInfo*)((byte*)element + 16), (ChangeInfo*)((byte*)newElement + 16));
+    AssignString((ATL.ChangeInfo*)((byte*)element + 16), (ATL.ChangeInfo*)((byte*)newElement + 16));
   }
 
   /// <summary>
@@ -311,7 +311,7 @@ internal partial class Module1 {
   internal static unsafe void RemoveAllParameters(GraphParamSet* parameters) {
     byte* node = *(byte**)((byte*)parameters + 4);
     while (node != null) {
-      DestroyString((ChangeInfo*)(node + 8));
+      DestroyString((ATL.ChangeInfo*)(node + 8));
       node = *(byte**)node;
     }
     *(int*)((byte*)parameters + 12) = 0;
@@ -363,7 +363,7 @@ internal partial class Module1 {
   /// only the contents are torn down.
   /// </summary>
   internal static unsafe void* DeleteParameterValue(pvParameterValue* value, uint flags) {
-    DestroyString((ChangeInfo*)value);
+    DestroyString((ATL.ChangeInfo*)value);
     if ((flags & 1u) != 0u) {
       @delete(value);
     }
@@ -373,12 +373,12 @@ internal partial class Module1 {
   internal static unsafe GSeriesConstraint* CopyConstraintValue(GSeriesConstraint* target, GSeriesConstraint* source) {
     *(int*)target = *(int*)source;
     *(double*)((byte*)target + 8) = *(double*)((byte*)source + 8);
-    AssignString((ChangeInfo*)((byte*)target + 16), (ChangeInfo*)((byte*)source + 16));
+    AssignString((ATL.ChangeInfo*)((byte*)target + 16), (ATL.ChangeInfo*)((byte*)source + 16));
     return target;
   }
 
   internal static unsafe GSeriesConstraint* DisposeConstraintValue(GSeriesConstraint* constraint) {
-    ConstructString((ChangeInfo*)((byte*)constraint + 16));
+    ConstructString((ATL.ChangeInfo*)((byte*)constraint + 16));
     return constraint;
   }
 
@@ -450,7 +450,7 @@ internal partial class Module1 {
   }
 
   internal static unsafe void* DeleteConstraint(GSeriesConstraint* constraint, uint flags) {
-    DestroyString((ChangeInfo*)((byte*)constraint + 16));
+    DestroyString((ATL.ChangeInfo*)((byte*)constraint + 16));
     if ((flags & 1u) != 0u) {
       @delete(constraint);
     }
@@ -496,7 +496,7 @@ internal partial class Module1 {
   }
 
   internal static unsafe void ReleaseConstraintData(GSeriesConstraint* constraint) {
-    DestroyString((ChangeInfo*)((byte*)constraint + 16));
+    DestroyString((ATL.ChangeInfo*)((byte*)constraint + 16));
   }
 
   /// <summary>
@@ -576,7 +576,7 @@ internal partial class Module1 {
 
   internal static unsafe void ExchangeErrorDialogData(GUnexpectedErrorDlg* dialog, CDataExchange* pDX) {
     DDX_Control(pDX, 6084, (WindowBase*)((byte*)dialog + 148));
-    DDX_Text(pDX, 6031, (ChangeInfo*)((byte*)dialog + 264));
+    DDX_Text(pDX, 6031, (ATL.ChangeInfo*)((byte*)dialog + 264));
   }
 
   internal static unsafe MessageMap* GetErrorDialogMessageMap(GUnexpectedErrorDlg* dialog) {
@@ -666,7 +666,7 @@ internal partial class Module1 {
   }
 
   internal static unsafe CRuntimeClass* GetRuntimeClass2() {
-    return GetBaseRuntimeClass();
+    return GetPageBaseRuntimeClass();
   }
 
   internal static unsafe void DestroyPropertySheet(GPropertySheet* sheet) {
@@ -710,15 +710,15 @@ internal partial class Module1 {
     InitAttributeInfoParameterPage((GAttributeInfoParameterPage*)page);
   }
 
-  internal static unsafe void ReleaseSharedPointer(SharedSettingsPtr* pointer) {
-    ReleaseSharedSettingsBase((SharedSettingsBase*)pointer);
+  internal static unsafe void ReleaseSharedPointer(std.tr1.SharedSettingsPtr* pointer) {
+    ReleaseSharedSettingsBase((std.tr1.SharedSettingsBase*)pointer);
   }
 
-  internal static unsafe IGCESSettings* GetSharedSettings(SharedSettingsPtr* pointer) {
+  internal static unsafe IGCESSettings* GetSharedSettings(std.tr1.SharedSettingsPtr* pointer) {
     return *(IGCESSettings**)pointer;
   }
 
-  internal static unsafe IGCESSettings* GetSharedSettingsFromBase(SharedSettingsBase* pointer) {
+  internal static unsafe IGCESSettings* GetSharedSettingsFromBase(std.tr1.SharedSettingsBase* pointer) {
     return *(IGCESSettings**)pointer;
   }
 

@@ -37,5 +37,31 @@ public class SearchResultsProvider : ISearchResultsProvider, IDisposable
         m_pProjectDatabase = pDatabase;
         m_pSearchView = pSearchView;
     }
+
+    /// <summary>
+    /// The results of one table come from the record tree the search view holds for that table.
+    /// </summary>
+    public unsafe IRecordResultsProvider GetRecordProvider(string tableName)
+    {
+        return new RecordResultsProvider(Module1.GetSearchTableTree(m_pSearchView, m_pProjectDatabase, tableName));
+    }
+
+    /// <summary>
+    /// One entry per selected record, each opening that record.
+    /// </summary>
+    public System.Windows.Controls.ContextMenu GetContextMenu(System.Collections.Generic.IEnumerable<IRecordResult> selectedRecords)
+    {
+        var menu = new System.Windows.Controls.ContextMenu();
+        foreach (IRecordResult record in selectedRecords)
+        {
+            menu.Items.Add(new System.Windows.Controls.MenuItem { Header = record.Name, Command = record.ShowRecordCommand });
+        }
+        return menu;
+    }
+
+    public unsafe DateTime LastModified
+    {
+        get { return DateTime.FromFileTime(Module1.GetDatabaseLastModified(m_pProjectDatabase)); }
+    }
     #endregion
 }

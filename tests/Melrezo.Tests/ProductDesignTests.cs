@@ -36,7 +36,7 @@ namespace Melrezo.Tests
             public IEnumerable<Process> FinishingProcesses { get { return null; } }
             public IEnumerable<MaterialCostFraction> MaterialCostFractions { get; set; }
             public EolFactors EolConfiguration { get; set; }
-            public Product.PrimaryProcessConfig PrimaryProcessConfiguration { get; set; }
+            public ProductDesign.Product.PrimaryProcessConfig PrimaryProcessConfiguration { get; set; }
             public ObservableCollection<IComponent> Components { get; } = new ObservableCollection<IComponent>();
             public ObservableCollection<FinishingProcess> Finishings { get; } = new ObservableCollection<FinishingProcess>();
             public ObservableCollection<ProductTransport> Transports { get; } = new ObservableCollection<ProductTransport>();

@@ -2,8 +2,6 @@ namespace Synthesizer
 {
     using Melrezo.BarChart;
     using Melrezo.CES;
-    using Melrezo.CES.LDModuleLib;
-    using Melrezo.CES.UI;
     using Melrezo.Data.Values;
     using Melrezo.HybridSynthesizer;
     using Melrezo.SynthesizerUI.Data;
@@ -37,6 +35,34 @@ namespace Synthesizer
 		#endregion // Member Variables
 
 		#region Methods
+
+		public unsafe SynthesizerDataset(GProjectDatabase* pProjectDatabase, GDataset* pDataset)
+		{
+			m_pProjectDatabase = pProjectDatabase;
+			m_pDataset = pDataset;
+			m_pTreeWrapper = new TreeWrapper(pProjectDatabase, pDataset);
+			m_projectTree = *(GRecordTree**)m_pTreeWrapper.Pointer;
+		}
+
+		public unsafe string Name
+		{
+			get { return new String(Module1.GetDatasetName(m_pDataset)); }
+		}
+
+		/// <summary>
+		/// The top-level records of the tree, limited to the named subset (all records when the
+		/// subset is empty).
+		/// </summary>
+		public unsafe System.Collections.ObjectModel.ObservableCollection<IRecord> RootNodesFilteredBySubset(string subset)
+		{
+			var nodes = new System.Collections.ObjectModel.ObservableCollection<IRecord>();
+			Module1.SetRecordTreeSubset(m_projectTree, subset);
+			for (__POSITION* position = Module1.GetRootPosition(m_projectTree); position != null; position = Module1.GetNextSiblingPosition(m_projectTree, position))
+			{
+				nodes.Add(new GSynthesizerRecord(*m_pTreeWrapper.Pointer, position));
+			}
+			return nodes;
+		}
 
 		/// <summary>
 		/// Returns null when the identity has no position in the wrapped tree, so callers must
@@ -345,6 +371,30 @@ namespace Synthesizer
         public static unsafe GProjectDatabase *GetDatabase()
         {
             return pDatabase;
+        }
+
+        /// <summary>
+        /// The most records the synthesizer may add to the database, as the licence sets it.
+        /// </summary>
+        public static int GetMaxRecords()
+        {
+            return Module1.GetSynthesizerMaxRecords();
+        }
+
+        public unsafe GSynthesizer(GProjectDatabase* pProjectDatabase)
+        {
+            pDatabase = pProjectDatabase;
+            m_SynththesizerDatabase = new SynthesizerDatabase(pProjectDatabase);
+        }
+
+        /// <summary>
+        /// Opens the synthesizer wizard over the project database, owned by the native window.
+        /// </summary>
+        public bool ShowWizard(IntPtr hwndOwner)
+        {
+            var window = new Melrezo.SynthesizerUI.Forms.SynthesizerWizardWindow(m_SynththesizerDatabase, m_resetModels, !string.IsNullOrEmpty(VideoTutorialUrl), VideoTutorialUrl, ModelWritersGuideUrl);
+            new System.Windows.Interop.WindowInteropHelper(window).Owner = hwndOwner;
+            return window.ShowDialog() == true;
         }
 
 		#region IDisposable Members

@@ -62,6 +62,42 @@ internal class DataValuePopulator
 		m_pProjectDB = pProjectDB;
 		m_pProperty = pProperty;
 	}
+	/// <summary>
+	/// A property with no data leaves the value as it is; discrete data is set by its text.
+	/// </summary>
+	public unsafe void Populate(Melrezo.Data.Values.EnumDataValue dataValue)
+	{
+		if (Module1.PropertyHasData(m_pProperty))
+		{
+			dataValue.Value = new String(Module1.GetDiscretePropertyText(m_pProperty));
+		}
+	}
+	public unsafe void Populate(Melrezo.Data.Values.BoolDataValue dataValue)
+	{
+		if (Module1.PropertyHasData(m_pProperty))
+		{
+			dataValue.Value = Module1.GetLogicalPropertyValue(m_pProperty);
+		}
+	}
+	/// <summary>
+	/// Numeric data is read in the units of the value's attribute.
+	/// </summary>
+	public unsafe void Populate(Melrezo.Data.Values.RangeDataValue dataValue)
+	{
+		if (Module1.PropertyHasData(m_pProperty))
+		{
+			double low = Module1.GetRangePropertyLow(m_pProperty, m_pProjectDB, dataValue.Unit);
+			double high = Module1.GetRangePropertyHigh(m_pProperty, m_pProjectDB, dataValue.Unit);
+			dataValue.Value = new Melrezo.DRange(low, high);
+		}
+	}
+	public unsafe void Populate(Melrezo.Data.Values.DoubleDataValue dataValue)
+	{
+		if (Module1.PropertyHasData(m_pProperty))
+		{
+			dataValue.Value = Module1.GetPointPropertyValue(m_pProperty, m_pProjectDB, dataValue.Unit);
+		}
+	}
 }
 internal partial class SearchRecordResult : Melrezo.CES.Windows.Search.IRecordResult, IEquatable<SearchRecordResult>
 {

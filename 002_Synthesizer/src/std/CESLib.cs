@@ -434,6 +434,43 @@ internal class RecordValuePopulator
 		this.m_pProjectDB = pProjectDB;
 		this.m_record = record;
 	}
+
+	/// <summary>
+	/// The record's own values: its names, identity and colour.
+	/// </summary>
+	unsafe public void PopulateFixedValues(Melrezo.Data.Values.IRecordValue recordValue, GRecord* dbRecord)
+	{
+		recordValue.Name = new String(Module1.GetRecordShortName(dbRecord));
+		recordValue.LongName = new String(Module1.GetRecordLongName(dbRecord));
+		recordValue.Identity = Module1.GetRecordIdentity(dbRecord);
+		recordValue.UniqueIdentity = new String(Module1.GetRecordUniqueIdentity(dbRecord));
+		uint colour = Module1.GetRecordColour(dbRecord);
+		recordValue.Color = System.Windows.Media.Color.FromRgb((byte)colour, (byte)(colour >> 8), (byte)(colour >> 16));
+	}
+
+	/// <summary>
+	/// Each data value named like a property of the record's table is filled from that property's
+	/// data; values with no such property are left as they are.
+	/// </summary>
+	unsafe public void PopulateData(Melrezo.Data.Values.IRecordValue recordValue, GRecord* dbRecord, GProperties* pProperties)
+	{
+		Module1.LoadRecordProperties(pProperties, dbRecord);
+		foreach (Melrezo.Data.Values.DataValue dataValue in recordValue.Record.DataValues)
+		{
+			ITableProperty* pProperty = Module1.FindPropertyByName(pProperties, dataValue.Name);
+			if (pProperty != null)
+			{
+				dataValue.Accept(new PopulatingDataValueVisitor(new DataValuePopulator(pProperty, this.m_pProjectDB)));
+			}
+		}
+	}
+}
+/// <summary>
+/// Fills one record value from a database record: the fixed values, the property data or both.
+/// </summary>
+internal interface IRecordPopulator
+{
+	unsafe void Populate(RecordValuePopulator recordValuePopulator, Melrezo.Data.Values.IRecordValue recordValue, GRecord* dbRecord, GProperties* pProperties);
 }
 internal class ProcessRecordsPopulator :
 	IRecordPopulator

@@ -1,0 +1,77 @@
+extern alias synthesizer;
+
+using System;
+using System.Collections.Generic;
+using Melrezo.CES.Windows.Compare;
+using Melrezo.Selection.Compare;
+using Melrezo.Selection.Reporting;
+using Xunit;
+
+namespace Melrezo.Tests
+{
+    // 002's selection report builders, through the first commit's own code: the stage summary rows of
+    // the limit criteria and the compare table's cells. The native view is not read by them (null).
+    public unsafe class SelectionApplicationTests
+    {
+        [Theory]
+        [InlineData("5", "5", true, true, "5")]
+        [InlineData("1", "5", true, true, "1 to 5")]
+        [InlineData("1", "5", true, false, "≥ 1")]
+        [InlineData("1", "5", false, true, "≤ 5")]
+        [InlineData("1", "5", false, false, "")]
+        public void RangeCriteriaSummarisesItsBounds(string low, string high, bool lowSet, bool highSet, string expected)
+        {
+            var attribute = new SummaryAttribute(0, "Density");
+            synthesizer::Module1.ApplySummaryCriteria(null, attribute, new RangeCriteria("Density", low, high, lowSet, highSet, "kg/m^3"));
+            SummaryMinMax row = Assert.Single(attribute.MinMaxValues);
+            Assert.Equal(SummaryMinMaxValueType.OneValue, row.ValueType);
+            Assert.Equal(expected, row.Min);
+        }
+
+        [Fact]
+        public void DateCriteriaSummariseByCalendarDay()
+        {
+            var date = new SummaryAttribute(0, "Date");
+            var morning = new DateTime(2020, 3, 4, 8, 0, 0);
+            synthesizer::Module1.ApplySummaryCriteria(null, date, new DateCriteria("Date", morning, true, morning.AddHours(9), true));
+            synthesizer::Module1.ApplySummaryCriteria(null, date, new DateCriteria("Date", morning, false, morning.AddDays(2), true));
+            Assert.Equal(morning.ToShortDateString(), date.MinMaxValues[0].Min);
+            Assert.Equal("≤ " + morning.AddDays(2).ToShortDateString(), date.MinMaxValues[1].Min);
+        }
+
+        [Fact]
+        public void CompareTableRowFlagsCellsAgainstTheReferenceColumn()
+        {
+            var options = new CompareOptions { PercentError = 10 };
+            var reference = new ComparePoint { Value = 100, Options = options };
+            var row = new CompareTableRow { CompareTableCells = new List<CompareTableCell>() };
+
+            synthesizer::Module1.FillCompareTableRow(null, row, reference, new CompareLogical { Value = true, Options = options }, 0);
+            synthesizer::Module1.FillCompareTableRow(null, row, reference, reference, 1);
+            synthesizer::Module1.FillCompareTableRow(null, row, reference, new ComparePoint { Value = 115, Options = options }, 2);
+            synthesizer::Module1.FillCompareTableRow(null, row, reference, new ComparePoint { Value = 105, Options = options }, 3);
+
+            Assert.Equal("True", row.AttributeName);
+            Assert.Equal(3, row.CompareTableCells.Count);
+            Assert.False(row.CompareTableCells[0].Flagged);
+            Assert.True(row.CompareTableCells[1].Flagged);
+            Assert.False(row.CompareTableCells[2].Flagged);
+            Assert.Equal(row.CompareTableCells[2].Value, row.Unit);
+        }
+
+        [Fact]
+        public void CompareTableCellsFlagOnlyAgainstTheirOwnKind()
+        {
+            var options = new CompareOptions { PercentError = 10 };
+            var yes = new CompareLogical { Value = true, Options = options };
+            var no = new CompareLogical { Value = false, Options = options };
+
+            CompareTableCell logical = synthesizer::Module1.BuildCompareTableCell(null, yes, no);
+            Assert.Equal("No", logical.Value);
+            Assert.True(logical.Flagged);
+
+            CompareTableCell mismatched = synthesizer::Module1.BuildCompareTableCell(null, new ComparePoint { Value = 1, Options = options }, new CompareInteger { Value = 50, Options = options });
+            Assert.False(mismatched.Flagged);
+        }
+    }
+}
