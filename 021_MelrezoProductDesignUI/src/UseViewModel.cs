@@ -11,11 +11,6 @@ namespace Melrezo.ProductDesign.UI
     {
         public Product Product { get; set; }
 
-        public ProductUse Use
-        {
-            get { return Product.Use; }
-        }
-
         public override string Error
         {
             get

@@ -37,6 +37,7 @@ namespace Melrezo.Host
             Console.Error.WriteLine("  search DB QUERY [TABLE]            indexes the records of DB, then prints the table, name and path of each hit");
             Console.Error.WriteLine("  export DB TABLE RECORD... OUT      exports the named records of TABLE with the shipped exporter to OUT");
             Console.Error.WriteLine("  report DB [TABLE]                  opens the selection report of an example project on TABLE of DB");
+            Console.Error.WriteLine("  services DB [PORT]                 serves the browser pages' services on DB at PORT (8080) until Ctrl+C");
             Console.Error.WriteLine("DATABASE defaults to example.xml beside Melrezo.Host.exe.");
             return 2;
         }

@@ -1,7 +1,7 @@
 // Stand-in for the native program's browser pages (see Program.cs): serves the services of 012
-// behind the three pages through ServiceHost, as the native views do for their embedded browser,
-// with the database file behind them, and prints the events the pages raise, which the native
-// views handle.
+// behind the three pages, each opened by a WebView of 028 (with the CEF stand-in as its browser)
+// as the native views open them, with the database file behind them, and prints the events the
+// pages raise, which the native views handle.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -9,6 +9,7 @@ using System.Linq;
 using System.Threading;
 using LuceneSearch;
 using Melrezo.CES.Services;
+using Melrezo.WebUI;
 using ServiceHost;
 
 namespace Melrezo.Host
@@ -65,15 +66,17 @@ namespace Melrezo.Host
                 e.Cancel = true;
                 stopped.Set();
             };
+            var views = new List<WebView>();
             foreach (IServiceHost host in hosts)
             {
-                host.Open();
+                // The view opens the page's services, then its browser at the page's address.
+                views.Add(new WebView(host.Address.ToString(), host, false));
                 Console.WriteLine("Serving " + host.Address);
             }
             stopped.WaitOne();
-            foreach (IServiceHost host in hosts)
+            foreach (WebView view in views)
             {
-                host.Close();
+                view.Dispose();
             }
             return 0;
         }

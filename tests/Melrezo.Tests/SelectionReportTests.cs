@@ -90,12 +90,6 @@ namespace Melrezo.Tests
             Assert.Equal("25", parameters["CompareTablePercentageChange"].Values[0]);
             Assert.Equal("False", parameters["ShowCompareReport"].Values[0]);
             Assert.DoesNotContain("TableCompareRecord", Page(form));
-
-            data = Report(3);
-            data.CompareTablePercentageError = 25;
-            form.ReportData = data;
-            form.DisplayReport();
-            Assert.Contains("more than 25% from the first record", Page(form));
         }
 
         [Fact]

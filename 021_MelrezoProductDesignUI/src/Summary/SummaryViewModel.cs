@@ -1,10 +1,8 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
-using System.Windows.Input;
 using System.Windows.Media;
 using Melrezo.Framework;
-using Microsoft.Practices.Prism.Commands;
 
 namespace Melrezo.ProductDesign.UI.Summary
 {
@@ -32,12 +30,9 @@ namespace Melrezo.ProductDesign.UI.Summary
         {
             ProductSummaries = new ObservableCollection<ProductSummaryViewModel>();
             ProductSummaries.CollectionChanged += OnProductSummariesChanged;
-            RefreshCommand = new DelegateCommand(Refresh);
         }
 
         public ObservableCollection<ProductSummaryViewModel> ProductSummaries { get; private set; }
-
-        public ICommand RefreshCommand { get; private set; }
 
         public IndicatorType IndicatorType
         {
