@@ -13,6 +13,7 @@ internal partial class Module1
     /// This matches the endOfFile cause code of MFC's CArchiveException, thrown when a read returns
     /// fewer bytes than asked for.
     /// </summary>
+    private const int ArchiveEndOfFile = 3;
 
     /// <summary>
     /// Stores the "colour chosen" flag at +768 before the colour. The sample reads that flag back,

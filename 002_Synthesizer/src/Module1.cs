@@ -2,7 +2,6 @@ using System;
 
 internal partial class Module1 {
   private const int DialogResourceType = 5;
-  private const int ArchiveEndOfFile = 3;
   /// <summary>
   /// Largest element count whose byte size still fits in a uint: 134217727 * 16 = 2147483632, so a
   /// chunk's byte count can never wrap when multiplied.

@@ -3640,6 +3640,12 @@ internal partial class Module1
     [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern unsafe bool HasRecord(GDataset* p0, string p1, string p2);
+
+    [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe CImageList* ImageListFromHandle(_IMAGELIST* p0);
 
     [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.Cdecl)]
@@ -3835,12 +3841,6 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern unsafe bool IsDatabaseDataset(GProjectDatabase* p0, GDataset* p1);
-
-    [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern unsafe bool IsDerivedAttribute(GDataset* p0, string p1);
 
     [DllImport("USER32.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged)]

@@ -1,4 +1,7 @@
+using System.Linq;
 using System.Runtime.Serialization;
+using Melrezo.HybridBase;
+using Melrezo.HybridSynthesizer;
 using Melrezo.HybridSynthesizer.Models;
 using Melrezo.HybridSynthesizer.Models.PartCost;
 using Melrezo.HybridSynthesizer.Models.PartCost.SubCalculators.CreditForRecyclingWasteCalculator;
@@ -50,6 +53,44 @@ namespace Melrezo.Tests
             AssertRange(0.5, 2, new SingleProcessCreditForRecyclingWasteCalculator().Calculate(2, price, 0.5, primaryUtilization));
             AssertRange(3, 12, twoProcesses.Calculate(2, price, 0.5, primaryUtilization, 0.5, PartCostModel.WasteRecycled.Yes));
             AssertRange(0.5, 2, twoProcesses.Calculate(2, price, 0.5, primaryUtilization, 0.5, PartCostModel.WasteRecycled.No));
+        }
+
+        /// <summary>
+        /// A variable whose setters skip the rule check: its rule messages are translated strings.
+        /// </summary>
+        private class UncheckedVariable : Variable
+        {
+            public UncheckedVariable(object model, string field)
+                : base(model, model.GetType().GetField(field), new VariableAttribute(), null)
+            {
+            }
+
+            protected override void ValidateProperty(string propertyName)
+            {
+            }
+        }
+
+        private class Sweeps
+        {
+            [RangeValues(Start = 1, End = 100, Number = 3)] public double Logarithmic;
+            [RangeValues(Start = 0, End = 10, Number = 3, Logarithmic = false)] public double Linear;
+            [Values(7, 2)] public double Listed;
+        }
+
+        /// <summary>
+        /// A range sweep spaces its Number points geometrically (1, 10, 100) or evenly (0, 5, 10),
+        /// writing each into the model's field as it goes; a list is swept as given.
+        /// </summary>
+        [Fact]
+        public void VariableSweepsItsRangeOrList()
+        {
+            var model = new Sweeps();
+            System.Func<string, Variable> variable = name => new UncheckedVariable(model, name);
+
+            Assert.Equal(new[] { 1.0, 10, 100 }, variable("Logarithmic").ToArray());
+            Assert.Equal(100, model.Logarithmic);
+            Assert.Equal(new[] { 0.0, 5, 10 }, variable("Linear").ToArray());
+            Assert.Equal(new[] { 7.0, 2 }, variable("Listed").ToArray());
         }
 
         private static DualLattice Lattice(double expansion1, double expansion2)

@@ -15,16 +15,18 @@ namespace Synthesizer
 
         private unsafe GProjectDatabase* m_pProjectDatabase;
         private unsafe GDataset* m_pDataset;
+        private readonly IRecordPopulator m_populator;
 
         // Special wrapper object for the table's record tree.
         private readonly TreeWrapper m_pTreeWrapper;
 
         #endregion // Member Variables
 
-        public unsafe ProductTable(GProjectDatabase* pProjectDatabase, GDataset* pDataset)
+        public unsafe ProductTable(GProjectDatabase* pProjectDatabase, GDataset* pDataset, IRecordPopulator populator)
         {
             m_pProjectDatabase = pProjectDatabase;
             m_pDataset = pDataset;
+            m_populator = populator;
             m_pTreeWrapper = new TreeWrapper(pProjectDatabase, pDataset);
         }
 
@@ -61,7 +63,7 @@ namespace Synthesizer
                 GRecordTree* pTree = *(GRecordTree**)m_pTreeWrapper.Pointer;
                 for (__POSITION* position = Module1.GetRootPosition(pTree); position != null; position = Module1.GetNextSiblingPosition(pTree, position))
                 {
-                    records.Add(new GSynthesizerRecord(*m_pTreeWrapper.Pointer, position));
+                    records.Add(new GSynthesizerRecord(m_pProjectDatabase, m_populator, *m_pTreeWrapper.Pointer, position));
                 }
                 return records;
             }
@@ -81,7 +83,7 @@ namespace Synthesizer
         public unsafe IRecord GetRecord(int identity)
         {
             __POSITION* position = ucGRecordTree.GetRecordPosition(*m_pTreeWrapper.Pointer, identity);
-            return position != null ? new GSynthesizerRecord(*m_pTreeWrapper.Pointer, position) : null;
+            return position != null ? new GSynthesizerRecord(m_pProjectDatabase, m_populator, *m_pTreeWrapper.Pointer, position) : null;
         }
 
         public unsafe IRecord GetRecord(string uniqueIdentity)
@@ -103,11 +105,12 @@ internal partial class Module1
     /// <summary>
     /// Hands the product view the open database's materials and processes tables. The processes
     /// table is set first, because setting the materials table rebuilds the product against both.
+    /// Process records fill only their data: a process keeps the name its configuration gives it.
     /// </summary>
     internal static unsafe void vgi(GLifeCycleWpfView* view, Melrezo.ProductDesign.UI.ProductViewModel viewModel, int projectDatabase)
     {
         GProjectDatabase* pProjectDatabase = (GProjectDatabase*)projectDatabase;
-        viewModel.ProcessTable = new Synthesizer.ProductTable(pProjectDatabase, GetProcessesDataset(pProjectDatabase));
-        viewModel.MaterialTable = new Synthesizer.ProductTable(pProjectDatabase, GetMaterialsDataset(pProjectDatabase));
+        viewModel.ProcessTable = new Synthesizer.ProductTable(pProjectDatabase, GetProcessesDataset(pProjectDatabase), new ProcessRecordsPopulator());
+        viewModel.MaterialTable = new Synthesizer.ProductTable(pProjectDatabase, GetMaterialsDataset(pProjectDatabase), new RecordPopulator());
     }
 }

@@ -40,37 +40,52 @@ namespace Synthesizer
 
         /// <summary>
         /// Clears attributeExists when the materials table has no attribute of that name, and
-        /// unitMatches when it has one whose unit differs. tryingToCheckIO stays set only for the
-        /// attributes the database holds for inputs and outputs of other models (its derived ones).
+        /// unitMatches when it has one whose unit differs. tryingToCheckIO is left as it is.
         /// </summary>
         public unsafe void CheckAttribute(DataValue dataValue, ref bool attributeExists, ref bool unitMatches, ref bool tryingToCheckIO)
         {
             GDataset* pDataset = m_materialsDataset.Dataset;
             attributeExists = Module1.HasAttribute(pDataset, dataValue.Name);
             unitMatches = attributeExists && Module1.AttributeUnitMatches(pDataset, dataValue.Name, dataValue.Unit);
-            tryingToCheckIO = attributeExists && Module1.IsDerivedAttribute(pDataset, dataValue.Name);
         }
 
         /// <summary>
-        /// Runs the model and writes each record it makes into the materials dataset, with the
-        /// notes of how it was made, no more than the records limit allows.
+        /// Writes each record the model has made into the materials dataset, with the notes of how
+        /// it was made, no more than the records limit allows. A record that is already there is
+        /// overwritten or kept as the feedback provider answers; an answer with Repeat set stands
+        /// for the records after it. Values the table has no attribute for go into the notes.
         /// </summary>
         public unsafe void CreateRecords(HybridModel model, IFeedbackProvider feedbackProvider)
         {
-            model.Run();
             int available = AvailableRecordsCount;
-            string notes = GetNotes(model, new List<NotesField>()).ToString();
             GDataset* pDataset = m_materialsDataset.Dataset;
             int created = 0;
+            InputRequestReplyArgs reply = null;
             foreach (TargetRecord target in model.TargetMaterials)
             {
                 if (created >= available || feedbackProvider != null && feedbackProvider.CancellationPending)
                 {
                     break;
                 }
+                if (Module1.HasRecord(pDataset, target.Path, target.LongName))
+                {
+                    if (reply == null || !reply.Repeat)
+                    {
+                        reply = feedbackProvider.GetFeedback(target.Path);
+                    }
+                    if (reply.Result != InputRequestResult.Overwrite && reply.Result != InputRequestResult.Yes)
+                    {
+                        continue;
+                    }
+                }
+                string notes = GetNotes(model, GetNotesFieldsForMissingAttributes(pDataset, target)).ToString();
                 GRecord* pRecord = Module1.CreateSynthesizedRecord(pDataset, target.Path, target.LongName, notes);
                 foreach (CalculatedDataValue value in target.DataValues)
                 {
+                    if (!Module1.HasAttribute(pDataset, value.Name))
+                    {
+                        continue;
+                    }
                     var doubleValue = value as DoubleCalculatedDataValue;
                     var rangeValue = value as RangeCalculatedDataValue;
                     var textValue = value as TextCalculatedDataValue;
@@ -87,6 +102,7 @@ namespace Synthesizer
                         Module1.SetRecordText(pRecord, value.Name, textValue.Value);
                     }
                 }
+                // Saving under the path and name of an existing record replaces that record.
                 Module1.SaveSynthesizedRecord(pDataset, pRecord);
                 created++;
                 if (feedbackProvider != null)
@@ -95,6 +111,28 @@ namespace Synthesizer
                 }
             }
             m_materialsDataset.ResetDataset();
+        }
+
+        /// <summary>
+        /// Gets the notes fields for the target's calculated values that the materials table has no
+        /// attribute for: headerless, so they are listed under the additional attributes.
+        /// </summary>
+        private unsafe List<NotesField> GetNotesFieldsForMissingAttributes(GDataset* pDataset, TargetRecord target)
+        {
+            var notesFields = new List<NotesField>();
+            foreach (CalculatedDataValue value in target.DataValues)
+            {
+                if (!Module1.HasAttribute(pDataset, value.Name))
+                {
+                    var doubleValue = value as DoubleCalculatedDataValue;
+                    var rangeValue = value as RangeCalculatedDataValue;
+                    string text = doubleValue != null
+                        ? (doubleValue.Value.HasValue ? doubleValue.Value.Value.ToString(CultureInfo.CurrentCulture) + " " + value.Unit : Synthesizer.NOTES_NOTAPPLICABLE)
+                        : rangeValue != null ? Melrezo.Numbers.ToString(rangeValue.Value) + " " + value.Unit : ((TextCalculatedDataValue)value).Value;
+                    notesFields.Add(new NotesField(string.Empty, value.Name, text));
+                }
+            }
+            return notesFields;
         }
 
         /// <summary>
@@ -147,15 +185,28 @@ namespace Synthesizer
     }
 
     /// <summary>
-    /// One record (or folder) of a dataset's record tree, as the synthesizer wizard browses it.
+    /// One record (or folder) of a dataset's record tree, as the synthesizer wizard and the eco
+    /// audit browse it, filled by the populator of its dataset.
     /// </summary>
     internal class GSynthesizerRecord : IRecord
     {
+        private readonly unsafe GProjectDatabase* m_pProjectDB;
+        private readonly IRecordPopulator m_populator;
         private readonly unsafe GRecordTree* m_pTree;
         private readonly unsafe __POSITION* m_position;
 
+        /// <summary>
+        /// A record of the synthesizer's own datasets, over the synthesizer's database.
+        /// </summary>
         public unsafe GSynthesizerRecord(aa.RecordTreeWrapper tree, __POSITION* position)
+            : this(GSynthesizer.GetDatabase(), new RecordPopulator(), tree, position)
         {
+        }
+
+        public unsafe GSynthesizerRecord(GProjectDatabase* pProjectDB, IRecordPopulator populator, aa.RecordTreeWrapper tree, __POSITION* position)
+        {
+            m_pProjectDB = pProjectDB;
+            m_populator = populator;
             m_pTree = *(GRecordTree**)&tree;
             m_position = position;
         }
@@ -197,7 +248,7 @@ namespace Synthesizer
                 GRecordTree* tree = m_pTree;
                 for (__POSITION* child = Module1.GetFirstChildPosition(tree, m_position); child != null; child = Module1.GetNextSiblingPosition(tree, child))
                 {
-                    children.Add(new GSynthesizerRecord(*(aa.RecordTreeWrapper*)&tree, child));
+                    children.Add(new GSynthesizerRecord(m_pProjectDB, m_populator, *(aa.RecordTreeWrapper*)&tree, child));
                 }
                 return children;
             }
@@ -209,18 +260,18 @@ namespace Synthesizer
             {
                 __POSITION* parent = Module1.GetParentPosition(m_pTree, m_position);
                 GRecordTree* tree = m_pTree;
-                return parent != null ? new GSynthesizerRecord(*(aa.RecordTreeWrapper*)&tree, parent) : null;
+                return parent != null ? new GSynthesizerRecord(m_pProjectDB, m_populator, *(aa.RecordTreeWrapper*)&tree, parent) : null;
             }
         }
 
         /// <summary>
-        /// Fills the record value with this record's fixed values and its data.
+        /// Fills the record value from this record as its dataset's populator does.
         /// </summary>
         public unsafe void Populate(IRecordValue recordValue)
         {
             GRecord* pRecord = Module1.GetTreeNodeRecord(m_pTree, m_position);
             GProperties* pProperties = Module1.GetDatasetProperties(Module1.GetTreeDataset(m_pTree));
-            new RecordPopulator().Populate(new RecordValuePopulator(GSynthesizer.GetDatabase(), this), recordValue, pRecord, pProperties);
+            m_populator.Populate(new RecordValuePopulator(m_pProjectDB, this), recordValue, pRecord, pProperties);
         }
     }
 }
