@@ -72,16 +72,24 @@ namespace Melrezo.Host
         }
 
         /// <summary>
-        /// Builds the converter for the database's unit system with the given display currency,
-        /// and makes it UnitConverter.Current. Each unit's equivalent is the one its unit system
-        /// names, else the unit itself; the currency unit's equivalent is the currency code, which
-        /// also stands for it inside the equivalents of units that contain it (currency/kg shows
-        /// as EUR/kg).
+        /// Makes the converter for the database's unit system with the given display currency
+        /// UnitConverter.Current, as the native program does.
         /// </summary>
         public void SetUpUnitConverter(string currencyCode)
         {
+            UnitConverter.Current = CreateUnitConverter(UnitSystem, currencyCode);
+        }
+
+        /// <summary>
+        /// Builds the converter for the named unit system with the given display currency. Each
+        /// unit's equivalent is the one its unit system names, else the unit itself; the currency
+        /// unit's equivalent is the currency code, which also stands for it inside the equivalents
+        /// of units that contain it (currency/kg shows as EUR/kg).
+        /// </summary>
+        public StandardUnitConverter CreateUnitConverter(string unitSystem, string currencyCode)
+        {
             Dictionary<string, string> equivalents;
-            UnitSystems.TryGetValue(UnitSystem ?? "", out equivalents);
+            UnitSystems.TryGetValue(unitSystem ?? "", out equivalents);
             var units = new List<Unit>();
             foreach (Unit unit in Units)
             {
@@ -101,7 +109,7 @@ namespace Melrezo.Host
 
             var converter = new StandardUnitConverter(exchangeRates);
             converter.Create(units);
-            UnitConverter.Current = converter;
+            return converter;
         }
 
         private static double Number(XAttribute attribute)

@@ -59,18 +59,10 @@ namespace Melrezo.Host
                 return 1;
             }
 
-            // One converter per unit system of the database; the one in use is current.
-            string unitSystemInUse = database.UnitSystem;
-            var unitSystems = new List<UnitSystem>();
-            foreach (string unitSystem in database.UnitSystems.Keys)
-            {
-                database.UnitSystem = unitSystem;
-                database.SetUpUnitConverter(database.Currency);
-                unitSystems.Add(new UnitSystem(unitSystem, UnitConverter.Current));
-            }
-            database.UnitSystem = unitSystemInUse;
+            // One converter per unit system of the database.
+            var unitSystems = database.UnitSystems.Keys.Select(unitSystem => new UnitSystem(unitSystem, database.CreateUnitConverter(unitSystem, database.Currency))).ToList();
             exporter.UnitSystems = unitSystems;
-            exporter.CurrentUnitSystem = exporter.UnitSystems.FirstOrDefault(s => s.Name == unitSystemInUse) ?? exporter.UnitSystems.First();
+            exporter.CurrentUnitSystem = exporter.UnitSystems.FirstOrDefault(s => s.Name == database.UnitSystem) ?? exporter.UnitSystems.First();
             exporter.Convert();
 
             exporter.WriteOutputFile(args[args.Length - 1]);
