@@ -51,7 +51,7 @@ internal partial class Module1
 
     internal static unsafe void HandleNotification(GBrowseView* view, NProjectOpened* Notification)
     {
-        *(int*)((nint)view + 384) = acjf(*(int*)((nint)view + 380));
+        *(int*)((nint)view + 384) = (int)acjf(*(int*)((nint)view + 380));
         // The handler's pointer lies 272 bytes into the view. The refresh calls below use the
         // adjusted address.
         GBrowseView* browseView = (GBrowseView*)((nint)view - 272);

@@ -112,7 +112,7 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern uint SetTextAlign(HDC__* p0, uint p1);
 
-    [System.Runtime.InteropServices.DllImport("mfc100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("mfc100u.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern int AttachGdiObject(CGdiObject* p0, void* p1);
@@ -122,12 +122,12 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern HFONT__* CreateFontIndirectA(tagLOGFONTA* p0);
 
-    [System.Runtime.InteropServices.DllImport("mfc100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("mfc100u.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern int DeleteGdiObject(CGdiObject* p0);
 
-    [System.Runtime.InteropServices.DllImport("mfc100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("mfc100u.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern int AfxMessageBox(sbyte* p0, uint p1, uint p2);
@@ -277,7 +277,7 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern int GetTextExtentPoint32A(HDC__* p0, sbyte* p1, int p2, tagSIZE* p3);
 
-    [System.Runtime.InteropServices.DllImport("mfc100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("mfc100u.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern CPen* SelectObject(CDC* p0, CPen* p1);
@@ -292,22 +292,22 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern int GetTextMetricsA(HDC__* p0, tagTEXTMETRICA* p1);
 
-    [System.Runtime.InteropServices.DllImport("mfc100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("mfc100u.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern uint SetDcTextColor(CDC* p0, uint p1);
 
-    [System.Runtime.InteropServices.DllImport("mfc100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("mfc100u.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern CPen* ConstructPen(CPen* p0, int p1, int p2, uint p3);
 
-    [System.Runtime.InteropServices.DllImport("mfc100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("mfc100u.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern int DcLineTo(CDC* p0, int p1, int p2);
 
-    [System.Runtime.InteropServices.DllImport("mfc100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("mfc100u.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern CPoint* DcMoveTo(CDC* p0, CPoint* p1, int p2, int p3);
@@ -712,7 +712,7 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern void ReleaseCultureSubscriber(CurrentUICultureSubscriber* p0);
 
-    [System.Runtime.InteropServices.DllImport("mfc100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("mfc100u.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern int WinAppExitInstance(CWinApp* p0);
@@ -722,12 +722,12 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern CurrentUICultureSubscriber* ConstructCultureSubscriber(CurrentUICultureSubscriber* p0, CWinApp* p1);
 
-    [System.Runtime.InteropServices.DllImport("mfc100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("mfc100u.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern void DestroyWinApp(CWinApp* p0);
 
-    [System.Runtime.InteropServices.DllImport("mfc100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("mfc100u.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern CWinApp* ConstructWinApp(CWinApp* p0, sbyte* p1);
@@ -742,7 +742,7 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern int GetObjectA(void* p0, int p1, void* p2);
 
-    [System.Runtime.InteropServices.DllImport("mfc100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("mfc100u.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern CGdiObject* GdiObjectFromHandle(void* p0);
@@ -752,12 +752,12 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern void* GetCurrentObject(HDC__* p0, uint p1);
 
-    [System.Runtime.InteropServices.DllImport("mfc100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("mfc100u.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern CBrush* SelectObject(CDC* p0, CBrush* p1);
 
-    [System.Runtime.InteropServices.DllImport("mfc100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("mfc100u.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern CBrush* ConstructBrush(CBrush* p0, uint p1);
@@ -818,7 +818,7 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern ATL.u* ConstructSimpleString(ATL.u* p0, ATL.IAtlStringMgr* p1);
 
-    [System.Runtime.InteropServices.DllImport("mfc100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("mfc100u.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern ATL.IAtlStringMgr* AfxGetStringManager();
@@ -844,12 +844,12 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern int BitBlt(HDC__* p0, int p1, int p2, int p3, int p4, HDC__* p5, int p6, int p7, uint p8);
 
-    [System.Runtime.InteropServices.DllImport("mfc100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("mfc100u.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern CGdiObject* SelectGdiObject(HDC__* p0, void* p1);
 
-    [System.Runtime.InteropServices.DllImport("mfc100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("mfc100u.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern int AttachDc(CDC* p0, HDC__* p1);
@@ -859,17 +859,17 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern HDC__* CreateCompatibleDC(HDC__* p0);
 
-    [System.Runtime.InteropServices.DllImport("mfc100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("mfc100u.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern void DestroyDc(CDC* p0);
 
-    [System.Runtime.InteropServices.DllImport("mfc100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("mfc100u.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern CDC* ConstructDc(CDC* p0);
 
-    [System.Runtime.InteropServices.DllImport("mfc100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("mfc100u.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern AFX_MODULE_STATE* AfxGetModuleState();
@@ -884,7 +884,7 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern int PtInRect(tagRECT* p0, tagPOINT p1);
 
-    [System.Runtime.InteropServices.DllImport("mfc100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("mfc100u.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern void DestroyMaintainState(AFX_MAINTAIN_STATE2* p0);
@@ -893,7 +893,7 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern AFX_MODULE_STATE* AfxGetStaticModuleState();
 
-    [System.Runtime.InteropServices.DllImport("mfc100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("mfc100u.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern AFX_MAINTAIN_STATE2* ConstructMaintainState(AFX_MAINTAIN_STATE2* p0, AFX_MODULE_STATE* p1);
@@ -917,12 +917,12 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern int InternalDllMain(HINSTANCE__* p0, uint p1, void* p2);
 
-    [System.Runtime.InteropServices.DllImport("mfc100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("mfc100u.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern int AfxIsModuleDll();
 
-    [System.Runtime.InteropServices.DllImport("mfc100.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
+    [System.Runtime.InteropServices.DllImport("mfc100u.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError=true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     unsafe internal static extern HINSTANCE__* AfxGetInstanceHandleHelper();

@@ -7,18 +7,6 @@ namespace d
     internal partial class Module1
     {
         /// <summary>
-        /// Fills the log handle that LogHandleGet and LogHandleDeref read, with log4net's logger of that name;
-        /// FreeLogHandle frees it.
-        /// </summary>
-        [SecuritySafeCritical]
-        internal unsafe static bh* InitLogHandle(bh* a, sbyte* name)
-        {
-            IntPtr ptr = (IntPtr)GCHandle.Alloc(log4net.LogManager.GetLogger(new string(name)));
-            *(void**)a = ptr.ToPointer();
-            return a;
-        }
-
-        /// <summary>
         /// The inverse of ConvertLogicalToPoints: returns -Points * dpi / 720, rounded by MulDiv. For example,
         /// 90 (tenths of a point) at 96 dpi gives -12. With no pDC the screen DC is borrowed and then released.
         /// </summary>
