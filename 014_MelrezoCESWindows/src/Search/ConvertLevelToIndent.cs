@@ -15,7 +15,7 @@ namespace Melrezo.CES.Windows.Search
     /// </summary>
     public object Convert(Object value, Type targetType, Object parameter, CultureInfo culture)
     {
-      return (((int)value) * 20f);
+      return (((int)value) * 20.0);
     }
 
     public object ConvertBack(Object value, Type targetType, object parameter, CultureInfo culture)

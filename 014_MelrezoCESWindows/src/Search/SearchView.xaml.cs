@@ -41,6 +41,15 @@ namespace Melrezo.CES.Windows.Search
             this.List.Items.Refresh();
         }
 
+        private void ListMenuOpening(object sender, ContextMenuEventArgs e)
+        {
+            // The view model takes the provider's menu for the selection, or keeps the menu
+            // closed when the provider gives none.
+            var model = (SearchViewModel)this.DataContext;
+            model.ListMenuOpeningCommand.Execute(this.List.SelectedItems);
+            model.ListMenuOpeningHandled.Execute(e);
+        }
+
         private void CanExecuteCopy(object sender, CanExecuteRoutedEventArgs e)
         {
             // Copy is enabled only as ListBoxCopy decides for this list, so an empty selection can
