@@ -252,6 +252,23 @@ internal unsafe partial class Module1
 		LaunchWebShortcut(5181u);
 	}
 
+	/// <summary>
+	/// The selection application's Synthesizer menu command: opens the synthesizer wizard over the
+	/// project database, owned by the main window (whose window handle, like the main window
+	/// itself, sits 32 bytes in), and refreshes the application when the wizard created records.
+	/// </summary>
+	internal static void ShowSynthesizerWizard(CCESApp* a)
+	{
+		WindowBase* mainWnd = *(WindowBase**)((byte*)a + 32);
+		using (var synthesizer = new Synthesizer.GSynthesizer(GetProjectDatabase(a)))
+		{
+			if (synthesizer.ShowWizard(new IntPtr(*(int*)((byte*)mainWnd + 32))))
+			{
+				oxi((IntPtr)a);
+			}
+		}
+	}
+
 	internal static bool AreStringsEqual(ATL.ChangeInfo* str1, ATL.ChangeInfo* str2)
 	{
 		int num;

@@ -388,7 +388,8 @@ namespace Synthesizer
         }
 
         /// <summary>
-        /// Opens the synthesizer wizard over the project database, owned by the native window.
+        /// Opens the synthesizer wizard over the project database, owned by the native window; true
+        /// when the wizard wrote records.
         /// </summary>
         public bool ShowWizard(IntPtr hwndOwner)
         {

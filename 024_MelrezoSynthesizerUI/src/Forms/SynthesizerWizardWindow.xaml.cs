@@ -16,6 +16,8 @@ namespace Melrezo.SynthesizerUI.Forms
             InitializeComponent();
             var viewModel = new SynthesizerWizardViewModel(database, resetModels, showVideoTutorialsLink, videoTutorialUrl, modelWritersGuideUrl);
             viewModel.RequestClose += (sender, e) => Close();
+            // However it closes, the wizard's result tells its opener whether records were written.
+            Closing += (sender, e) => { if (viewModel.RecordsCreated) DialogResult = true; };
             DataContext = viewModel;
         }
 

@@ -126,6 +126,11 @@ namespace Melrezo.SynthesizerUI.ViewModels
 
         public bool CalculationRunning { get; set; }
 
+        /// <summary>
+        /// True once a run has written the model's records to the database.
+        /// </summary>
+        public bool RecordsCreated { get; private set; }
+
         public bool CalculationCompleted
         {
             get { return !CalculationRunning; }
@@ -166,6 +171,7 @@ namespace Melrezo.SynthesizerUI.ViewModels
                 ProgressText = Synthesizer.WRITING_RECORDS;
                 RaisePropertyChanged("ProgressText");
                 this.Database.CreateRecords(Model, sender as SolicitativeBackgroundWorker);
+                RecordsCreated = true;
             }
             else
             {
@@ -226,6 +232,7 @@ namespace Melrezo.SynthesizerUI.ViewModels
                     try
                     {
                         this.Database.CreateRecords(Model, overwriteModel);
+                        RecordsCreated = true;
                     }
                     catch (Exception ex)
                     {

@@ -109,6 +109,14 @@ namespace Melrezo.SynthesizerUI.ViewModels
         }
 
         /// <summary>
+        /// Gets whether the wizard has written records to the database
+        /// </summary>
+        public bool RecordsCreated
+        {
+            get { return this.modelCompletedPage.RecordsCreated; }
+        }
+
+        /// <summary>
         /// Gets the number of records that will be created with the current model
         /// </summary>
         public string NumberOfRecords
