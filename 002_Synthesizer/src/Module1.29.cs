@@ -251,6 +251,17 @@ unsafe partial class Module1
         return GetGcHandleTarget(cell);
     }
 
+    /// <summary>
+    /// Called by the view's OnInitialUpdate, once CWinFormsView has made the report form (the
+    /// handle 128 bytes into the view): the form's NumberOfRecordsChanged goes to
+    /// HandleReportFormRecordCount through the view's delegate map, its last member at offset 260.
+    /// </summary>
+    internal static unsafe void JoinReportForm(GSelectionReportView* view)
+    {
+        SelectionReportForm reportForm = ziz((Microsoft.VisualC.MFC.aud*)((byte*)view + 128)) as SelectionReportForm;
+        reportForm.NumberOfRecordsChanged += GetOrCreateDelegateProxy((msclr.delegate_map.@internal.DelegateMapSlot*)((byte*)view + 260), view).HandleReportFormRecordCount;
+    }
+
     [System.Runtime.CompilerServices.SpecialName]
     internal static unsafe std.tr1.lw* CopyAssignLineRef(std.tr1.lw* target, std.tr1.lw* _Other)
     {

@@ -789,6 +789,15 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
+    /// Called by the GCompareItemFactory constructor: the list of compare parameters that
+    /// ClearCompareParameters and GetCompareParameters read at offset 40.
+    /// </summary>
+    internal static void InitCompareParameterList(GCompareItemFactory* ThisPtr)
+    {
+        SetListTarget((ManagedListHandle*)((nint)ThisPtr + 40L), new List<CompareParameter>());
+    }
+
+    /// <summary>
     /// Takes a snapshot with ToArray and builds new CompareParameter objects. The caller can change
     /// the returned entries without altering the stored list.
     /// </summary>

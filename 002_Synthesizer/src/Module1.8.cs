@@ -720,6 +720,31 @@ internal partial class Module1
   }
 
   /// <summary>
+  /// Called by the view's OnCreate, once its window exists: the row service over the project
+  /// database and the dataset that the view's key (offset 192) names, with the open project; the
+  /// view model over it; and the compare view showing the model in an HwndSource, a child window
+  /// filling the view.
+  /// </summary>
+  internal static unsafe void CreateCompareViewContent(GCompareView* view)
+  {
+    GProjectDatabase* pDB = (GProjectDatabase*)*((int*)((IntPtr)GetApp() + 240));
+    CompareRowService rowService = new CompareRowService(pDB, FindDatasetByKey(pDB, (int*)((IntPtr)view + 192)));
+    rowService.SetProject((GProject*)*((int*)((IntPtr)GetApp() + 244)));
+    SetRowService((RowServiceHandle*)((IntPtr)view + 188), rowService);
+    CompareViewModel viewModel = new CompareViewModel(rowService, new Melrezo.Selection.Compare.CompareOptions());
+    SetViewModel((ViewModelHandle*)((IntPtr)view + 184), viewModel);
+    CompareView compareView = new CompareView();
+    compareView.DataContext = viewModel;
+    SetCompareView((CompareViewHandle*)((IntPtr)view + 180), compareView);
+    tagRECT rect;
+    GetClientRect(*((int*)((IntPtr)view + 32)), &rect);
+    HwndSourceParameters parameters = new HwndSourceParameters("CompareView", rect.right, rect.bottom);
+    parameters.ParentWindow = new IntPtr(*((int*)((IntPtr)view + 32)));
+    parameters.WindowStyle = 0x50000000;  // WS_CHILD | WS_VISIBLE
+    new HwndSource(parameters).RootVisual = compareView;
+  }
+
+  /// <summary>
   /// The background is not erased by the view.
   /// </summary>
   internal static unsafe int EraseBackgroundHandled(GCompareView* view, DeviceContext* pDC)
