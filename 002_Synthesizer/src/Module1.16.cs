@@ -152,6 +152,20 @@ internal partial class Module1
         *(int*)self = 0;
     }
 
+    /// <summary>
+    /// Makes the slot a handle that holds the menu; FreeContextMenuHandle frees it.
+    /// </summary>
+    [System.Security.SecuritySafeCritical]
+    [System.Diagnostics.DebuggerStepThrough]
+    unsafe internal static aed* InitContextMenuHandle(
+        aed* self,
+        GCmdContextMenu menu)
+    {
+        IntPtr ptr = (IntPtr)GCHandle.Alloc(menu);
+        *(int*)self = ptr.ToInt32();
+        return self;
+    }
+
     [System.Security.SecuritySafeCritical]
     unsafe internal static GCmdContextMenu GetContextMenu(
         aed* self)

@@ -290,6 +290,49 @@ internal partial class Module1
         return GetSearchViewThisMessageMap();
     }
 
+    /// <summary>
+    /// Called by GSearchView::OnCreate once the view's window exists. Creates the SearchView and its
+    /// SearchViewModel over the database's search index and a SearchResultsProvider, keeps them in
+    /// the view's handles at 152 and 156, hands the model's PropertyChanged to the view through the
+    /// delegate map at 160, keeps at 168 the results' context menu made from the view's native menu
+    /// (its commands go to the view), and hosts the SearchView in a child window of the view.
+    /// </summary>
+    internal static unsafe void CreateSearchViewContent(GSearchView* view)
+    {
+        GProjectDatabase* pDB = *(GProjectDatabase**) ((byte*) GetApp() + 240);
+        SearchViewModel viewModel = new SearchViewModel(new DatabaseSearchIndex(GetIndexSearcherFromHandle(GetDatabaseSearchIndex(pDB)), pDB), new SearchResultsProvider(pDB, (CView*) view));
+        SearchView searchView = new SearchView { DataContext = viewModel };
+        SetSearchViewHandleTarget((SearchViewHandle*) ((byte*) view + 152), searchView);
+        SetSearchViewModelHandleTarget((SearchViewModelHandle*) ((byte*) view + 156), viewModel);
+        viewModel.PropertyChanged += GetSearchViewDelegateProxy((msclr.delegate_map.@internal.SearchViewDelegateMap*) ((byte*) view + 160), view).OnPropertyChanged;
+
+        // An empty command-target node leaves the view, the optional target, to take the commands.
+        CmdTargetNode cmdTarget = default(CmdTargetNode);
+        GCmdContextMenu menu = new GCmdContextMenu(&cmdTarget, (CCmdTarget*) view);
+        HMENU__* pMenu = GetSearchResultsMenu(view);
+        char* text = stackalloc char[256];
+        for (int i = 0; i < GetMenuItemCount((int) pMenu); i++)
+        {
+            // Separators have ID 0; MF_BYPOSITION (1024) reads an item's text by its position.
+            uint nID = GetMenuItemID(pMenu, i);
+            if (nID == 0)
+            {
+                menu.Items.Add(new System.Windows.Controls.Separator());
+            }
+            else
+            {
+                GetMenuStringW(pMenu, (uint) i, text, 256, 1024u);
+                menu.Items.Add(new System.Windows.Controls.MenuItem { Header = new string(text).Replace('&', '_'), Tag = nID });
+            }
+        }
+        InitContextMenuHandle((aed*) ((byte*) view + 168), menu);
+
+        // 1342177280 is WS_CHILD | WS_VISIBLE; the view's window handle is at offset 32.
+        System.Windows.Interop.HwndSource source = new System.Windows.Interop.HwndSource(new System.Windows.Interop.HwndSourceParameters("SearchView") { ParentWindow = new IntPtr(*(int*) ((byte*) view + 32)), WindowStyle = 1342177280 });
+        source.AddHook(ChildWndSourceHook);
+        source.RootVisual = searchView;
+    }
+
     internal static IntPtr ChildWndSourceHook(IntPtr hwnd, int msg, IntPtr wParam, IntPtr lParam, ref bool handled)
     {
         // WM_GETDLGCODE: the hosted content wants arrow keys, tab and all other keys.

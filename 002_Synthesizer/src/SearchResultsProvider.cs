@@ -47,16 +47,12 @@ public class SearchResultsProvider : ISearchResultsProvider, IDisposable
     }
 
     /// <summary>
-    /// One entry per selected record, each opening that record.
+    /// The results' menu is the one the search view keeps in its handle at 168; its commands go to
+    /// the view.
     /// </summary>
-    public System.Windows.Controls.ContextMenu GetContextMenu(System.Collections.Generic.IEnumerable<IRecordResult> selectedRecords)
+    public unsafe System.Windows.Controls.ContextMenu GetContextMenu(System.Collections.Generic.IEnumerable<IRecordResult> selectedRecords)
     {
-        var menu = new System.Windows.Controls.ContextMenu();
-        foreach (IRecordResult record in selectedRecords)
-        {
-            menu.Items.Add(new System.Windows.Controls.MenuItem { Header = record.Name, Command = record.ShowRecordCommand });
-        }
-        return menu;
+        return Module1.GetContextMenu((aed*)((byte*)m_pSearchView + 168));
     }
 
     public unsafe DateTime LastModified

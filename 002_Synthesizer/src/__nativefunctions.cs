@@ -2750,6 +2750,11 @@ internal partial class Module1
     [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe IndexSearcherHandle* GetDatabaseSearchIndex(GProjectDatabase* p0);
+
+    [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe long GetDatabaseLastModified(GProjectDatabase* p0);
 
     [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
@@ -3053,6 +3058,16 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int GetMenuItemCount(int p0);
 
+    [DllImport("USER32.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe uint GetMenuItemID(HMENU__* p0, int p1);
+
+    [DllImport("USER32.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int GetMenuStringW(HMENU__* p0, uint p1, char* p2, int p3, uint p4);
+
     [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
@@ -3332,6 +3347,11 @@ internal partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe MessageMap* GetSearchFrameThisMessageMap();
+
+    [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe HMENU__* GetSearchResultsMenu(GSearchView* p0);
 
     [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
