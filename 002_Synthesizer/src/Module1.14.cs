@@ -871,6 +871,22 @@ internal unsafe partial class Module1 {
         GetSelectionHandleTarget(buttons).SelectionReportButtonEnabled = false;
     }
 
+    /// <summary>
+    /// GGenerateReportViewWPF's OnCreate, with its buttons' handle (the one OnProjectClosed reads)
+    /// and its delegate map: the report buttons, shown in a child window of the view, their clicks
+    /// handed to the view through its delegate proxy.
+    /// </summary>
+    internal static void CreateReportButtons(GGenerateReportViewWPF* view, SelectionReportButtonsHandle* buttons, msclr.delegate_map.@internal.ReportProxyHandleHolder* delegateMap) {
+        Melrezo.CES.Windows.SelectionReportButtons reportButtons = new Melrezo.CES.Windows.SelectionReportButtons();
+        SetSelectionHandleTarget(buttons, reportButtons);
+        GGenerateReportViewWPF.delegate_proxy_type proxy = GetOrCreateReportDelegateProxy(delegateMap, view);
+        reportButtons.CompareButton.Click += new System.Windows.RoutedEventHandler(proxy.OnGenerateCompareTableClicked);
+        reportButtons.SelectionReportButton.Click += new System.Windows.RoutedEventHandler(proxy.OnGenerateSelectionReportClicked);
+        // A visible child (WS_CHILD | WS_VISIBLE) of the view's window, m_hWnd at offset 32.
+        System.Windows.Interop.HwndSourceParameters parameters = new System.Windows.Interop.HwndSourceParameters("GenerateReportView") { ParentWindow = new System.IntPtr(*(int*)((nint)view + 32)), WindowStyle = 0x50000000 };
+        new System.Windows.Interop.HwndSource(parameters).RootVisual = reportButtons;
+    }
+
     internal static void OnGenerateReportPrint(GGenerateReportViewWPF* view, DeviceContext* pDC) {
     }
 

@@ -556,6 +556,66 @@ internal unsafe partial class Module1
     }
     
     /// <summary>
+    /// GIndexFinder's OnCreate, with its control's handle: the index finder control over the
+    /// finder's function objectives, shown in a child window of the finder whose messages pass
+    /// through HandleWindowMessage. Each objective leads from its function type through its free
+    /// variable, fixed variable and limiting constraint to what it optimizes, which holds it as its
+    /// cyclic or its static objective.
+    /// </summary>
+    internal static void CreateIndexFinderControl(GIndexFinder* a, IndexFinderControlHandle* control)
+    {
+        Melrezo.CES.Windows.IndexFinder.FunctionObjectivesCollection functionTypes = new Melrezo.CES.Windows.IndexFinder.FunctionObjectivesCollection();
+        FunctionTypeHandle functionType;
+        FreeVariableHandle freeVariable;
+        FixedVariableHandle fixedVariable;
+        LimitingConstraintHandle limitingConstraint;
+        OptimizeHandle optimize;
+        AllocateFunctionTypeSlot(&functionType);
+        AllocateFreeVariableSlot(&freeVariable);
+        AllocateFixedVariableSlot(&fixedVariable);
+        AllocateLimitingConstraintSlot(&limitingConstraint);
+        AllocateOptimizeSlot(&optimize);
+        try
+        {
+            int count = GetFunctionObjectiveCount(a);
+            for (int i = 0; i < count; i++)
+            {
+                GFunctionObjective* objective = GetFunctionObjective(a, i);
+                SetFunctionTypeTarget(&functionType, functionTypes.AddFunctionType(GetFunctionTypeIdentity(objective), new string(GetFunctionTypeGroup(objective)), new string(GetFunctionTypeLoading(objective)), (System.Drawing.Bitmap)GetImageFromBytes(GetFunctionTypeImage(objective)), new string(GetFunctionTypeDescription(objective))));
+                SetFreeVariableTarget(&freeVariable, GetFunctionTypeTarget(&functionType).AddFreeVariable(new string(GetFreeVariableName(objective))));
+                SetFixedVariableTarget(&fixedVariable, GetFreeVariableTarget(&freeVariable).AddFixedVariable(new string(GetFixedVariableName(objective))));
+                SetLimitingConstraintTarget(&limitingConstraint, GetFixedVariableTarget(&fixedVariable).AddLimitingConstraint(new string(GetLimitingConstraintName(objective))));
+                SetOptimizeTarget(&optimize, GetLimitingConstraintTarget(&limitingConstraint).AddOptimize(new string(GetOptimizeName(objective))));
+                Melrezo.CES.Windows.IndexFinder.Objective target = new Melrezo.CES.Windows.IndexFinder.Objective(GetObjectiveIdentity(objective), new string(GetObjectiveTitle(objective)), (System.Drawing.Bitmap)GetImageFromBytes(GetObjectiveImage(objective)), GetObjectiveMinimize(objective));
+                if (IsCyclicObjective(objective))
+                {
+                    GetOptimizeTarget(&optimize).CyclicObjective = target;
+                }
+                else
+                {
+                    GetOptimizeTarget(&optimize).StaticObjective = target;
+                }
+            }
+        }
+        finally
+        {
+            FreeOptimizeSlot(&optimize);
+            FreeLimitingConstraintSlot(&limitingConstraint);
+            FreeFixedVariableSlot(&fixedVariable);
+            FreeFreeVariableSlot(&freeVariable);
+            FreeFunctionTypeSlot(&functionType);
+        }
+        Melrezo.CES.Windows.IndexFinder.IndexFinderControl indexFinder = new Melrezo.CES.Windows.IndexFinder.IndexFinderControl();
+        indexFinder.DataContext = functionTypes;
+        SetControlHandleTarget(control, indexFinder);
+        // A visible child (WS_CHILD | WS_VISIBLE) of the finder's window, m_hWnd at offset 32.
+        System.Windows.Interop.HwndSourceParameters parameters = new System.Windows.Interop.HwndSourceParameters("IndexFinder") { ParentWindow = new System.IntPtr(*(int*)((nint)a + 32)), WindowStyle = 0x50000000 };
+        System.Windows.Interop.HwndSource source = new System.Windows.Interop.HwndSource(parameters);
+        source.AddHook(new System.Windows.Interop.HwndSourceHook(HandleWindowMessage));
+        source.RootVisual = indexFinder;
+    }
+    
+    /// <summary>
     /// Each slot holds a GCHandle to a managed object inside native memory. The handle starts with
     /// a null target and is set later through the matching Set method.
     /// </summary>

@@ -430,6 +430,32 @@ internal partial class Module1
         return (PropertyChart)handle.Target;
     }
 
+    /// <summary>
+    /// The guidance button's click on a numeric limit element (through ClickGuidanceButton), with
+    /// the element's chart handle: the limit bar chart of the element's attribute, one bar per class
+    /// with the class's range and colour. The window is made on the first click and kept in the
+    /// handle; later clicks fill and show it again, as closing it only hides it.
+    /// </summary>
+    internal static unsafe void ShowLimitBarChart(GLimitViewEditableNumericElement* element, GcHandleSlot2* chart)
+    {
+        if (GetGcHandleTarget(chart) == null)
+        {
+            SetGcHandleTarget(chart, new PropertyChart { Title = Melrezo.TranslationFramework.LimitBar.TITLE });
+        }
+        System.Collections.Generic.List<LimitBar> bars = new System.Collections.Generic.List<LimitBar>();
+        int count = GetGuidanceBarCount(element);
+        for (int i = 0; i < count; i++)
+        {
+            // A COLORREF: red in the low byte, then green, then blue.
+            uint colour = GetGuidanceBarColour(element, i);
+            bars.Add(new LimitBar(new String(GetGuidanceBarClass(element, i)), GetGuidanceBarLow(element, i), GetGuidanceBarHigh(element, i), System.Windows.Media.Color.FromRgb((byte)colour, (byte)(colour >> 8), (byte)(colour >> 16))));
+        }
+        PropertyChart window = GetGcHandleTarget(chart);
+        window.Data = bars;
+        window.AxisLabel = new String(GetGuidanceAttributeName(element));
+        window.Show();
+    }
+
     internal static unsafe int GetAssocCount(AssocMap* map)
     {
         return *(int*)((nint)map + 12);

@@ -1424,7 +1424,7 @@ internal unsafe struct GImage
 internal unsafe struct GImageBytes
 {
 }
-[StructLayout(LayoutKind.Sequential, Size = 4)]
+[StructLayout(LayoutKind.Sequential, Size = 36)]
 internal unsafe partial struct GIndexFinder
 {
 }

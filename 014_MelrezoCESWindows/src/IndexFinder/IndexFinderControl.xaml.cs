@@ -1,4 +1,3 @@
-using System;
 using System.Windows;
 using System.Windows.Controls;
 using Melrezo.CES.Windows.IndexFinder.Parameters;
@@ -16,11 +15,6 @@ namespace Melrezo.CES.Windows.IndexFinder
         {
             InitializeComponent();
         }
-
-        /// <summary>
-        /// Raised when the user sets the chosen objective.
-        /// </summary>
-        public event EventHandler ObjectiveSet;
 
         /// <summary>
         /// The objective of the chosen optimize entry, the cyclic one under cyclic loading; null
@@ -44,15 +38,6 @@ namespace Melrezo.CES.Windows.IndexFinder
         {
             var objective = Objective;
             ObjectiveImage.Source = objective == null ? null : objective.Image;
-        }
-
-        private void OnSet(object sender, RoutedEventArgs e)
-        {
-            var handler = ObjectiveSet;
-            if (handler != null && Objective != null)
-            {
-                handler(this, EventArgs.Empty);
-            }
         }
     }
 }
