@@ -1029,6 +1029,38 @@ internal partial class Module1
     }
 
     /// <summary>
+    /// Called by the view's OnInitialUpdate (native), after its constructor has allocated the
+    /// handles, as it calls the handlers below. Creates the eco audit screen over the open project
+    /// database's tables with a new product, and the summary chart window with its view model. The
+    /// handles lie in the order of their helpers: the product view at +144 (where the handlers read
+    /// it), the summary window at +148, the summary view model at +152; the delegate map is at
+    /// +160, after the forced-close byte at +156.
+    /// </summary>
+    internal static unsafe void CreateProductDesignView(GLifeCycleWpfView* view)
+    {
+        Melrezo.ProductDesign.UI.ProductDesignView productView = new Melrezo.ProductDesign.UI.ProductDesignView();
+        Melrezo.ProductDesign.UI.ProductViewModel viewModel = new Melrezo.ProductDesign.UI.ProductViewModel();
+        // The tables come first: the new product is configured against them. Offset 240 of the
+        // application object holds the project database.
+        vgi(view, viewModel, *(int*)((long)GetApp() + 240));
+        viewModel.New();
+        Melrezo.ProductDesign.UI.Summary.SummaryWindow summaryWindow = new Melrezo.ProductDesign.UI.Summary.SummaryWindow();
+        Melrezo.ProductDesign.UI.Summary.SummaryViewModel summaryViewModel = new Melrezo.ProductDesign.UI.Summary.SummaryViewModel();
+        summaryWindow.DataContext = summaryViewModel;
+        SetSummaryWindowHandleTarget((SummaryWindowHandle*)((long)view + 148), summaryWindow);
+        SetSummaryViewModelHandleTarget((SummaryViewModelHandle*)((long)view + 152), summaryViewModel);
+        viewModel.SummaryVM = summaryViewModel;
+        productView.SummaryChart = summaryWindow;
+        productView.DataContext = viewModel;
+        productView.Unloaded += viewModel.Unloaded;
+        SetProductViewHandleTarget((ProductViewHandle*)((long)view + 144), productView);
+        GLifeCycleWpfView.delegate_proxy_type proxy = GetDelegateProxy((DelegateMapHost*)((long)view + 160), view);
+        productView.CopyVariantButton.Click += new System.Windows.RoutedEventHandler(proxy.OnCopyProductClicked);
+        productView.CopySavedButton.Click += new System.Windows.RoutedEventHandler(proxy.OnCopyProductClicked);
+        productView.CopyNewButton.Click += new System.Windows.RoutedEventHandler(proxy.OnCopyProductClicked);
+    }
+
+    /// <summary>
     /// Copies the product under a numbered name. A name ending in "(n)" gets n + 1, so "Bracket
     /// (2)" becomes "Bracket (3)"; any other name gets " (1)" appended, so "Bracket" becomes
     /// "Bracket (1)". A null or blank name is copied unchanged.

@@ -54,7 +54,17 @@ namespace Melrezo.ProductDesign.UI
             // rebinds when it is opened later.
             if (tabControl.SelectedIndex == 1)
             {
-                lfr.Rebind();
+                // A new product is handed to the report, whose setter loads the report and binds
+                // it; the same product is only rebound.
+                ProductViewModel viewModel = (ProductViewModel)this.DataContext;
+                if (lfr.Product != viewModel.Product)
+                {
+                    lfr.Product = viewModel.Product;
+                }
+                else
+                {
+                    lfr.Rebind();
+                }
             }
         }
 
@@ -73,7 +83,14 @@ namespace Melrezo.ProductDesign.UI
 
             if (string.IsNullOrEmpty(viewModel.Error))
             {
-                this.lfr.Rebind();
+                if (this.lfr.Product != viewModel.Product)
+                {
+                    this.lfr.Product = viewModel.Product;
+                }
+                else
+                {
+                    this.lfr.Rebind();
+                }
             }
             else
             {
