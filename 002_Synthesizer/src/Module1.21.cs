@@ -1053,6 +1053,10 @@ internal partial class Module1
         productView.SummaryChart = summaryWindow;
         productView.DataContext = viewModel;
         productView.Unloaded += viewModel.Unloaded;
+        // A new row commits the grid's pending edit first.
+        viewModel.ComponentNewRowClicked += productView.ComponentCommitEdit;
+        viewModel.FinishingNewRowClicked += productView.FinishingCommitEdit;
+        viewModel.TransportNewRowClicked += productView.TransportCommitEdit;
         SetProductViewHandleTarget((ProductViewHandle*)((long)view + 144), productView);
         GLifeCycleWpfView.delegate_proxy_type proxy = GetDelegateProxy((DelegateMapHost*)((long)view + 160), view);
         productView.CopyVariantButton.Click += new System.Windows.RoutedEventHandler(proxy.OnCopyProductClicked);
