@@ -381,6 +381,44 @@ internal unsafe partial class Module1 {
     return 1;
   }
 
+  /// <summary>
+  /// Called by the dialog's native StartUpdate (GUpdateSearchIndex::StartUpdate) once
+  /// OnInitDialog has put up its window. Creates the SearchIndexCreator for the dialog's database
+  /// over the records of all its tables, read here on the dialog's thread so the worker never
+  /// touches the database. Joins the creator's Progress to the delegate proxy of the map at offset
+  /// 740, and starts the thread at offset 748, which keeps the creator and the database path at
+  /// its offsets 16 and 20 for RunSearchIndexUpdate.
+  /// </summary>
+  internal static CWinThread* StartSearchIndexUpdate(GUpdateSearchIndex* a) {
+    GDatabase* database = GUpdateSearchIndex__GetDatabase(a);
+    string dbPath = new string(GDatabase__GetPathName(database));
+    var records = new System.Collections.Generic.List<CESSearch.IndexRecord>();
+    int datasetCount = GDatabase__GetDatasetCount(database);
+    for (int d = 0; d < datasetCount; d++) {
+      GDataset* dataset = GDatabase__GetDataset(database, d);
+      string tableName = new string(GDataset__GetName(dataset));
+      int recordCount = GDataset__GetRecordCount(dataset);
+      int attributeCount = GDataset__GetAttributeCount(dataset);
+      for (int r = 0; r < recordCount; r++) {
+        GRecord record;
+        GDataset__GetRecord(dataset, r, &record);
+        // Only the attributes the record has a value for are indexed.
+        var data = new System.Collections.Generic.List<Tuple<string, string>>();
+        for (int i = 0; i < attributeCount; i++) {
+          sbyte* text = GRecord__GetAttributeText(&record, i);
+          if (text != null) {
+            data.Add(Tuple.Create(new string(GDataset__GetAttributeName(dataset, i)), new string(text)));
+          }
+        }
+        records.Add(new CESSearch.IndexRecord(tableName, GRecord__GetIdentity(&record), new string(GRecord__GetLongName(&record)), new string(GRecord__GetPath(&record)), data));
+        DestructRecord(&record);
+      }
+    }
+    var indexCreator = new CESSearch.SearchIndexCreator(dbPath, (LuceneSearch.DatabaseLanguage)GDatabase__GetLanguage(database), path => records);
+    indexCreator.Progress += GetOrCreateDelegateProxy((DelegateSlot*)((byte*)a + 740), a).OnProgress;
+    return StartSearchIndexThread((GUpdateSearchIndexThread*)((byte*)a + 748), indexCreator, dbPath);
+  }
+
   #endregion //file GUpdateSearchIndex.cpp
 
   #region File GUpdateSearchIndex.h

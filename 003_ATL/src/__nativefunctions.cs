@@ -1349,6 +1349,34 @@ internal partial class Module1
     [DllImport("ATL.dll", CallingConvention = CallingConvention.ThisCall), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern unsafe CWnd* FromHandle(HWND__* arg0);
 
+    [DllImport("ATL.dll", CallingConvention = CallingConvention.ThisCall), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe GDataset* GDatabase__GetDataset(GDatabase* arg0, int arg1);
+
+    [DllImport("ATL.dll", CallingConvention = CallingConvention.ThisCall), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int GDatabase__GetDatasetCount(GDatabase* arg0);
+
+    // The database's language, numbered as LuceneSearch.DatabaseLanguage.
+    [DllImport("ATL.dll", CallingConvention = CallingConvention.ThisCall), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int GDatabase__GetLanguage(GDatabase* arg0);
+
+    [DllImport("ATL.dll", CallingConvention = CallingConvention.ThisCall), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe sbyte* GDatabase__GetPathName(GDatabase* arg0);
+
+    [DllImport("ATL.dll", CallingConvention = CallingConvention.ThisCall), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int GDataset__GetAttributeCount(GDataset* arg0);
+
+    [DllImport("ATL.dll", CallingConvention = CallingConvention.ThisCall), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe sbyte* GDataset__GetAttributeName(GDataset* arg0, int arg1);
+
+    [DllImport("ATL.dll", CallingConvention = CallingConvention.ThisCall), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe sbyte* GDataset__GetName(GDataset* arg0);
+
+    [DllImport("ATL.dll", CallingConvention = CallingConvention.ThisCall), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe GRecord* GDataset__GetRecord(GDataset* arg0, int arg1, GRecord* arg2);
+
+    [DllImport("ATL.dll", CallingConvention = CallingConvention.ThisCall), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int GDataset__GetRecordCount(GDataset* arg0);
+
     [DllImport("gdiplus.dll"), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void* GdipAlloc(uint arg0);
 
@@ -1855,6 +1883,18 @@ internal partial class Module1
     internal static extern unsafe CRuntimeClass* GraphViewRuntimeClass();
 
     [DllImport("ATL.dll", CallingConvention = CallingConvention.ThisCall), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe sbyte* GRecord__GetAttributeText(GRecord* arg0, int arg1);
+
+    [DllImport("ATL.dll", CallingConvention = CallingConvention.ThisCall), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int GRecord__GetIdentity(GRecord* arg0);
+
+    [DllImport("ATL.dll", CallingConvention = CallingConvention.ThisCall), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe sbyte* GRecord__GetLongName(GRecord* arg0);
+
+    [DllImport("ATL.dll", CallingConvention = CallingConvention.ThisCall), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe sbyte* GRecord__GetPath(GRecord* arg0);
+
+    [DllImport("ATL.dll", CallingConvention = CallingConvention.ThisCall), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern unsafe CWinThread* GThread__Create(GThread* arg0, int arg1);
 
     [DllImport("ATL.dll", CallingConvention = CallingConvention.ThisCall), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
@@ -1887,6 +1927,9 @@ internal partial class Module1
 
     [DllImport("ATL.dll", CallingConvention = CallingConvention.ThisCall), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void GUpdaterWizard__StartUpdate(GUpdaterWizard* arg0);
+
+    [DllImport("ATL.dll", CallingConvention = CallingConvention.ThisCall), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe GDatabase* GUpdateSearchIndex__GetDatabase(GUpdateSearchIndex* arg0);
 
     [DllImport("ATL.dll", CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern unsafe AFX_MSGMAP* GUpdateSearchIndex__GetThisMessageMap();

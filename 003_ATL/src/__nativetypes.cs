@@ -2270,7 +2270,7 @@ internal unsafe struct GUpdateMatchedInfoListImpl
 internal unsafe struct GUpdateReportInfo
 {
 }
-[StructLayout(LayoutKind.Sequential, Size = 740)]
+[StructLayout(LayoutKind.Sequential, Size = 772)]
 internal unsafe partial struct GUpdateSearchIndex
 {
 }

@@ -293,6 +293,30 @@ internal partial class Module1
         return holder;
     }
 
+    // --- DatabaseHomepageInitializationSettings tables ---
+    /// <summary>
+    /// Called by the native DatabaseHomepageInitializationSettingsFactory::Create once it has set
+    /// the settings' strings. Stores one SettingsTable per dataset of pDatabase, with that dataset's
+    /// subsets, in the handle at +20 that fkk copies and fkn reads.
+    /// </summary>
+    internal static unsafe void InitHomepageSettingsTables(Melrezo.HomepageSettings.DatabaseHomepageInitializationSettings* settings, GProjectDatabase* pDatabase)
+    {
+        var tables = new List<Melrezo.CES.Services.SettingsTable>();
+        int datasetCount = GProjectDatabase__GetDatasetCount(pDatabase);
+        for (int d = 0; d < datasetCount; d++)
+        {
+            GDataset* dataset = GProjectDatabase__GetDataset(pDatabase, d);
+            var table = new Melrezo.CES.Services.SettingsTable(new string(GDataset__GetName(dataset)));
+            int subsetCount = GDataset__GetSubsetCount(dataset);
+            for (int s = 0; s < subsetCount; s++)
+            {
+                table.Subsets.Add(new Melrezo.CES.Services.SettingsSubset(new string(GDataset__GetSubsetName(dataset, s))));
+            }
+            tables.Add(table);
+        }
+        fkr((iq*)((int)settings + 20), tables);
+    }
+
     // --- C Runtime compare function ---
     internal static unsafe int fkv(sbyte* _First1, sbyte* _First2, uint _Count)
     {

@@ -806,6 +806,20 @@ internal partial class Module1
     }
 
     /// <summary>
+    /// NOpenHelp's constructor: the notification that asks for help on section. Called by the
+    /// native code that sends a help request through the project's GNotificationPublisher to its
+    /// NOpenHelpSubscriber views. The section goes into a handle of its own from gut, which guo
+    /// copies and guu frees.
+    /// </summary>
+    internal static unsafe NOpenHelp* ConstructOpenHelp(NOpenHelp* target, string section) {
+        GBaseNotification__GBaseNotification((GBaseNotification*)target);
+        gut(&target->m_hSection);
+        GCHandle p = GCHandle.FromIntPtr(new IntPtr(*(int*)&target->m_hSection));
+        p.Target = section;
+        return target;
+    }
+
+    /// <summary>
     /// Copies the base notification and then the help section. The string is placed into the
     /// target's existing handle rather than copying the handle value, so each notification keeps
     /// its own handle and can free it separately.

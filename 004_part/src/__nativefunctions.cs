@@ -186,10 +186,22 @@ internal partial class Module1
     internal static extern unsafe GLimitData* fzv(GLimitDataList* p0, ATL.ag* p1);
     [DllImport("Part004.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe GBaseNotification* GBaseNotification__GBaseNotification(GBaseNotification* p0);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void gcu(GLine* p0, GPointD p1, double p2, [MarshalAs(UnmanagedType.U1)] bool p3, [MarshalAs(UnmanagedType.U1)] bool p4);
     [DllImport("Part004.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern unsafe double gcz(GLine* p0);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe char* GDataset__GetName(GDataset* p0);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int GDataset__GetSubsetCount(GDataset* p0);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe char* GDataset__GetSubsetName(GDataset* p0, int p1);
     [DllImport("Part004.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int gdk(GLine* p0, GPointD p1);
@@ -205,6 +217,12 @@ internal partial class Module1
     [DllImport("Part004.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void gmx(std.tr1.en* p0);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe GDataset* GProjectDatabase__GetDataset(GProjectDatabase* p0, int p1);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int GProjectDatabase__GetDatasetCount(GProjectDatabase* p0);
     [DllImport("Part004.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int hgw(GPassFailTable* p0);
