@@ -664,6 +664,21 @@ internal partial class Module1
         return GetProjectHeaderBarThisMessageMap();
     }
 
+    /// <summary>
+    /// Called by GSelectionProjectHeaderBar's OnCreate once the bar's window exists: the stage
+    /// header view, kept in the handle at 208, shown in a child HwndSource of the bar's window, kept
+    /// at 204 where HandleProjectHeaderBarSize reads it.
+    /// </summary>
+    internal static unsafe void CreateProjectHeaderBarContent(GSelectionProjectHeaderBar* bar)
+    {
+        StageHeaderView header = new StageHeaderView();
+        SetStageHeaderHandleTarget((StageHeaderHandle*) ((byte*) bar + 208), header);
+        // 1342177280 is WS_CHILD | WS_VISIBLE; the bar's window handle is at offset 32.
+        System.Windows.Interop.HwndSource source = new System.Windows.Interop.HwndSource(new System.Windows.Interop.HwndSourceParameters("ProjectHeaderBar") { ParentWindow = new IntPtr(*(int*) ((byte*) bar + 32)), WindowStyle = 1342177280 });
+        source.RootVisual = header;
+        SetHwndSource((HwndSourceHandle*) ((byte*) bar + 204), source);
+    }
+
     internal static unsafe void HandleProjectHeaderBarSize(GSelectionProjectHeaderBar* bar, uint nType, int cx, int cy)
     {
         CallDefaultWindowProc((WindowBase*) bar);
