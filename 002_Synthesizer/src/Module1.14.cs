@@ -767,6 +767,22 @@ internal unsafe partial class Module1 {
         }
     }
 
+    /// <summary>
+    /// Called by the dialog's constructor (native), which makes its handle at +204 (the one the
+    /// size and move handlers read, and the positioning handler at +16 from the sub-object at
+    /// +188) before the window's first WM_SIZE: the constraint finder page over the project
+    /// database's unit system, served at the application's service port and opened in a browser
+    /// that the positioning handler puts into the dialog. The page's OpenHelp stays unjoined: the
+    /// dialog's delegate proxy has no handler for it.
+    /// </summary>
+    internal static void CreateConstraintFinderContent(GConstraintFinderDialog* dialog) {
+        CCESApp* app = (CCESApp*)GetApp();
+        Melrezo.CES.Services.ConstraintFinderService service = new Melrezo.CES.Services.ConstraintFinderService(new string(GetUnitSystemName(GetProjectDatabase(app))));
+        ServiceHost.RestServiceHost host = new ServiceHost.RestServiceHost(service, GetServicePort(app), "ConstraintFinder");
+        DatabaseChildWindow child = new DatabaseChildWindow(new Melrezo.WebUI.WebView(host.Address.ToString(), host, false));
+        *(int*)((nint)dialog + 204) = (int)(System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(child);
+    }
+
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
     internal static StringHandle* SetStringHandleTarget(StringHandle* handle, string t) {

@@ -1308,6 +1308,27 @@ internal partial class Module1
         }
     }
 
+    /// <summary>
+    /// Called by the dialog's constructor (native), which makes its handle at +200 (the one the
+    /// size and destroy handlers read, and the positioning handler at +12 from the sub-object at
+    /// +188) before the window's first WM_SIZE: the choose-database page over the application's
+    /// installed databases, served at the application's service port and opened in a browser that
+    /// the positioning handler puts into the dialog. The page's events (database clicked, browse,
+    /// getting started) stay unjoined: the dialog's delegate proxy has no handler for them.
+    /// </summary>
+    internal static unsafe void CreateDatabaseDialogContent(GDatabaseDialog* dialog)
+    {
+        CCESApp* app = (CCESApp*)GetApp();
+        System.Collections.Generic.List<GroupedDatabaseViewModel> databases = new System.Collections.Generic.List<GroupedDatabaseViewModel>();
+        for (int index = 0; index < GetDatabaseCount(app); index++)
+        {
+            databases.Add(new GroupedDatabaseViewModel(new string(GetDatabaseCategory(app, index)), new string(GetDatabaseName(app, index)), "", new string(GetDatabasePath(app, index))));
+        }
+        ServiceHost.RestServiceHost host = new ServiceHost.RestServiceHost(new ChooseDatabaseService(new AllDatabasesViewModel(databases)), GetServicePort(app), "ChooseDatabase");
+        DatabaseChildWindow child = new DatabaseChildWindow(new Melrezo.WebUI.WebView(host.Address.ToString(), host, false));
+        *(int*)((nint)dialog + 200) = (int)(IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(child);
+    }
+
     [SecuritySafeCritical]
     internal static unsafe AllDatabasesViewModel GetAllDatabasesViewModelFromHandle(GcHandleRef2* handleRef)
     {

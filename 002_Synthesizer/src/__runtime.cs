@@ -1,11 +1,9 @@
 using System;
 using System.Runtime.InteropServices;
-using System.Windows;
-using System.Windows.Interop;
 
 // The C++/CLI runtime support and small managed helpers that this module's code calls and the first
 // commit lacks: the managed atexit list, the native operator delete as the helpers call it, the
-// stage header view and the window that hosts the database dialogs' managed content.
+// stage header view and the window that hosts the database dialogs' browser pages.
 
 internal partial class Module1
 {
@@ -71,48 +69,37 @@ internal class StageHeaderView : System.Windows.Controls.ContentControl
 }
 
 /// <summary>
-/// Hosts a dialog's managed content in a child window of the native dialog: made once the dialog
-/// can be positioned, sized with it and closed with it.
+/// Hosts a dialog's browser page in the native dialog: the browser window is made a child of the
+/// dialog once the dialog can be positioned, sized with it and closed with it.
 /// </summary>
 internal class DatabaseChildWindow
 {
-    private const int WS_CHILD = 0x40000000;
-    private const int WS_VISIBLE = 0x10000000;
+    private readonly Melrezo.WebUI.IWebView m_view;
 
-    private readonly FrameworkElement m_content;
-    private HwndSource m_source;
-
-    public DatabaseChildWindow(FrameworkElement content)
+    public DatabaseChildWindow(Melrezo.WebUI.IWebView view)
     {
-        m_content = content;
+        m_view = view;
     }
 
-    public void Create(IntPtr parentWindow)
+    public unsafe void Create(IntPtr parentWindow)
     {
-        var parameters = new HwndSourceParameters("DatabaseChildWindow") { ParentWindow = parentWindow, WindowStyle = WS_CHILD | WS_VISIBLE };
-        m_source = new HwndSource(parameters) { RootVisual = m_content, SizeToContent = SizeToContent.WidthAndHeight };
+        Module1.SetParent(m_view.GetBrowserHwnd().ToInt32(), (HWND__*)parentWindow.ToPointer());
     }
 
     public void Resize(int cx, int cy)
     {
-        m_content.Width = cx;
-        m_content.Height = cy;
+        m_view.Resize(cx, cy);
     }
 
     /// <summary>
-    /// A child window moves with its parent; only the content's popups are placed again.
+    /// The browser window is a child of the dialog and moves with it.
     /// </summary>
     public void OnMove()
     {
-        m_content.InvalidateArrange();
     }
 
     public void OnClose()
     {
-        if (m_source != null)
-        {
-            m_source.Dispose();
-            m_source = null;
-        }
+        m_view.Dispose();
     }
 }
