@@ -295,6 +295,16 @@ internal unsafe partial class Module1
 		return a;
 	}
 
+	/// <summary>
+	/// Called by the project database when it opens: its full-text index, read from the index folder
+	/// beside the database file, kept in the handle that GetDatabaseSearchIndex gives the search view.
+	/// </summary>
+	internal static void OpenDatabaseSearchIndex(GProjectDatabase* pDB)
+	{
+		string path = new string(GetProjectDatabasePath(pDB));
+		AllocIndexWriterHandle((IndexWriterHandle*)GetDatabaseSearchIndex(pDB), new LuceneSearch.LuceneIndex(LuceneSearch.LuceneIndex.GetIndexFolder(path), true));
+	}
+
 	[SpecialName]
 	internal static IndexWriterHandle* CopyIndexWriterHandle(IndexWriterHandle* a, IndexWriterHandle* r)
 	{
