@@ -33,7 +33,7 @@ namespace Melrezo.Tests
             Assert.Equal("Text", exporter.Package);
             var input = (FloatInputViewModel)exporter.UserInputs.Single();
             input.Value = "0.28";
-            exporter.UnitSystems = new[] { new UnitSystem("Metric", UnitConverter.Current), new UnitSystem("Custom", UnitConverter.Current) };
+            exporter.UnitSystems = new[] { new UnitSystem("Metric", new DefaultUnitConverter()), new UnitSystem("Custom", new DefaultUnitConverter()) };
             exporter.CurrentUnitSystem = exporter.UnitSystems.Single();
             exporter.Convert();
 

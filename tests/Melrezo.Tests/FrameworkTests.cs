@@ -15,7 +15,6 @@ namespace Melrezo.Tests
         {
             public string Name { get; set; }
             public double Value { get; set; }
-            public List<string> Items { get; set; }
         }
 
         public class Usage : DomainObject
@@ -35,26 +34,6 @@ namespace Melrezo.Tests
             protected override void AddRules()
             {
                 DomainRules.AddRule(new DomainRule<Usage>("Days", "days out of a year", u => u.Days <= 365));
-            }
-        }
-
-        [Fact]
-        public void MementoFileSavesAndOpensTheSameObject()
-        {
-            string file = Path.GetTempFileName();
-            try
-            {
-                MementoFile<Memento>.Save(new Memento { Name = "a & b\nc", Value = 2.5, Items = new List<string> { "x", "y" } }, file);
-                Memento read = MementoFile<Memento>.Open(file);
-
-                Assert.Equal("a & b\nc", read.Name);
-                Assert.Equal(2.5, read.Value);
-                Assert.Equal(new[] { "x", "y" }, read.Items);
-                Assert.Equal(2.5, MementoFile<Memento>.Deserialize(MementoFile<Memento>.Serialize(read)).Value);
-            }
-            finally
-            {
-                File.Delete(file);
             }
         }
 

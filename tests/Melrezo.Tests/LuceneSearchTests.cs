@@ -40,12 +40,11 @@ namespace Melrezo.Tests
         }
 
         [Fact]
-        public void IndexedRecordsAreFoundAndFilteredByTable()
+        public void IndexKnowsItsVersionAndTablesAndSearchesOneTable()
         {
             Assert.Equal(index.ExpectedVersion, index.IndexVersion);
             Assert.Equal(new[] { "MaterialUniverse", "ProcessUniverse" }, index.GetTableNames().ToArray());
-            // "steels" in the data stems to the same word as "steel" in the name.
-            Assert.Equal(new[] { "MaterialUniverse/1", "ProcessUniverse/1" }, Hits(index.Search("steel")));
+            // "steel" is in both tables (SearchIndexCreatorTests); the filter keeps one.
             Assert.Equal(new[] { "ProcessUniverse/1" }, Hits(index.Search("steel", "ProcessUniverse")));
         }
 

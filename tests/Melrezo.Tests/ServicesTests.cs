@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -107,15 +108,17 @@ namespace Melrezo.Tests
         }
 
         /// <summary>
-        /// A refused link returns quietly, without starting anything.
+        /// A followed link reaches Process.Start, which under Mono on Linux opens nothing and throws
+        /// (its shell execute gives up once the URL is no program); a refused link returns before it.
         /// </summary>
         [Fact]
         public void BrowseToUrlRefusesRelativeAndOtherSchemeLinks()
         {
             var homepage = new DatabaseHomepageService();
+            Assert.Throws<Win32Exception>(() => homepage.BrowseToUrl(new Link { Url = "http://127.0.0.1/help" }));
             foreach (string url in new[] { "", "help/index.html", "file:///etc/passwd", "ftp://127.0.0.1/a", "javascript:alert(1)" })
             {
-                homepage.BrowseToUrl(new Link { Url = url });
+                Assert.Null(Xunit.Record.Exception(() => homepage.BrowseToUrl(new Link { Url = url })));
             }
         }
 
