@@ -54,17 +54,23 @@ namespace Melrezo.ProductDesign.UI
             // rebinds when it is opened later.
             if (tabControl.SelectedIndex == 1)
             {
-                // A new product is handed to the report, whose setter loads the report and binds
-                // it; the same product is only rebound.
-                ProductViewModel viewModel = (ProductViewModel)this.DataContext;
-                if (lfr.Product != viewModel.Product)
-                {
-                    lfr.Product = viewModel.Product;
-                }
-                else
-                {
-                    lfr.Rebind();
-                }
+                this.BindReport((ProductViewModel)this.DataContext);
+            }
+        }
+
+        /// <summary>
+        /// A new product is handed to the report, whose setter loads the report and binds it; the
+        /// same product is only rebound.
+        /// </summary>
+        private void BindReport(ProductViewModel viewModel)
+        {
+            if (this.lfr.Product != viewModel.Product)
+            {
+                this.lfr.Product = viewModel.Product;
+            }
+            else
+            {
+                this.lfr.Rebind();
             }
         }
 
@@ -83,14 +89,7 @@ namespace Melrezo.ProductDesign.UI
 
             if (string.IsNullOrEmpty(viewModel.Error))
             {
-                if (this.lfr.Product != viewModel.Product)
-                {
-                    this.lfr.Product = viewModel.Product;
-                }
-                else
-                {
-                    this.lfr.Rebind();
-                }
+                this.BindReport(viewModel);
             }
             else
             {
