@@ -776,11 +776,8 @@ internal unsafe partial class Module1 {
     /// dialog's delegate proxy has no handler for it.
     /// </summary>
     internal static void CreateConstraintFinderContent(GConstraintFinderDialog* dialog) {
-        CCESApp* app = (CCESApp*)GetApp();
-        Melrezo.CES.Services.ConstraintFinderService service = new Melrezo.CES.Services.ConstraintFinderService(new string(GetUnitSystemName(GetProjectDatabase(app))));
-        ServiceHost.RestServiceHost host = new ServiceHost.RestServiceHost(service, GetServicePort(app), "ConstraintFinder");
-        DatabaseChildWindow child = new DatabaseChildWindow(new Melrezo.WebUI.WebView(host.Address.ToString(), host, false));
-        *(int*)((nint)dialog + 204) = (int)(System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(child);
+        Melrezo.CES.Services.ConstraintFinderService service = new Melrezo.CES.Services.ConstraintFinderService(new string(GetUnitSystemName(GetProjectDatabase((CCESApp*)GetApp()))));
+        HostServicePage((DatabaseChildHost*)((nint)dialog + 204), service, "ConstraintFinder");
     }
 
     [System.Diagnostics.DebuggerStepThrough]

@@ -1324,9 +1324,7 @@ internal partial class Module1
         {
             databases.Add(new GroupedDatabaseViewModel(new string(GetDatabaseCategory(app, index)), new string(GetDatabaseName(app, index)), "", new string(GetDatabasePath(app, index))));
         }
-        ServiceHost.RestServiceHost host = new ServiceHost.RestServiceHost(new ChooseDatabaseService(new AllDatabasesViewModel(databases)), GetServicePort(app), "ChooseDatabase");
-        DatabaseChildWindow child = new DatabaseChildWindow(new Melrezo.WebUI.WebView(host.Address.ToString(), host, false));
-        *(int*)((nint)dialog + 200) = (int)(IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(child);
+        HostServicePage((DatabaseChildHost*)((nint)dialog + 200), new ChooseDatabaseService(new AllDatabasesViewModel(databases)), "ChooseDatabase");
     }
 
     [SecuritySafeCritical]

@@ -48,6 +48,17 @@ internal partial class Module1
     {
         return (DatabaseChildWindow)GCHandle.FromIntPtr(new IntPtr(*(int*)host)).Target;
     }
+
+    /// <summary>
+    /// Serves service under name at the application's service port, opens its page in a browser
+    /// and keeps the window that hosts it in a new handle in the slot, where qyx and qyy read it.
+    /// </summary>
+    internal static unsafe void HostServicePage(DatabaseChildHost* host, object service, string name)
+    {
+        ServiceHost.RestServiceHost serviceHost = new ServiceHost.RestServiceHost(service, GetServicePort((CCESApp*)GetApp()), name);
+        DatabaseChildWindow child = new DatabaseChildWindow(new Melrezo.WebUI.WebView(serviceHost.Address.ToString(), serviceHost, false));
+        *(int*)host = (int)(IntPtr)GCHandle.Alloc(child);
+    }
 }
 
 /// <summary>
