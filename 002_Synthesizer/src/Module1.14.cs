@@ -895,9 +895,7 @@ internal unsafe partial class Module1 {
         GGenerateReportViewWPF.delegate_proxy_type proxy = GetOrCreateReportDelegateProxy(delegateMap, view);
         reportButtons.CompareButton.Click += new System.Windows.RoutedEventHandler(proxy.OnGenerateCompareTableClicked);
         reportButtons.SelectionReportButton.Click += new System.Windows.RoutedEventHandler(proxy.OnGenerateSelectionReportClicked);
-        // A visible child (WS_CHILD | WS_VISIBLE) of the view's window, m_hWnd at offset 32.
-        System.Windows.Interop.HwndSourceParameters parameters = new System.Windows.Interop.HwndSourceParameters("GenerateReportView") { ParentWindow = new System.IntPtr(*(int*)((nint)view + 32)), WindowStyle = 0x50000000 };
-        new System.Windows.Interop.HwndSource(parameters).RootVisual = reportButtons;
+        CreateChildWindowSource(view, "GenerateReportView", reportButtons, null);
     }
 
     internal static void OnGenerateReportPrint(GGenerateReportViewWPF* view, DeviceContext* pDC) {

@@ -608,11 +608,7 @@ internal unsafe partial class Module1
         Melrezo.CES.Windows.IndexFinder.IndexFinderControl indexFinder = new Melrezo.CES.Windows.IndexFinder.IndexFinderControl();
         indexFinder.DataContext = functionTypes;
         SetControlHandleTarget(control, indexFinder);
-        // A visible child (WS_CHILD | WS_VISIBLE) of the finder's window, m_hWnd at offset 32.
-        System.Windows.Interop.HwndSourceParameters parameters = new System.Windows.Interop.HwndSourceParameters("IndexFinder") { ParentWindow = new System.IntPtr(*(int*)((nint)a + 32)), WindowStyle = 0x50000000 };
-        System.Windows.Interop.HwndSource source = new System.Windows.Interop.HwndSource(parameters);
-        source.AddHook(new System.Windows.Interop.HwndSourceHook(HandleWindowMessage));
-        source.RootVisual = indexFinder;
+        CreateChildWindowSource(a, "IndexFinder", indexFinder, HandleWindowMessage);
     }
     
     /// <summary>

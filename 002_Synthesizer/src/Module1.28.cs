@@ -327,10 +327,7 @@ internal partial class Module1
         }
         InitContextMenuHandle((aed*) ((byte*) view + 168), menu);
 
-        // 1342177280 is WS_CHILD | WS_VISIBLE; the view's window handle is at offset 32.
-        System.Windows.Interop.HwndSource source = new System.Windows.Interop.HwndSource(new System.Windows.Interop.HwndSourceParameters("SearchView") { ParentWindow = new IntPtr(*(int*) ((byte*) view + 32)), WindowStyle = 1342177280 });
-        source.AddHook(ChildWndSourceHook);
-        source.RootVisual = searchView;
+        CreateChildWindowSource(view, "SearchView", searchView, ChildWndSourceHook);
     }
 
     internal static IntPtr ChildWndSourceHook(IntPtr hwnd, int msg, IntPtr wParam, IntPtr lParam, ref bool handled)
@@ -673,10 +670,7 @@ internal partial class Module1
     {
         StageHeaderView header = new StageHeaderView();
         SetStageHeaderHandleTarget((StageHeaderHandle*) ((byte*) bar + 208), header);
-        // 1342177280 is WS_CHILD | WS_VISIBLE; the bar's window handle is at offset 32.
-        System.Windows.Interop.HwndSource source = new System.Windows.Interop.HwndSource(new System.Windows.Interop.HwndSourceParameters("ProjectHeaderBar") { ParentWindow = new IntPtr(*(int*) ((byte*) bar + 32)), WindowStyle = 1342177280 });
-        source.RootVisual = header;
-        SetHwndSource((HwndSourceHandle*) ((byte*) bar + 204), source);
+        SetHwndSource((HwndSourceHandle*) ((byte*) bar + 204), CreateChildWindowSource(bar, "ProjectHeaderBar", header, null));
     }
 
     internal static unsafe void HandleProjectHeaderBarSize(GSelectionProjectHeaderBar* bar, uint nType, int cx, int cy)

@@ -50,6 +50,21 @@ internal partial class Module1
     }
 
     /// <summary>
+    /// Shows root in a visible child window (WS_CHILD | WS_VISIBLE) of the native window whose
+    /// handle is at offset 32 of window, its messages passing first through hook when one is given.
+    /// </summary>
+    internal static unsafe System.Windows.Interop.HwndSource CreateChildWindowSource(void* window, string name, System.Windows.Media.Visual root, System.Windows.Interop.HwndSourceHook hook)
+    {
+        System.Windows.Interop.HwndSource source = new System.Windows.Interop.HwndSource(new System.Windows.Interop.HwndSourceParameters(name) { ParentWindow = new IntPtr(*(int*)((byte*)window + 32)), WindowStyle = 0x50000000 });
+        if (hook != null)
+        {
+            source.AddHook(hook);
+        }
+        source.RootVisual = root;
+        return source;
+    }
+
+    /// <summary>
     /// Serves service under name at the application's service port, opens its page in a browser
     /// and keeps the window that hosts it in a new handle in the slot, where qyx and qyy read it.
     /// </summary>
