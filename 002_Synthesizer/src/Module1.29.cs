@@ -512,6 +512,31 @@ unsafe partial class Module1
         return (GSelectionReportView.delegate_proxy_type)handle.Target;
     }
 
+    /// <summary>
+    /// The report form that CWinFormsView made, from its control's handle at the view's +128; read
+    /// by ShowReport and JoinReportForm (from the view's OnInitialUpdate, native). The cast throws
+    /// if the handle holds another control.
+    /// </summary>
+    [System.Security.SecuritySafeCritical]
+    internal static unsafe SelectionReportForm ziz(Microsoft.VisualC.MFC.aud* control)
+    {
+        IntPtr pointer = new IntPtr(*(int*)control);
+        GCHandle handle = (GCHandle)pointer;
+        return (SelectionReportForm)handle.Target;
+    }
+
+    /// <summary>
+    /// The control that CWinFormsView keeps in its handle at the view's +128; read by
+    /// HandleReportFormRecordCount, which the form's record count reaches through the delegate map.
+    /// </summary>
+    [System.Security.SecuritySafeCritical]
+    internal static unsafe System.Windows.Forms.Control GetWinFormsControl(Microsoft.VisualC.MFC.WinFormsControlHost* control)
+    {
+        IntPtr pointer = new IntPtr(*(int*)control);
+        GCHandle handle = (GCHandle)pointer;
+        return (System.Windows.Forms.Control)handle.Target;
+    }
+
     internal static unsafe std.aso* CopyBeginIterator(std.ass* vector, std.aso* iterator)
     {
         *(int*)iterator = *(int*)vector;

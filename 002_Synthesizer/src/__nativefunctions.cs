@@ -3741,11 +3741,6 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe uint GetWindowStyle(WindowBase* p0);
 
-    [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe System.Windows.Forms.Control GetWinFormsControl(Microsoft.VisualC.MFC.WinFormsControlHost* p0);
-
     [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
@@ -7397,11 +7392,6 @@ internal partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void zfb(std.atc* p0, std.tr1.jm* p1);
-
-    [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe Melrezo.Selection.Reporting.WinForms.SelectionReportForm ziz(Microsoft.VisualC.MFC.aud* p0);
 
     [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
