@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
+using Melrezo.CES.Windows.Compare;
 using Melrezo.Selection.Reporting;
 using Melrezo.Selection.Reporting.WinForms;
 
@@ -62,6 +64,176 @@ unsafe partial class Module1
             reportForm.DisplayReport();
             aegd((GSelectionReportFrame*)aczw((WindowBase*)view));
         }
+    }
+
+    /// <summary>
+    /// The view's report builder, called by ShowReport (which the native view calls, and
+    /// HandleReportFormRecordCount when the form asks for another number of records): the report
+    /// of the open project, read through the project's and its stages' native members. The header names the project
+    /// file without its drive, the database, the project's table, subset and reference record,
+    /// and the project's name, author, company and notes. Each stage gives its report stage (a
+    /// limit stage its criteria, a tree stage its folders, a graph stage its axes and its line,
+    /// box and pick selections) and its summary. The records passing are listed in rank order, at
+    /// most numberOfRecords of them. The compare table holds the records the dataset compares, its
+    /// rows, cells and percentage taken from the project's compare options.
+    /// </summary>
+    internal static unsafe SelectionReport ytj(GSelectionReportView* view, GProject* project, int numberOfRecords)
+    {
+        GProjectDatabase* database = GetProjectDatabase((CCESApp*)GetApp());
+        GDataset* dataset = FindDatasetByKey(database, &project->projectKey);
+
+        ResultsSubReport records = new ResultsSubReport(GetDatasetRecordCount(dataset));
+        records.NumberOfRecordsPassing = GetProjectPassingRecordCount(project);
+        string rankProperty = new string(GetProjectRankProperty(project));
+        bool rankAscending = IsProjectRankAscending(project);
+        for (int index = 0; index < records.NumberOfRecordsPassing && index < numberOfRecords; index++)
+        {
+            GRecord* record = GetProjectRankedRecord(project, index);
+            records.Records.Add(new ReportRecord(index + 1, new string(GetRecordLongName(record)), rankProperty, rankAscending, new string(GetProjectRankValue(project, record)), null));
+        }
+
+        // The compare items are made as the compare view's row service makes them; column 0 of a
+        // row holds the attribute's name, column 1 the reference record, which the later columns
+        // are flagged against.
+        Melrezo.Selection.Compare.CompareOptions options = GetCompareOptions2(GetProjectCompareOptions(project));
+        CompareTableReport compareTable = new CompareTableReport();
+        using (CompareItemFactory factory = new CompareItemFactory(dataset))
+        using (ComparePropertyNameFactory propertyNames = new ComparePropertyNameFactory(dataset))
+        using (new FunctionalGraphEvaluator(database, dataset))
+        {
+            int columnCount = GetCompareRecordCount(factory.Pointer);
+            CompareTableRow[] rows = new CompareTableRow[GetCompareRowCount(factory.Pointer, project, options.ProjectValuesChecked)];
+            for (int row = 0; row < rows.Length; row++)
+            {
+                rows[row] = new CompareTableRow { GroupName = new string(GetComparePropertyName(propertyNames.Pointer, row)), CompareTableCells = new List<CompareTableCell>() };
+                CompareItem reference = columnCount > 1 ? GetItemTarget(GetCompareItemSlot(factory.Pointer, row, 1)) : null;
+                for (int column = 0; column < columnCount; column++)
+                {
+                    CompareItem item = GetItemTarget(GetCompareItemSlot(factory.Pointer, row, column));
+                    item.Options = options;
+                    FillCompareTableRow(view, rows[row], reference, item, column);
+                }
+            }
+            List<string> recordNames = new List<string>();
+            for (int column = 1; column < columnCount; column++)
+            {
+                recordNames.Add(new string(GetCompareRecordName(factory.Pointer, column)));
+            }
+            List<CompareTableParameter> parameters = new List<CompareTableParameter>();
+            foreach (CompareParameter parameter in GetCompareParameters(factory.Pointer))
+            {
+                parameters.Add(new CompareTableParameter { Name = parameter.Name, Value = parameter.Value });
+            }
+            compareTable.NumberOfRecords = recordNames.Count;
+            compareTable.RecordNames = recordNames;
+            compareTable.Rows = rows;
+            compareTable.Parameters = parameters.ToArray();
+        }
+
+        SelectionReport report = new SelectionReport("Selection", StripDrivePrefix(view, new string(GetProjectPathName(project))),
+            new string(GetProjectDatabaseName(database)), new string(GetDatasetName(dataset)), new string(GetProjectSubsetName(project)),
+            new string(GetProjectReferenceRecordName(project)), null, records, new string(GetProjectName(project)),
+            new string(GetProjectAuthor(project)), new string(GetProjectCompany(project)), new string(GetProjectNotes(project)), compareTable);
+        report.CompareTablePercentageError = options.PercentError;
+
+        int stageCount = GetProjectStageCount(project);
+        for (int index = 0; index < stageCount; index++)
+        {
+            GStage* stage = GetProjectStage(project, index);
+            GStageContext* context = GetStageContext(stage);
+            string name = new string(GetStageName(stage));
+            string comment = new string(GetStageComment(stage));
+            int passing = GetStagePassingCount(stage);
+            int total = GetStageRecordCount(stage);
+            Stage reportStage;
+            // The native stage types, in the order of 004's GStage.STAGETYPE: 0 limit, 1 graph,
+            // 2 count graph, 3 tree (link).
+            int stageType = GetStageType(stage);
+            if (stageType == 0)
+            {
+                LimitStage limitStage = new LimitStage(name, index + 1, passing, total, comment);
+                limitStage.SelectionType = new string(GetStageSelectionTypeText(stage));
+                int constraintCount = GetLimitConstraintCount(stage);
+                for (int constraint = 0; constraint < constraintCount; constraint++)
+                {
+                    string attribute = new string(GetLimitConstraintAttribute(stage, constraint));
+                    bool lowSet = IsLimitConstraintLowSet(stage, constraint);
+                    bool highSet = IsLimitConstraintHighSet(stage, constraint);
+                    // The native constraint type is given in the order of 022's CriteriaType.
+                    switch ((CriteriaType)GetLimitConstraintType(stage, constraint))
+                    {
+                        case CriteriaType.Range:
+                            limitStage.Constraints.Add(new RangeCriteria(attribute, new string(GetLimitConstraintLow(stage, constraint)), new string(GetLimitConstraintHigh(stage, constraint)), lowSet, highSet, new string(GetLimitConstraintUnit(stage, constraint))));
+                            break;
+                        case CriteriaType.Date:
+                            limitStage.Constraints.Add(new DateCriteria(attribute, DateTime.FromOADate(GetLimitConstraintLowDate(stage, constraint)), lowSet, DateTime.FromOADate(GetLimitConstraintHighDate(stage, constraint)), highSet));
+                            break;
+                        case CriteriaType.Boolean:
+                            limitStage.Constraints.Add(new BooleanCriteria(attribute, GetLimitConstraintBoolean(stage, constraint)));
+                            break;
+                        case CriteriaType.Discrete:
+                            List<string> selected = new List<string>();
+                            List<string> possible = new List<string>();
+                            int valueCount = GetLimitConstraintDiscreteCount(stage, constraint);
+                            for (int value = 0; value < valueCount; value++)
+                            {
+                                string text = new string(GetLimitConstraintDiscreteValue(stage, constraint, value));
+                                possible.Add(text);
+                                if (IsLimitConstraintDiscreteSelected(stage, constraint, value))
+                                {
+                                    selected.Add(text);
+                                }
+                            }
+                            limitStage.Constraints.Add(new DiscreteCriteria(attribute, selected, possible));
+                            break;
+                    }
+                }
+                reportStage = limitStage;
+            }
+            else if (stageType == 3)
+            {
+                LinkStage linkStage = new LinkStage(name, index + 1, passing, total, comment);
+                int pathCount = GetLinkStagePathCount(stage);
+                for (int path = 0; path < pathCount; path++)
+                {
+                    linkStage.TreePaths.Add(new LinkCriteria(StripDrivePrefix(view, new string(GetLinkStagePath(stage, path))), GetLinkStagePathPassCount(stage, path), null));
+                }
+                reportStage = linkStage;
+            }
+            else
+            {
+                GraphStageReport graphStage = new GraphStageReport(name, index + 1, passing, total, comment);
+                graphStage.SelectionType = new string(GetStageSelectionTypeText(stage));
+                graphStage.XAxisTitle = new string(GetGraphStageXAxisTitle(stage));
+                graphStage.YAxisTitle = new string(GetGraphStageYAxisTitle(stage));
+                for (GLineSelection* line = GetFirstLineSelection(context); line != null; line = GetNextLineSelection(context, line))
+                {
+                    LineSelection lineSelection = new LineSelection(new string(GetLineSelectionX(line)), new string(GetLineSelectionY(line)), new string(GetLineSelectionSlope(line)), new string(GetLineSelectionObjective(line)));
+                    // The line's performance index is NaN when it has none.
+                    double performanceIndex = GetLineSelectionIndex(line);
+                    if (!double.IsNaN(performanceIndex))
+                    {
+                        lineSelection.M = performanceIndex.ToString();
+                        lineSelection.MIsValid = true;
+                    }
+                    lineSelection.PerformanceIndexEquation = FormatSlopeEquation(view, lineSelection, performanceIndex, graphStage);
+                    graphStage.LineSelections.Add(lineSelection);
+                }
+                for (GBoxSelection* box = GetFirstBoxSelection(context); box != null; box = GetNextBoxSelection(context, box))
+                {
+                    graphStage.Constraints.Add(new Constraint { XAxisAttribute = graphStage.XAxisTitle, YAxisAttribute = graphStage.YAxisTitle, XSelection = new string(GetBoxSelectionXRange(box)), YSelection = new string(GetBoxSelectionYRange(box)) });
+                }
+                GPickSelection* pick = GetPickSelection(context);
+                if (pick != null)
+                {
+                    graphStage.PickSelection = new PickSelection(new string(GetPickSelectionXValue(pick)), new string(GetPickSelectionYValue(pick)));
+                }
+                reportStage = graphStage;
+            }
+            report.Stages.Add(reportStage);
+            report.SummaryStages.Add(BuildSummaryStage(view, reportStage, context));
+        }
+        return report;
     }
 
     internal static unsafe void AddDateSummary(GSelectionReportView* view, LimitCriteria limitCriteria, SummaryAttribute summaryAttribute)

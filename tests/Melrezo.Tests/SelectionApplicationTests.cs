@@ -59,6 +59,15 @@ namespace Melrezo.Tests
             Assert.Equal(row.CompareTableCells[2].Value, row.Unit);
         }
 
+        [Theory]
+        [InlineData(@"C:\Projects\bracket.sel", @"Projects\bracket.sel")]
+        [InlineData(@"MaterialUniverse:\Metals and alloys\Ferrous", @"Metals and alloys\Ferrous")]
+        [InlineData("Metals and alloys", "Metals and alloys")]
+        public void ReportPathsLoseTheirDrivePrefix(string path, string expected)
+        {
+            Assert.Equal(expected, synthesizer::Module1.StripDrivePrefix(null, path));
+        }
+
         [Fact]
         public void CompareTableCellsFlagOnlyAgainstTheirOwnKind()
         {
