@@ -772,11 +772,14 @@ internal unsafe partial class Module1 {
     /// size and move handlers read, and the positioning handler at +16 from the sub-object at
     /// +188) before the window's first WM_SIZE: the constraint finder page over the project
     /// database's unit system, served at the application's service port and opened in a browser
-    /// that the positioning handler puts into the dialog. The page's OpenHelp stays unjoined: the
-    /// dialog's delegate proxy has no handler for it.
+    /// that the positioning handler puts into the dialog. The constructor also hands over its
+    /// delegate map, whose offset no managed line fixes (the 12 bytes between the positioning
+    /// base at +188 and +204 leave room for it and one 4-byte member, in either order). The
+    /// page's help request (its topic) reaches the dialog through its delegate proxy.
     /// </summary>
-    internal static void CreateConstraintFinderContent(GConstraintFinderDialog* dialog) {
+    internal static void CreateConstraintFinderContent(GConstraintFinderDialog* dialog, msclr.delegate_map.@internal.ProxyHandleHolder* delegateMap) {
         Melrezo.CES.Services.ConstraintFinderService service = new Melrezo.CES.Services.ConstraintFinderService(new string(GetUnitSystemName(GetProjectDatabase((CCESApp*)GetApp()))));
+        service.OpenHelp += new Melrezo.CES.Services.OpenHelpHandler(GetOrCreateDelegateProxy(delegateMap, dialog).OnOpenHelp);
         HostServicePage((DatabaseChildHost*)((nint)dialog + 204), service, "ConstraintFinder");
     }
 

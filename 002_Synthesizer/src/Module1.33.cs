@@ -1313,10 +1313,14 @@ internal partial class Module1
     /// size and destroy handlers read, and the positioning handler at +12 from the sub-object at
     /// +188) before the window's first WM_SIZE: the choose-database page over the application's
     /// installed databases, served at the application's service port and opened in a browser that
-    /// the positioning handler puts into the dialog. The page's events (database clicked, browse,
-    /// getting started) stay unjoined: the dialog's delegate proxy has no handler for them.
+    /// the positioning handler puts into the dialog. The constructor also hands over its view
+    /// model's handle (the one GetAllDatabasesViewModelFromHandle reads, whose accessors stand
+    /// among the dialog's own and whose type only this dialog uses) and its delegate map: the
+    /// 8 bytes between the positioning base (+188, 4 bytes) and +200 can't hold both, so their
+    /// offsets are not inferred. The page's events (the chosen path, browse, getting started)
+    /// reach the dialog through its delegate proxy.
     /// </summary>
-    internal static unsafe void CreateDatabaseDialogContent(GDatabaseDialog* dialog)
+    internal static unsafe void CreateDatabaseDialogContent(GDatabaseDialog* dialog, GcHandleRef2* viewModelHandle, DelegateMapSlot2* delegateMap)
     {
         CCESApp* app = (CCESApp*)GetApp();
         System.Collections.Generic.List<GroupedDatabaseViewModel> databases = new System.Collections.Generic.List<GroupedDatabaseViewModel>();
@@ -1324,7 +1328,14 @@ internal partial class Module1
         {
             databases.Add(new GroupedDatabaseViewModel(new string(GetDatabaseCategory(app, index)), new string(GetDatabaseName(app, index)), "", new string(GetDatabasePath(app, index))));
         }
-        HostServicePage((DatabaseChildHost*)((nint)dialog + 200), new ChooseDatabaseService(new AllDatabasesViewModel(databases)), "ChooseDatabase");
+        AllDatabasesViewModel viewModel = new AllDatabasesViewModel(databases);
+        GDatabaseDialog.delegate_proxy_type proxy = GetDatabaseDialogDelegateProxy(delegateMap, dialog);
+        viewModel.OnDatabaseClicked += new DatabaseClickedHandler(proxy.OnDatabaseClicked);
+        viewModel.OnBrowseClicked += new BrowseClickedHandler(proxy.OnBrowseClicked);
+        viewModel.OnGettingStartedClicked += new GettingStartedClickedHandler(proxy.OnGettingStartedClicked);
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new IntPtr(*(int*)viewModelHandle);
+        handle.Target = viewModel;
+        HostServicePage((DatabaseChildHost*)((nint)dialog + 200), new ChooseDatabaseService(viewModel), "ChooseDatabase");
     }
 
     [SecuritySafeCritical]
@@ -1370,5 +1381,67 @@ internal partial class Module1
         IntPtr handle = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)null);
         *(void**)slot = handle.ToPointer();
         return slot;
+    }
+
+    /// <summary>
+    /// The proxy slot's setter, which GetDatabaseDialogDelegateProxy calls: the handle from
+    /// AllocateNullGcHandle gets the proxy as its target.
+    /// </summary>
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal static unsafe void abyt(GcHandleSlot3* slot, GDatabaseDialog.delegate_proxy_type proxy)
+    {
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new IntPtr(*(int*)slot);
+        handle.Target = proxy;
+    }
+
+    /// <summary>
+    /// The proxy slot's getter, which GetDatabaseDialogDelegateProxy calls: null until abyt has
+    /// set it.
+    /// </summary>
+    [SecuritySafeCritical]
+    internal static unsafe GDatabaseDialog.delegate_proxy_type abyu(GcHandleSlot3* slot)
+    {
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new IntPtr(*(int*)slot);
+        return (GDatabaseDialog.delegate_proxy_type)handle.Target;
+    }
+
+    /// <summary>
+    /// Called by the database home page view's OnCreate (native), once its window exists, with
+    /// the slot where it keeps the page's window (read, as the dialogs' are, through qyx and qyy)
+    /// and its delegate map; no managed line shows the view's layout, so no offset of it is used.
+    /// Creates the home page over the settings that 004's
+    /// DatabaseHomepageInitializationSettingsFactory made for the view's database (its tables from
+    /// the handle at +20, where InitHomepageSettingsTables stores them), serves it and opens it in
+    /// a browser as the dialogs' pages are, and joins its events through the view's delegate
+    /// proxy: the browser's Created (on which the view places the page's window), browse to a
+    /// subset, display a record, change database and help.
+    /// </summary>
+    internal static unsafe void CreateDatabaseHomepageContent(GDatabaseHomepageView* view, DatabaseChildHost* host, DelegateMapHost* delegateMap)
+    {
+        Melrezo.HomepageSettings.DatabaseHomepageInitializationSettings* settings = GetHomepageSettings(view);
+        System.Collections.Generic.List<SettingsTable> tables = (System.Collections.Generic.List<SettingsTable>)((System.Runtime.InteropServices.GCHandle)new IntPtr(*(int*)((nint)settings + 20))).Target;
+        LocalizationSettings localization = new LocalizationSettings(new string(GetHomepageDatabaseLanguage(settings)), new string(GetHomepageUILanguage(settings)));
+        DatabaseHomepageService service = new DatabaseHomepageService(tables, new string(GetHomepageSelectedDataset(settings)), new string(GetHomepageDatabaseName(settings)), localization);
+        GDatabaseHomepageView.delegate_proxy_type proxy = GetDatabaseHomepageDelegateProxy(delegateMap, view);
+        service.Browse += new BrowseToHandler(proxy.OnBrowseTo);
+        service.DisplayRecord += new DisplayRecordHandler(proxy.OnDisplayRecord);
+        service.ChangeDB += new ChangeDatabaseHandler(proxy.OnChangeDatabase);
+        service.Help += new BrowseToHelpHandler(proxy.OnHelp);
+        HostServicePage(host, service, "DatabaseHomepage").Created += new Melrezo.WebUI.CreatedHandler(proxy.OnCreated);
+    }
+
+    /// <summary>
+    /// The home page view's delegate proxy, in the form of the dialogs' getters: created on first
+    /// request into the map's handle at +4 and reused after.
+    /// </summary>
+    internal static unsafe GDatabaseHomepageView.delegate_proxy_type GetDatabaseHomepageDelegateProxy(DelegateMapHost* map, GDatabaseHomepageView* pNativeTarget)
+    {
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new IntPtr(*(int*)((nint)map + 4));
+        if (handle.Target == null)
+        {
+            handle.Target = new GDatabaseHomepageView.delegate_proxy_type(pNativeTarget);
+        }
+        return (GDatabaseHomepageView.delegate_proxy_type)handle.Target;
     }
 }

@@ -101,6 +101,26 @@ internal partial class Module1
         ShowHelpUrl(view, e.HelpUrl);
     }
 
+    internal static unsafe void GDatabaseDialog_OnDatabaseClicked(GDatabaseDialog* dialog, object sender, Melrezo.CES.Services.DatabaseEventArgs e)
+    {
+        ChooseDatabasePath(dialog, e.Path);
+    }
+
+    internal static unsafe void GDatabaseDialog_OnBrowseClicked(GDatabaseDialog* dialog, object sender, EventArgs e)
+    {
+        BrowseForDatabase(dialog);
+    }
+
+    internal static unsafe void GDatabaseDialog_OnGettingStartedClicked(GDatabaseDialog* dialog, object sender, EventArgs e)
+    {
+        ShowGettingStarted(dialog);
+    }
+
+    internal static unsafe void GConstraintFinderDialog_OnOpenHelp(GConstraintFinderDialog* dialog, object sender, Melrezo.CES.Services.OpenHelpEventArgs e)
+    {
+        ShowConstraintFinderHelp(dialog, e.Topic);
+    }
+
     internal static unsafe void GGenerateReportViewWPF_OnGenerateCompareTableClicked(GGenerateReportViewWPF* view, object sender, RoutedEventArgs e)
     {
         GenerateCompareTable(view);

@@ -105,7 +105,8 @@ internal partial struct GSelectionReportView
 }
 
 // The first commit holds no managed handler of these four; their proxies carry the native target
-// for the delegate map and are detached with it.
+// for the delegate map and are detached with it. The two dialogs' proxies hand their browser
+// pages' events to the handlers beside the home page's in Module1.Managed.cs.
 
 internal partial struct GConstraintFinderDialog
 {
@@ -119,6 +120,15 @@ internal partial struct GConstraintFinderDialog
 		unsafe public void detach()
 		{
 			this.m_p_native_target = null;
+		}
+		unsafe public void OnOpenHelp(Object arg0, Melrezo.CES.Services.OpenHelpEventArgs arg1)
+		{
+			GConstraintFinderDialog* p_native_target = this.m_p_native_target;
+			if (p_native_target == null)
+			{
+				throw new ArgumentNullException("Delegate call failed: Native sink was not attached or has already detached from the managed proxy (m_p_native_target == NULL). Hint: see if native sink was destructed or not constructed properly");
+			}
+			Module1.GConstraintFinderDialog_OnOpenHelp(p_native_target, arg0, arg1);
 		}
 	}
 }
@@ -135,6 +145,33 @@ internal partial struct GDatabaseDialog
 		unsafe public void detach()
 		{
 			this.m_p_native_target = null;
+		}
+		unsafe public void OnDatabaseClicked(Object arg0, Melrezo.CES.Services.DatabaseEventArgs arg1)
+		{
+			GDatabaseDialog* p_native_target = this.m_p_native_target;
+			if (p_native_target == null)
+			{
+				throw new ArgumentNullException("Delegate call failed: Native sink was not attached or has already detached from the managed proxy (m_p_native_target == NULL). Hint: see if native sink was destructed or not constructed properly");
+			}
+			Module1.GDatabaseDialog_OnDatabaseClicked(p_native_target, arg0, arg1);
+		}
+		unsafe public void OnBrowseClicked(Object arg0, System.EventArgs arg1)
+		{
+			GDatabaseDialog* p_native_target = this.m_p_native_target;
+			if (p_native_target == null)
+			{
+				throw new ArgumentNullException("Delegate call failed: Native sink was not attached or has already detached from the managed proxy (m_p_native_target == NULL). Hint: see if native sink was destructed or not constructed properly");
+			}
+			Module1.GDatabaseDialog_OnBrowseClicked(p_native_target, arg0, arg1);
+		}
+		unsafe public void OnGettingStartedClicked(Object arg0, System.EventArgs arg1)
+		{
+			GDatabaseDialog* p_native_target = this.m_p_native_target;
+			if (p_native_target == null)
+			{
+				throw new ArgumentNullException("Delegate call failed: Native sink was not attached or has already detached from the managed proxy (m_p_native_target == NULL). Hint: see if native sink was destructed or not constructed properly");
+			}
+			Module1.GDatabaseDialog_OnGettingStartedClicked(p_native_target, arg0, arg1);
 		}
 	}
 }

@@ -220,16 +220,6 @@ internal partial class Module1
     [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void abyt(GcHandleSlot3* p0, GDatabaseDialog.delegate_proxy_type p1);
-
-    [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe GDatabaseDialog.delegate_proxy_type abyu(GcHandleSlot3* p0);
-
-    [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe sbyte* acbq(void* p0);
 
     [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
@@ -7433,6 +7423,55 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern unsafe bool zzj(GStageDragLabelList* p0);
+
+    // The browser pages' events handed to their native views and dialogs (database home page,
+    // choose-database dialog, constraint finder dialog), and the home page's settings they read.
+    // The settings the home page view had 004's DatabaseHomepageInitializationSettingsFactory make
+    // for its database: five strings and, at +20, the handle of its tables.
+    [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe Melrezo.HomepageSettings.DatabaseHomepageInitializationSettings* GetHomepageSettings(GDatabaseHomepageView* p0);
+
+    [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe char* GetHomepageSelectedDataset(Melrezo.HomepageSettings.DatabaseHomepageInitializationSettings* p0);
+
+    [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe char* GetHomepageDatabaseName(Melrezo.HomepageSettings.DatabaseHomepageInitializationSettings* p0);
+
+    [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe char* GetHomepageDatabaseLanguage(Melrezo.HomepageSettings.DatabaseHomepageInitializationSettings* p0);
+
+    [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe char* GetHomepageUILanguage(Melrezo.HomepageSettings.DatabaseHomepageInitializationSettings* p0);
+
+    [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void ChooseDatabasePath(GDatabaseDialog* p0, string p1);
+
+    [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void BrowseForDatabase(GDatabaseDialog* p0);
+
+    [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void ShowGettingStarted(GDatabaseDialog* p0);
+
+    [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void ShowConstraintFinderHelp(GConstraintFinderDialog* p0, string p1);
 
     // Globals of the native image that the managed code reads and writes.
     internal static int iif, iid, iib, ihz, ihx, ihv, iht, ihr, ihp, ihn, ihl, ihj, ihh, ihf, ihd, ihb, igz, igx, igv, igt;

@@ -4999,3 +4999,13 @@ namespace std.tr1
   {
   }
 }
+
+// The database home page (CreateDatabaseHomepageContent): the page's settings that 004's
+// DatabaseHomepageInitializationSettingsFactory makes, as 004 declares them.
+namespace Melrezo.HomepageSettings
+{
+  [StructLayout(LayoutKind.Sequential, Size = 24)]
+  internal unsafe struct DatabaseHomepageInitializationSettings
+  {
+  }
+}

@@ -67,12 +67,15 @@ internal partial class Module1
     /// <summary>
     /// Serves service under name at the application's service port, opens its page in a browser
     /// and keeps the window that hosts it in a new handle in the slot, where qyx and qyy read it.
+    /// Returns the browser, whose Created comes once its window exists.
     /// </summary>
-    internal static unsafe void HostServicePage(DatabaseChildHost* host, object service, string name)
+    internal static unsafe Melrezo.WebUI.WebView HostServicePage(DatabaseChildHost* host, object service, string name)
     {
         ServiceHost.RestServiceHost serviceHost = new ServiceHost.RestServiceHost(service, GetServicePort((CCESApp*)GetApp()), name);
-        DatabaseChildWindow child = new DatabaseChildWindow(new Melrezo.WebUI.WebView(serviceHost.Address.ToString(), serviceHost, false));
+        Melrezo.WebUI.WebView webView = new Melrezo.WebUI.WebView(serviceHost.Address.ToString(), serviceHost, false);
+        DatabaseChildWindow child = new DatabaseChildWindow(webView);
         *(int*)host = (int)(IntPtr)GCHandle.Alloc(child);
+        return webView;
     }
 }
 
