@@ -556,13 +556,14 @@ internal unsafe partial class Module1
     }
     
     /// <summary>
-    /// GIndexFinder's OnCreate, with its control's handle: the index finder control over the
-    /// finder's function objectives, shown in a child window of the finder whose messages pass
-    /// through HandleWindowMessage. Each objective leads from its function type through its free
+    /// GIndexFinder's OnCreate, with its control's handle and its delegate map: the index finder
+    /// control over the finder's function objectives, shown in a child window of the finder whose
+    /// messages pass through HandleWindowMessage; a change of the control's objective reaches the
+    /// finder through the map's proxy. Each objective leads from its function type through its free
     /// variable, fixed variable and limiting constraint to what it optimizes, which holds it as its
     /// cyclic or its static objective.
     /// </summary>
-    internal static void CreateIndexFinderControl(GIndexFinder* a, IndexFinderControlHandle* control)
+    internal static void CreateIndexFinderControl(GIndexFinder* a, IndexFinderControlHandle* control, msclr.delegate_map.@internal.DelegateMap* map)
     {
         Melrezo.CES.Windows.IndexFinder.FunctionObjectivesCollection functionTypes = new Melrezo.CES.Windows.IndexFinder.FunctionObjectivesCollection();
         FunctionTypeHandle functionType;
@@ -607,6 +608,7 @@ internal unsafe partial class Module1
         }
         Melrezo.CES.Windows.IndexFinder.IndexFinderControl indexFinder = new Melrezo.CES.Windows.IndexFinder.IndexFinderControl();
         indexFinder.DataContext = functionTypes;
+        indexFinder.ObjectiveChanged += GetOrCreateDelegateProxy(map, a).OnObjectiveChanged;
         SetControlHandleTarget(control, indexFinder);
         CreateChildWindowSource(a, "IndexFinder", indexFinder, HandleWindowMessage);
     }

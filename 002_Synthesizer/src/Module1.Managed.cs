@@ -115,4 +115,17 @@ internal partial class Module1
     {
         OnSearchViewPropertyChanged(view, e.PropertyName);
     }
+
+    /// <summary>
+    /// The finder's native code gets the identity of the objective the user reached, once one is
+    /// chosen; while none is, it keeps the last one.
+    /// </summary>
+    internal static unsafe void GIndexFinder_OnObjectiveChanged(GIndexFinder* view, object sender, EventArgs e)
+    {
+        Melrezo.CES.Windows.IndexFinder.Objective objective = ((Melrezo.CES.Windows.IndexFinder.IndexFinderControl)sender).Objective;
+        if (objective != null)
+        {
+            SetIndexFinderObjective(view, objective.Identity);
+        }
+    }
 }

@@ -152,6 +152,15 @@ internal partial struct GIndexFinder
 		{
 			this.m_p_native_target = null;
 		}
+		unsafe public void OnObjectiveChanged(Object arg0, System.EventArgs arg1)
+		{
+			GIndexFinder* p_native_target = this.m_p_native_target;
+			if (p_native_target == null)
+			{
+				throw new ArgumentNullException("Delegate call failed: Native sink was not attached or has already detached from the managed proxy (m_p_native_target == NULL). Hint: see if native sink was destructed or not constructed properly");
+			}
+			Module1.GIndexFinder_OnObjectiveChanged(p_native_target, arg0, arg1);
+		}
 	}
 }
 

@@ -7446,4 +7446,10 @@ internal partial class Module1
     internal static int fFiddleFactor;
     // Addresses of the native list-view comparison callbacks passed with LVM_SORTITEMS(EX).
     internal static int attributeSortCallback, CompareItemsCallback;
+
+    // The index finder's objective.
+    [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void SetIndexFinderObjective(GIndexFinder* p0, int p1);
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Windows;
 using System.Windows.Controls;
 using Melrezo.CES.Windows.IndexFinder.Parameters;
@@ -15,6 +16,12 @@ namespace Melrezo.CES.Windows.IndexFinder
         {
             InitializeComponent();
         }
+
+        /// <summary>
+        /// Raised when the chosen objective may have changed: another optimize entry, or cyclic
+        /// loading switched. <see cref="Objective"/> holds the new one, null when none is chosen.
+        /// </summary>
+        public event EventHandler ObjectiveChanged;
 
         /// <summary>
         /// The objective of the chosen optimize entry, the cyclic one under cyclic loading; null
@@ -38,6 +45,11 @@ namespace Melrezo.CES.Windows.IndexFinder
         {
             var objective = Objective;
             ObjectiveImage.Source = objective == null ? null : objective.Image;
+            var handler = ObjectiveChanged;
+            if (handler != null)
+            {
+                handler(this, EventArgs.Empty);
+            }
         }
     }
 }
