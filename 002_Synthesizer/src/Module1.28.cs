@@ -663,14 +663,33 @@ internal partial class Module1
 
     /// <summary>
     /// Called by GSelectionProjectHeaderBar's OnCreate once the bar's window exists: the stage
-    /// header view, kept in the handle at 208, shown in a child HwndSource of the bar's window, kept
-    /// at 204 where HandleProjectHeaderBarSize reads it.
+    /// header view over a StageHeaderViewModel, kept in the handle at 208, shown in a child
+    /// HwndSource of the bar's window, kept at 204 where HandleProjectHeaderBarSize reads it. A
+    /// click on the header reaches the bar through its delegate map, inferred at 212 (after the
+    /// handles; the bar's 220 bytes end with the map's proxy handle at 216).
     /// </summary>
     internal static unsafe void CreateProjectHeaderBarContent(GSelectionProjectHeaderBar* bar)
     {
-        StageHeaderView header = new StageHeaderView();
+        StageHeaderView header = new StageHeaderView { DataContext = new StageHeaderViewModel() };
+        header.MouseLeftButtonUp += GetProjectHeaderDelegateProxy((msclr.delegate_map.@internal.ProjectHeaderDelegateMap*) ((byte*) bar + 212), bar).OnHeaderClicked;
         SetStageHeaderHandleTarget((StageHeaderHandle*) ((byte*) bar + 208), header);
         SetHwndSource((HwndSourceHandle*) ((byte*) bar + 204), CreateChildWindowSource(bar, "ProjectHeaderBar", header, null));
+    }
+
+    /// <summary>
+    /// Called by the bar's native code when its stage or the stage's settings change: the title,
+    /// the comment (none when empty), the icon (an image's bytes, as the index finder's images
+    /// come; none when empty) and whether the stage is enabled, set on the view model of the
+    /// header kept at 208.
+    /// </summary>
+    internal static unsafe void SetProjectHeaderStage(GSelectionProjectHeaderBar* bar, char* title, char* comment, GImageBytes* icon, bool enabled)
+    {
+        StageHeaderViewModel viewModel = (StageHeaderViewModel) GetStageHeaderHandleTarget((StageHeaderHandle*) ((byte*) bar + 208)).DataContext;
+        viewModel.Title = new string(title);
+        viewModel.Comment = new string(comment);
+        System.Drawing.Image image = GetImageFromBytes(icon);
+        viewModel.Icon = image == null ? null : Melrezo.PresentationFramework.ImageSourceBuilder.Build((System.Drawing.Bitmap) image);
+        viewModel.Enabled = enabled;
     }
 
     internal static unsafe void HandleProjectHeaderBarSize(GSelectionProjectHeaderBar* bar, uint nType, int cx, int cy)

@@ -128,4 +128,9 @@ internal partial class Module1
             SetIndexFinderObjective(view, objective.Identity);
         }
     }
+
+    internal static unsafe void GSelectionProjectHeaderBar_OnHeaderClicked(GSelectionProjectHeaderBar* view, object sender, MouseButtonEventArgs e)
+    {
+        OnProjectHeaderClicked(view);
+    }
 }

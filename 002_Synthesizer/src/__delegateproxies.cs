@@ -177,5 +177,14 @@ internal partial struct GSelectionProjectHeaderBar
 		{
 			this.m_p_native_target = null;
 		}
+		unsafe public void OnHeaderClicked(Object arg0, System.Windows.Input.MouseButtonEventArgs arg1)
+		{
+			GSelectionProjectHeaderBar* p_native_target = this.m_p_native_target;
+			if (p_native_target == null)
+			{
+				throw new ArgumentNullException("Delegate call failed: Native sink was not attached or has already detached from the managed proxy (m_p_native_target == NULL). Hint: see if native sink was destructed or not constructed properly");
+			}
+			Module1.GSelectionProjectHeaderBar_OnHeaderClicked(p_native_target, arg0, arg1);
+		}
 	}
 }

@@ -7447,9 +7447,14 @@ internal partial class Module1
     // Addresses of the native list-view comparison callbacks passed with LVM_SORTITEMS(EX).
     internal static int attributeSortCallback, CompareItemsCallback;
 
-    // The index finder's objective.
+    // The index finder's objective, the project header bar's click.
     [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void SetIndexFinderObjective(GIndexFinder* p0, int p1);
+
+    [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void OnProjectHeaderClicked(GSelectionProjectHeaderBar* p0);
 }

@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 
 // The C++/CLI runtime support and small managed helpers that this module's code calls and the first
 // commit lacks: the managed atexit list, the native operator delete as the helpers call it, the
-// stage header view and the window that hosts the database dialogs' browser pages.
+// stage header view over its view model and the window that hosts the database dialogs' browser pages.
 
 internal partial class Module1
 {
@@ -88,10 +88,32 @@ internal static class NativeModule
 }
 
 /// <summary>
-/// The managed header of a stage view; the native stage view keeps it through a GC handle.
+/// The managed header of a stage view over its DataContext, 014's StageHeaderViewModel: the
+/// stage's icon and title, its comment when it has one, and "Stage Disabled" while the stage is
+/// disabled. The native stage view keeps it through a GC handle.
 /// </summary>
 internal class StageHeaderView : System.Windows.Controls.ContentControl
 {
+    public StageHeaderView()
+    {
+        System.Windows.Controls.Image icon = new System.Windows.Controls.Image { Stretch = System.Windows.Media.Stretch.None, Margin = new System.Windows.Thickness(2) };
+        icon.SetBinding(System.Windows.Controls.Image.SourceProperty, "Icon");
+        System.Windows.Controls.TextBlock title = new System.Windows.Controls.TextBlock { FontWeight = System.Windows.FontWeights.Bold, VerticalAlignment = System.Windows.VerticalAlignment.Center, Margin = new System.Windows.Thickness(2) };
+        title.SetBinding(System.Windows.Controls.TextBlock.TextProperty, "Title");
+        System.Windows.Controls.TextBlock comment = new System.Windows.Controls.TextBlock { VerticalAlignment = System.Windows.VerticalAlignment.Center, Margin = new System.Windows.Thickness(8, 2, 2, 2) };
+        comment.SetBinding(System.Windows.Controls.TextBlock.TextProperty, "Comment");
+        comment.SetBinding(System.Windows.UIElement.VisibilityProperty, "ShowComment");
+        System.Windows.Controls.TextBlock disabled = new System.Windows.Controls.TextBlock { Text = Melrezo.TranslationFramework.CesLib.STAGEDISABLED, VerticalAlignment = System.Windows.VerticalAlignment.Center, Margin = new System.Windows.Thickness(8, 2, 2, 2) };
+        disabled.SetBinding(System.Windows.UIElement.VisibilityProperty, "ShowEnabled");
+        System.Windows.Controls.StackPanel panel = new System.Windows.Controls.StackPanel { Orientation = System.Windows.Controls.Orientation.Horizontal };
+        panel.Children.Add(icon);
+        panel.Children.Add(title);
+        panel.Children.Add(comment);
+        panel.Children.Add(disabled);
+        // The bar's colour: the child window shows black where nothing is drawn.
+        Background = System.Windows.SystemColors.ControlBrush;
+        Content = panel;
+    }
 }
 
 /// <summary>
