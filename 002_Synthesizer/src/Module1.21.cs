@@ -1034,7 +1034,8 @@ internal partial class Module1
     /// database's tables with a new product, and the summary chart window with its view model. The
     /// handles lie in the order of their helpers: the product view at +144 (where the handlers read
     /// it), the summary window at +148, the summary view model at +152; the delegate map is at
-    /// +160, after the forced-close byte at +156.
+    /// +160, after the forced-close byte at +156. A copy the application holds for the view
+    /// replaces the new product.
     /// </summary>
     internal static unsafe void CreateProductDesignView(GLifeCycleWpfView* view)
     {
@@ -1044,6 +1045,15 @@ internal partial class Module1
         // application object holds the project database.
         vgi(view, viewModel, *(int*)((long)GetApp() + 240));
         viewModel.New();
+        // A view opened for a copied product (oyn) starts from the copy, which the application
+        // holds in a GC handle until this view has read it.
+        IntPtr copy = TakeProductCopy((CCESApp*)GetApp());
+        if (copy != IntPtr.Zero)
+        {
+            System.Runtime.InteropServices.GCHandle handle = System.Runtime.InteropServices.GCHandle.FromIntPtr(copy);
+            viewModel.Open((Melrezo.ProductDesign.Memento.ProductMemento)handle.Target, "");
+            handle.Free();
+        }
         Melrezo.ProductDesign.UI.Summary.SummaryWindow summaryWindow = new Melrezo.ProductDesign.UI.Summary.SummaryWindow();
         Melrezo.ProductDesign.UI.Summary.SummaryViewModel summaryViewModel = new Melrezo.ProductDesign.UI.Summary.SummaryViewModel();
         summaryWindow.DataContext = summaryViewModel;

@@ -65,7 +65,8 @@ internal partial class Module1
 
     /// <summary>
     /// Hands a copied product to the application, which opens it in a new product view; the
-    /// application keeps the memento through the handle until the view has read it.
+    /// application keeps the memento through the handle until the view has read it
+    /// (CreateProductDesignView, which frees the handle).
     /// </summary>
     internal static unsafe void oyn(IntPtr app, Melrezo.ProductDesign.Memento.ProductMemento memento, void* pDocument)
     {

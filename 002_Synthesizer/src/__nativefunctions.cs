@@ -7447,7 +7447,7 @@ internal partial class Module1
     // Addresses of the native list-view comparison callbacks passed with LVM_SORTITEMS(EX).
     internal static int attributeSortCallback, CompareItemsCallback;
 
-    // The index finder's objective, the project header bar's click.
+    // The index finder's objective, the project header bar's click, the eco audit's held product copy.
     [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
@@ -7457,4 +7457,11 @@ internal partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void OnProjectHeaderClicked(GSelectionProjectHeaderBar* p0);
+
+    // The handle of the product copy the application holds for the new view (0 when it holds
+    // none); the application holds it no longer.
+    [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe IntPtr TakeProductCopy(CCESApp* p0);
 }

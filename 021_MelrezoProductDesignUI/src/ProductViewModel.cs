@@ -528,19 +528,28 @@ namespace Melrezo.ProductDesign.UI
                     }
                 }
 
-                Product product = new Product(new ProcessFactory(ProcessTable));
-                product.Configure(ProductConfig.Config(), MaterialTable);
-                product.SetMemento(memento, new BomMaterialFactory(MaterialTable));
-                Product = product;
-                // we need to explicitly set the name since the product viewmodel
-                // creates it's own clone of the product above, rather than setting
-                // the product object directly
-                Product.FileName = fileName;
-                Name = memento.Name;
-
-                // Set limit controls
-                InitializeProductDefinition(product);
+                Open(memento, fileName);
             }
+        }
+
+        /// <summary>
+        /// Makes the product from memento, read from fileName, or from no file (an empty name)
+        /// for a copy of a product that the application hands to a new view.
+        /// </summary>
+        public void Open(ProductMemento memento, string fileName)
+        {
+            Product product = new Product(new ProcessFactory(ProcessTable));
+            product.Configure(ProductConfig.Config(), MaterialTable);
+            product.SetMemento(memento, new BomMaterialFactory(MaterialTable));
+            Product = product;
+            // we need to explicitly set the name since the product viewmodel
+            // creates it's own clone of the product above, rather than setting
+            // the product object directly
+            Product.FileName = fileName;
+            Name = memento.Name;
+
+            // Set limit controls
+            InitializeProductDefinition(product);
         }
 
         /// <summary>
