@@ -2624,6 +2624,26 @@ internal partial class Module1
     }
 
     /// <summary>
+    /// The managed part of GWPFDialogImpl's constructor (native), given the dialog's window. The
+    /// impl's 20 bytes are inferred from WPFDialogImplShowModal and acw, which read the window at
+    /// +8, and from the roots acu frees: the delegate map first, as msclr's maps are declared (its
+    /// vtable, which the native part sets, and its proxy root at +4), then the window, interop
+    /// helper and HwndSource roots at +8, +12 and +16. The window's Loaded reaches acw through the
+    /// proxy, so the dialog's messages pass through WPFDialogWndProcHook once it has its handle.
+    /// </summary>
+    internal unsafe static GWPFDialogImpl* WPFDialogImplConstruct(GWPFDialogImpl* e, System.Windows.Window window)
+    {
+        GCRootConstruct((dz*)((nint)e + 4));
+        GCRootConstruct((dw*)((nint)e + 8));
+        GCRootConstruct((ea*)((nint)e + 12));
+        GCRootConstruct((eb*)((nint)e + 16));
+        GCRootAssign((dw*)((nint)e + 8), window);
+        GCRootAssign((dz*)((nint)e + 4), new GWPFDialogImpl.delegate_proxy_type(e));
+        window.Loaded += new System.Windows.RoutedEventHandler(DelegateRootGet((dz*)((nint)e + 4)).OnDialogLoaded);
+        return e;
+    }
+
+    /// <summary>
     /// ShowDialog returns a nullable bool. Only an explicit true counts as success, while false and
     /// null both yield false.
     /// </summary>
