@@ -118,8 +118,8 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The finder's native code gets the identity of the objective the user reached, once one is
-    /// chosen; while none is, it keeps the last one.
+    /// The finder's native code gets the identity of the objective the user reached; while none is
+    /// chosen, nothing is handed on.
     /// </summary>
     internal static unsafe void GIndexFinder_OnObjectiveChanged(GIndexFinder* view, object sender, EventArgs e)
     {
