@@ -65,7 +65,8 @@ internal partial class Module1
 
     /// <summary>
     /// Hands a copied product to the application, which opens it in a new product view; the
-    /// application keeps the memento through the handle until the view has read it.
+    /// application keeps the memento through the handle until the view has read it
+    /// (CreateProductDesignView, which frees the handle).
     /// </summary>
     internal static unsafe void oyn(IntPtr app, Melrezo.ProductDesign.Memento.ProductMemento memento, void* pDocument)
     {
@@ -134,5 +135,23 @@ internal partial class Module1
     internal static unsafe void GSearchView_OnPropertyChanged(GSearchView* view, object sender, System.ComponentModel.PropertyChangedEventArgs e)
     {
         OnSearchViewPropertyChanged(view, e.PropertyName);
+    }
+
+    /// <summary>
+    /// The finder's native code gets the identity of the objective the user reached; while none is
+    /// chosen, nothing is handed on.
+    /// </summary>
+    internal static unsafe void GIndexFinder_OnObjectiveChanged(GIndexFinder* view, object sender, EventArgs e)
+    {
+        Melrezo.CES.Windows.IndexFinder.Objective objective = ((Melrezo.CES.Windows.IndexFinder.IndexFinderControl)sender).Objective;
+        if (objective != null)
+        {
+            SetIndexFinderObjective(view, objective.Identity);
+        }
+    }
+
+    internal static unsafe void GSelectionProjectHeaderBar_OnHeaderClicked(GSelectionProjectHeaderBar* view, object sender, MouseButtonEventArgs e)
+    {
+        OnProjectHeaderClicked(view);
     }
 }

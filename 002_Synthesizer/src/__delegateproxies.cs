@@ -189,6 +189,15 @@ internal partial struct GIndexFinder
 		{
 			this.m_p_native_target = null;
 		}
+		unsafe public void OnObjectiveChanged(Object arg0, System.EventArgs arg1)
+		{
+			GIndexFinder* p_native_target = this.m_p_native_target;
+			if (p_native_target == null)
+			{
+				throw new ArgumentNullException("Delegate call failed: Native sink was not attached or has already detached from the managed proxy (m_p_native_target == NULL). Hint: see if native sink was destructed or not constructed properly");
+			}
+			Module1.GIndexFinder_OnObjectiveChanged(p_native_target, arg0, arg1);
+		}
 	}
 }
 
@@ -204,6 +213,15 @@ internal partial struct GSelectionProjectHeaderBar
 		unsafe public void detach()
 		{
 			this.m_p_native_target = null;
+		}
+		unsafe public void OnHeaderClicked(Object arg0, System.Windows.Input.MouseButtonEventArgs arg1)
+		{
+			GSelectionProjectHeaderBar* p_native_target = this.m_p_native_target;
+			if (p_native_target == null)
+			{
+				throw new ArgumentNullException("Delegate call failed: Native sink was not attached or has already detached from the managed proxy (m_p_native_target == NULL). Hint: see if native sink was destructed or not constructed properly");
+			}
+			Module1.GSelectionProjectHeaderBar_OnHeaderClicked(p_native_target, arg0, arg1);
 		}
 	}
 }

@@ -7742,4 +7742,22 @@ internal partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe sbyte* GetPickSelectionYValue(GPickSelection* p0);
+
+    // The index finder's objective, the project header bar's click, the eco audit's held product copy.
+    [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void SetIndexFinderObjective(GIndexFinder* p0, int p1);
+
+    [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void OnProjectHeaderClicked(GSelectionProjectHeaderBar* p0);
+
+    // The handle of the product copy the application holds for the new view (0 when it holds
+    // none); the application holds it no longer.
+    [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe IntPtr TakeProductCopy(CCESApp* p0);
 }
