@@ -844,6 +844,92 @@ internal partial class Module1
         return (Melrezo.Selection.ChartValueCategory.ChartValueCategoryConverter)handle.Target;
     }
 
+    /// <summary>
+    /// Called by the chart view's constructor (native), once AllocHandle has given the converter's
+    /// handle its empty GCHandle: the view's ChartValueCategoryConverter, which
+    /// GetRecordChartValueCategory asks for each record's category. The handle's place, +308, is
+    /// inferred: the one word left free between the annotation list (+296 to +307) and the
+    /// capture flag (+312).
+    /// </summary>
+    unsafe internal static void CreateValueCategoryConverter(
+        GGraphStageView* self)
+    {
+        SetConverterHandle((ji*)((nint)self + 308), new Melrezo.Selection.ChartValueCategory.ChartValueCategoryConverter());
+    }
+
+    /// <summary>
+    /// Called by the chart's drawing (native) for each record it plots, with whether the record
+    /// passes the stage's selection. The bubble filters that are on are the stage's four show
+    /// options (the stage at +280), taken as favourites, reference record, synthesized records and
+    /// user records in the order of their flags (inferred from the four toggles beside them); a
+    /// stage with none on has None. The record's features and colour come from its record info.
+    /// A passing record draws in its own colour, fill and outline alike. Returns the category
+    /// (ChartValueCategoryEnum) and writes its fill and outline colours as COLORREFs (red in the
+    /// low byte).
+    /// </summary>
+    unsafe internal static int GetRecordChartValueCategory(
+        GGraphStageView* self,
+        GRecordInfo* record,
+        [MarshalAs(UnmanagedType.U1)] bool passing,
+        uint* mainColour,
+        uint* outlineColour)
+    {
+        int stage = *(int*)((nint)self + 280);
+        Melrezo.Selection.ChartValueCategory.BubbleFilterType filters = 0;
+        if (acgr(stage))
+        {
+            filters |= Melrezo.Selection.ChartValueCategory.BubbleFilterType.ShowFavourites;
+        }
+        if (acgs(stage))
+        {
+            filters |= Melrezo.Selection.ChartValueCategory.BubbleFilterType.ShowReferenceRecord;
+        }
+        if (acgt(stage))
+        {
+            filters |= Melrezo.Selection.ChartValueCategory.BubbleFilterType.ShowSynthesizedRecords;
+        }
+        if (acgu(stage))
+        {
+            filters |= Melrezo.Selection.ChartValueCategory.BubbleFilterType.ShowUserRecords;
+        }
+        if (filters == 0)
+        {
+            filters = Melrezo.Selection.ChartValueCategory.BubbleFilterType.None;
+        }
+        var state = new Melrezo.Selection.ChartValueCategory.ChartSelectionState { BubbleFiltersOn = filters, RecordIsPassingSelection = passing };
+
+        var features = new Melrezo.Selection.ChartValueCategory.RecordFeatures();
+        if (IsFavouriteRecord(record))
+        {
+            features.Features.Add(new Melrezo.Selection.ChartValueCategory.FavouriteRecordFeature());
+        }
+        if (IsReferenceRecord(record))
+        {
+            features.Features.Add(new Melrezo.Selection.ChartValueCategory.ReferenceRecordFeature());
+        }
+        if (IsUserDefinedRecord(record))
+        {
+            features.Features.Add(new Melrezo.Selection.ChartValueCategory.UserRecordFeature());
+        }
+        if (IsSynthesizedRecord(record))
+        {
+            features.Features.Add(new Melrezo.Selection.ChartValueCategory.SynthesizedRecordFeature());
+        }
+        if (IsSourceOfSynthesizedRecord(record))
+        {
+            features.Features.Add(new Melrezo.Selection.ChartValueCategory.SourceOfSynthesizedRecordFeature());
+        }
+
+        uint colour = GetRecordInfoColour(record);
+        System.Windows.Media.Color recordColour = System.Windows.Media.Color.FromRgb((byte)colour, (byte)(colour >> 8), (byte)(colour >> 16));
+        Melrezo.Selection.ChartValueCategory.ChartValueCategory category = GetValueCategoryConverter((ji*)((nint)self + 308)).GetChartValueCategory(state, features, new Melrezo.Selection.ChartValueCategory.RecordColor(recordColour, recordColour));
+        System.Windows.Media.Color main = category.Color.MainColor;
+        System.Windows.Media.Color outline = category.Color.OutlineColor;
+        *mainColour = (uint)(main.R | (main.G << 8) | (main.B << 16));
+        *outlineColour = (uint)(outline.R | (outline.G << 8) | (outline.B << 16));
+        return (int)category.Category;
+    }
+
     unsafe internal static std.iz* InitEmptyPointer(
         std.iz* self)
     {
