@@ -136,6 +136,40 @@ internal partial class Module1
 	}
 
 	/// <summary>
+	/// Called by the dataset (native) once it has read its attributes from the database, with the
+	/// handle of its list: one 010 TableProperty per attribute of its properties (+1752), each kept
+	/// in the attribute's own handle (which GetTableProperty reads) and all of them, in order, in
+	/// the list handle (which GetTablePropertyList reads, and 004's frk through the copy native
+	/// code hands it). The attribute's default nearness setting is the one its yxr, yxs and yxt
+	/// give (validity, weight, compare type: laid out as a native NearnessSetting, inferred);
+	/// its identity, name, whether nearness can be calculated on it and the compare types it
+	/// allows come from its native accessors.
+	/// </summary>
+	internal unsafe static void CreateTablePropertyList(GDataset* dataset, ij* list)
+	{
+		GProperties* properties = GetProperties(dataset);
+		var tableProperties = new System.Collections.Generic.List<Melrezo.CES.ITableProperty>();
+		int count = GetCount(properties);
+		for (int i = 0; i < count; i++)
+		{
+			ITableProperty* property = GProperties__GetProperty(properties, i);
+			var allowedTypes = new System.Collections.Generic.List<Melrezo.CES.NearnessCompareType>();
+			foreach (Melrezo.CES.NearnessCompareType type in System.Enum.GetValues(typeof(Melrezo.CES.NearnessCompareType)))
+			{
+				if (ITableProperty__IsNearnessTypeAllowed(property, (ITableProperty.NearnessType)type))
+				{
+					allowedTypes.Add(type);
+				}
+			}
+			var defaultSetting = new Melrezo.CES.NearnessSetting(yxr((GTableProperty*)property), yxs((GTableProperty*)property), (Melrezo.CES.NearnessCompareType)yxt((GTableProperty*)property));
+			var tableProperty = new Melrezo.CES.TableProperty(ITableProperty__GetID(property), new string(ITableProperty__GetName(property)), ITableProperty__CanCalculateNearness(property), defaultSetting, allowedTypes);
+			*(int*)ITableProperty__GetTablePropertyHandle(property) = (int)(System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(tableProperty);
+			tableProperties.Add(tableProperty);
+		}
+		*(int*)list = (int)(System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(tableProperties);
+	}
+
+	/// <summary>
 	/// The slot that wyg returns for key is overwritten, and its previous pointer is not released
 	/// here.
 	/// </summary>

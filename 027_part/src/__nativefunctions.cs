@@ -616,4 +616,25 @@ internal partial class Module1
         exitFunctions.Add((IntPtr)func);
         return 0;
     }
+
+    // Nearness settings (CreateTablePropertyList): an attribute of the dataset's properties, and what its table property is made of.
+    [DllImport("Part027.dll", CallingConvention = CallingConvention.ThisCall), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe ITableProperty* GProperties__GetProperty(GProperties* arg0, int arg1);
+
+    [DllImport("Part027.dll", CallingConvention = CallingConvention.ThisCall), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int ITableProperty__GetID(ITableProperty* arg0);
+
+    [DllImport("Part027.dll", CallingConvention = CallingConvention.ThisCall), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe char* ITableProperty__GetName(ITableProperty* arg0);
+
+    [DllImport("Part027.dll", CallingConvention = CallingConvention.ThisCall), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern unsafe bool ITableProperty__CanCalculateNearness(ITableProperty* arg0);
+
+    [DllImport("Part027.dll", CallingConvention = CallingConvention.ThisCall), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern unsafe bool ITableProperty__IsNearnessTypeAllowed(ITableProperty* arg0, ITableProperty.NearnessType arg1);
+
+    [DllImport("Part027.dll", CallingConvention = CallingConvention.ThisCall), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe ag* ITableProperty__GetTablePropertyHandle(ITableProperty* arg0);
 }
