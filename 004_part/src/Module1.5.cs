@@ -515,6 +515,40 @@ internal partial class Module1
         return (IEnumerable<IFormProperty>)p.Target;
     }
 
+    /// <summary>
+    /// Called by the native IFormPropertyFactory's Create for a record, with the handle it fills:
+    /// one 010 FormProperty per attribute of the record's form, in the form's order, each under
+    /// its heading with the database's table property (027's, which native code hands over in the
+    /// attribute's own handle, read by gna). gmw reads the list.
+    /// </summary>
+    internal static unsafe void CreateFormProperties(IFormPropertyFactory* factory, GRecord* record, ls* handle) {
+        var formProperties = new List<IFormProperty>();
+        int count = IFormPropertyFactory__GetCount(factory, record);
+        for (int i = 0; i < count; i++) {
+            formProperties.Add(new FormProperty(new string(IFormPropertyFactory__GetHeading(factory, record, i)), gna(IFormPropertyFactory__GetTableProperty(factory, record, i))));
+        }
+        *(int*)handle = (int)(IntPtr)GCHandle.Alloc(formProperties);
+    }
+
+    /// <summary>
+    /// Called by the native GNearnessFormPropertyFactory's Create for the reference record of the
+    /// find-similar dialog, with the handle it fills: the nearness form properties that the
+    /// nearness settings window shows, one 010 NearnessFormProperty per attribute of the record's
+    /// form as CreateFormProperties makes them, each knowing whether the reference record has data
+    /// for it. gmu reads the list, and 002's GetNearnessFormProperties the copy native code hands
+    /// the dialog.
+    /// </summary>
+    internal static unsafe void CreateNearnessFormProperties(GNearnessFormPropertyFactory* factory, GRecord* referenceRecord, lr* handle) {
+        var formProperties = new List<INearnessFormProperty>();
+        int count = IFormPropertyFactory__GetCount((IFormPropertyFactory*)factory, referenceRecord);
+        for (int i = 0; i < count; i++) {
+            ITableProperty tableProperty = gna(IFormPropertyFactory__GetTableProperty((IFormPropertyFactory*)factory, referenceRecord, i));
+            bool hasData = GNearnessFormPropertyFactory__ReferenceRecordHasData(factory, referenceRecord, i);
+            formProperties.Add(new NearnessFormProperty(new string(IFormPropertyFactory__GetHeading((IFormPropertyFactory*)factory, referenceRecord, i)), tableProperty, hasData));
+        }
+        *(int*)handle = (int)(IntPtr)GCHandle.Alloc(formProperties);
+    }
+
     [SecuritySafeCritical]
     internal static unsafe ITableProperty gna(lu* handle) {
         GCHandle p = GCHandle.FromIntPtr(new IntPtr(*(int*)handle));

@@ -550,4 +550,19 @@ internal partial class Module1
         exitFunctions.Add((System.IntPtr)func);
         return 0;
     }
+
+    // Nearness settings (CreateFormProperties, CreateNearnessFormProperties): the attributes of a record's form.
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int IFormPropertyFactory__GetCount(IFormPropertyFactory* p0, GRecord* p1);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe char* IFormPropertyFactory__GetHeading(IFormPropertyFactory* p0, GRecord* p1, int p2);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe lu* IFormPropertyFactory__GetTableProperty(IFormPropertyFactory* p0, GRecord* p1, int p2);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern unsafe bool GNearnessFormPropertyFactory__ReferenceRecordHasData(GNearnessFormPropertyFactory* p0, GRecord* p1, int p2);
 }
