@@ -585,6 +585,48 @@ internal partial class Module1 {
         return (IEnumerable<INearnessFormProperty>)gchandle.Target;
     }
 
+    /// <summary>
+    /// Called by the find-similar dialog's constructor (native) with its nearness settings'
+    /// handle: the user's settings start as an empty set from 010's factory (every attribute at
+    /// its default), kept where GetNearnessSettings reads them.
+    /// </summary>
+    internal static unsafe void CreateNearnessSettings(ManagedObjectHandle* settingsHandle) {
+        AllocateNearnessSettingsHandle(settingsHandle, new UserNearnessSettingFactory().Create());
+    }
+
+    /// <summary>
+    /// Called by the find-similar dialog's settings command (native) with its two handles: the
+    /// user's nearness settings (only those that differ from the defaults) and the reference
+    /// record's nearness form properties. Opens the nearness settings window over them, owned by
+    /// the dialog (window handle at +32); each attribute starts at the user's setting or else its
+    /// default. On OK the settings that differ from the defaults replace the user's settings in
+    /// the handle, and the dialog is updated.
+    /// </summary>
+    internal static unsafe void ShowNearnessSettings(GFindSimilarDialog* dialog, ManagedObjectHandle* settingsHandle, NearnessPropertiesHandle* propertiesHandle) {
+        IEnumerable<INearnessFormProperty> formProperties = GetNearnessFormProperties(propertiesHandle);
+        IUserNearnessSettings userSettings = GetNearnessSettings(settingsHandle);
+        UserNearnessSettingFactory factory = new UserNearnessSettingFactory();
+        List<Melrezo.CES.ITableProperty> tableProperties = new List<Melrezo.CES.ITableProperty>();
+        IUserNearnessSettings defaults = factory.Create();
+        IUserNearnessSettings settings = factory.Create();
+        foreach (INearnessFormProperty formProperty in formProperties) {
+            Melrezo.CES.ITableProperty tableProperty = formProperty.TableProperty;
+            tableProperties.Add(tableProperty);
+            defaults[tableProperty] = tableProperty.DefaultNearnessSetting;
+            settings[tableProperty] = userSettings[tableProperty] ?? tableProperty.DefaultNearnessSetting;
+        }
+        Melrezo.CES.Windows.Nearness.NearnessSettingsViewModel viewModel = new Melrezo.CES.Windows.Nearness.NearnessSettingsViewModel(formProperties, settings);
+        Melrezo.CES.Windows.Nearness.NearnessSettingsWindow window = new Melrezo.CES.Windows.Nearness.NearnessSettingsWindow();
+        window.DataContext = viewModel;
+        new System.Windows.Interop.WindowInteropHelper(window).Owner = new IntPtr(*(int*)((byte*)dialog + 32));
+        if (window.ShowDialog() == true) {
+            IUserNearnessSettings changes = UserNearnessSettingsMerger.GetChanges(factory, tableProperties, viewModel.UserNearnessSettings, defaults);
+            FreeNearnessSettingsHandle(settingsHandle);
+            AllocateNearnessSettingsHandle(settingsHandle, changes);
+            UpdateFindSimilarDialog(dialog);
+        }
+    }
+
     internal static unsafe GFindSimilarListData* PeekListDataPointer(std.ListDataPointer* pointer) {
         return (GFindSimilarListData*)*(int*)pointer;
     }
