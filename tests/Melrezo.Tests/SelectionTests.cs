@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Xml;
 using System.Xml.Xsl;
+using Melrezo.Selection.ChartValueCategory;
 using Melrezo.Selection.Project_File_Compatibility;
 using Melrezo.Selection.Reporting;
 using Xunit;
@@ -60,6 +61,28 @@ namespace Melrezo.Tests
                          stage.Constraints.Select(c => c.ValueAsString));
             Assert.Equal("Range", stage.Constraints[0].TypeOfCriteria);
             Assert.Equal("Bar, Sheet", DiscreteContraintDescriptionCalculator.CalculateDiscreteConstraintDescription((DiscreteCriteria)stage.Constraints[5], 2));
+        }
+
+        [Fact]
+        public void ChartBubbleFilter_KeepsARecordWhoseFeatureFilterIsOn()
+        {
+            var converter = new ChartValueCategoryConverter();
+            var source = new RecordFeatures();
+            source.Features.Add(new SourceOfSynthesizedRecordFeature());
+            var synthesizedShown = new ChartSelectionState
+            {
+                BubbleFiltersOn = BubbleFilterType.ShowFavourites | BubbleFilterType.ShowSynthesizedRecords
+            };
+            var userShown = new ChartSelectionState { BubbleFiltersOn = BubbleFilterType.ShowUserRecords };
+
+            // A source of synthesized records is shown with them, though it is not one itself.
+            Assert.True(converter.CurrentRecordsFilterIsOn(synthesizedShown, source));
+            Assert.False(source.IsSynthesizedRecord);
+            Assert.False(converter.CurrentRecordsFilterIsOn(userShown, source));
+            // A record with no features is filtered out by any filter.
+            Assert.False(converter.CurrentRecordsFilterIsOn(synthesizedShown, new RecordFeatures()));
+            Assert.True(converter.NoFilterIsOn(BubbleFilterType.None));
+            Assert.False(converter.NoFilterIsOn(userShown.BubbleFiltersOn));
         }
     }
 }
