@@ -7760,4 +7760,17 @@ internal partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe IntPtr TakeProductCopy(CCESApp* p0);
+
+    // Chart record categories (GetRecordChartValueCategory): the record info's two features that no declaration above reads.
+    [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern unsafe bool IsFavouriteRecord(GRecordInfo* p0);
+
+    [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern unsafe bool IsSourceOfSynthesizedRecord(GRecordInfo* p0);
 }
