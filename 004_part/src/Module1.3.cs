@@ -647,6 +647,183 @@ internal partial class Module1
         return (Melrezo.Selection.Project.DatabaseMemento)handle.Target;
     }
 
+    // --- DatabaseInfo memento ---
+    /// <summary>
+    /// Called by DatabaseInfo::CreateMemento (native), and by CreateProjectMemento: builds the
+    /// database's memento in the handle at memento (hwp; fmg/hkk read it, fmf frees it). The
+    /// strings are those operator= (flz) copies: path +4 and name +8 (inferred from their order),
+    /// selection table +12 (flm), currency +16 (fls), units +20 (flu); the unit system type +24
+    /// (flv) is written as its number. The tables come from the list at +28 (flp/flq), each
+    /// through CreateTableMemento; the parameter values are the project database's
+    /// (CreateParameterValueMementos).
+    /// </summary>
+    internal static unsafe void CreateDatabaseMemento(DatabaseInfo* info, GProjectDatabase* database, it* memento)
+    {
+        var result = new Melrezo.Selection.Project.DatabaseMemento
+        {
+            Path = ReadCString((ATL.ag*)((int)info + 4)),
+            Name = ReadCString((ATL.ag*)((int)info + 8)),
+            SelectionTable = ReadCString((ATL.ag*)((int)info + 12)),
+            Currency = ReadCString((ATL.ag*)((int)info + 16)),
+            Unit = ReadCString((ATL.ag*)((int)info + 20)),
+            UnitType = ((int)flv(info)).ToString(System.Globalization.CultureInfo.InvariantCulture),
+            Tables = new List<Melrezo.Selection.Project.TableMemento>()
+        };
+        __POSITION* pos = flp(info);
+        while (pos != null)
+        {
+            ir table;
+            CreateTableMemento(flq(info, &pos), database, &table);
+            result.Tables.Add(fme(&table));
+            fmd(&table);
+        }
+        kk parameters;
+        CreateParameterValueMementos((GParameterValues*)GProjectDatabase__GetParameterValues(database), &parameters);
+        result.ParameterValues = gcn(&parameters);
+        gcm(&parameters);
+        hwp(memento, result);
+    }
+
+    /// <summary>
+    /// Called by DatabaseInfo::SetMemento (native), and by ApplyProjectMemento: applies the
+    /// memento in the handle at memento (fmg) to info at the offsets CreateDatabaseMemento reads,
+    /// each table's memento to the table of that title (ApplyTableMemento; DatabaseInfo__GetTable
+    /// adds the table when there is none), and the parameter values to the project database's.
+    /// </summary>
+    internal static unsafe void ApplyDatabaseMemento(DatabaseInfo* info, GProjectDatabase* database, it* memento)
+    {
+        Melrezo.Selection.Project.DatabaseMemento source = fmg(memento);
+        WriteCString((ATL.ag*)((int)info + 4), source.Path);
+        WriteCString((ATL.ag*)((int)info + 8), source.Name);
+        WriteCString((ATL.ag*)((int)info + 12), source.SelectionTable);
+        WriteCString((ATL.ag*)((int)info + 16), source.Currency);
+        WriteCString((ATL.ag*)((int)info + 20), source.Unit);
+        int unitType;
+        if (int.TryParse(source.UnitType, System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.InvariantCulture, out unitType))
+        {
+            flw(info, (GUnit.SystemType)unitType);
+        }
+        foreach (Melrezo.Selection.Project.TableMemento table in source.Tables ?? new List<Melrezo.Selection.Project.TableMemento>())
+        {
+            ir tableMemento;
+            AllocMementoHandle(&tableMemento, table);
+            fixed (char* title = table.TableName ?? "")
+            {
+                ApplyTableMemento(DatabaseInfo__GetTable(info, title), database, &tableMemento);
+            }
+            fmd(&tableMemento);
+        }
+        if (source.ParameterValues != null)
+        {
+            kk parameters;
+            AllocMementoHandle(&parameters, source.ParameterValues);
+            ApplyParameterValueMementos((GParameterValues*)GProjectDatabase__GetParameterValues(database), &parameters);
+            gcm(&parameters);
+        }
+    }
+
+    // --- TableInfo memento ---
+    /// <summary>
+    /// Called by TableInfo::CreateMemento (native), and by CreateDatabaseMemento: builds the
+    /// table's memento in the handle at memento (fme reads it, fmd frees it). The strings are
+    /// those the clone (flg) copies: title +0, subset +4 and layout +8 (inferred from their
+    /// order); the record lists at +12 and +40 (inferred: the user subset, then the favourites).
+    /// The reference and compare records are the native table's (TableInfo__...), the user
+    /// records those of the project database's table (CreateUserRecordMementos).
+    /// </summary>
+    internal static unsafe void CreateTableMemento(TableInfo* table, GProjectDatabase* database, ir* memento)
+    {
+        var result = new Melrezo.Selection.Project.TableMemento
+        {
+            TableName = ReadCString((ATL.ag*)table),
+            SubsetName = ReadCString((ATL.ag*)((int)table + 4)),
+            LayoutName = ReadCString((ATL.ag*)((int)table + 8)),
+            UserSubset = ReadCStringList((CStringList*)((int)table + 12)),
+            Favourites = ReadCStringList((CStringList*)((int)table + 40)),
+            ReferenceRecord = new string(TableInfo__GetReferenceRecord(table)),
+            CompareRecords = new List<string>()
+        };
+        int compareCount = TableInfo__GetCompareRecordCount(table);
+        for (int i = 0; i < compareCount; i++)
+        {
+            result.CompareRecords.Add(new string(TableInfo__GetCompareRecord(table, i)));
+        }
+        fixed (char* title = result.TableName)
+        {
+            pt userRecords;
+            CreateUserRecordMementos(GProjectDatabase__GetUserRecords(database, title), &userRecords);
+            result.UserRecords = hwo(&userRecords);
+            FreeMementoHandle(&userRecords);
+        }
+        AllocMementoHandle(memento, result);
+    }
+
+    /// <summary>
+    /// Called by TableInfo::SetMemento (native), and by ApplyDatabaseMemento: applies the memento
+    /// in the handle at memento (fme) to table at the offsets CreateTableMemento reads, and its
+    /// user records to the project database's table of that title (ApplyUserRecordMementos).
+    /// </summary>
+    internal static unsafe void ApplyTableMemento(TableInfo* table, GProjectDatabase* database, ir* memento)
+    {
+        Melrezo.Selection.Project.TableMemento source = fme(memento);
+        WriteCString((ATL.ag*)table, source.TableName);
+        WriteCString((ATL.ag*)((int)table + 4), source.SubsetName);
+        WriteCString((ATL.ag*)((int)table + 8), source.LayoutName);
+        WriteCStringList((CStringList*)((int)table + 12), source.UserSubset);
+        WriteCStringList((CStringList*)((int)table + 40), source.Favourites);
+        fixed (char* reference = source.ReferenceRecord ?? "")
+        {
+            TableInfo__SetReferenceRecord(table, reference);
+        }
+        TableInfo__RemoveAllCompareRecords(table);
+        foreach (string record in source.CompareRecords ?? new List<string>())
+        {
+            fixed (char* gruid = record)
+            {
+                TableInfo__AddCompareRecord(table, gruid);
+            }
+        }
+        if (source.UserRecords != null)
+        {
+            fixed (char* title = source.TableName ?? "")
+            {
+                pt userRecords;
+                AllocMementoHandle(&userRecords, source.UserRecords);
+                ApplyUserRecordMementos(GProjectDatabase__GetUserRecords(database, title), &userRecords);
+                FreeMementoHandle(&userRecords);
+            }
+        }
+    }
+
+    /// <summary>
+    /// The strings of a native CStringList, in order: nodes from the head at +4, each node's
+    /// next pointer at +0 and its CString at +8 (as Equal walks them).
+    /// </summary>
+    internal static unsafe List<string> ReadCStringList(CStringList* list)
+    {
+        var result = new List<string>();
+        for (__POSITION* pos = (__POSITION*)*(int*)((int)list + 4); pos != null; pos = (__POSITION*)*(int*)pos)
+        {
+            result.Add(ReadCString((ATL.ag*)((int)pos + 8)));
+        }
+        return result;
+    }
+
+    /// <summary>
+    /// Empties a native CStringList (iza) and adds values to it in order.
+    /// </summary>
+    internal static unsafe void WriteCStringList(CStringList* list, List<string> values)
+    {
+        iza(list);
+        foreach (string value in values ?? new List<string>())
+        {
+            fixed (char* chars = value)
+            {
+                CStringList__AddTail(list, chars);
+            }
+        }
+    }
+
     // --- Table list RemoveAll ---
     internal static unsafe void fmm(bj* list)
     {

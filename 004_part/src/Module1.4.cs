@@ -213,6 +213,245 @@ internal partial class Module1 {
       return (System.Collections.Generic.List<Melrezo.Selection.Project.SelectionMemento>)pin.Target;
    }
 
+   /// <summary>
+   /// A graph stage's part of its memento (for CreateStageMemento): a count stage's, or a bar or
+   /// bubble stage's (GGraphStage__IsBarGraph), with the bubble stage's envelopes and records on
+   /// top. The seven flags are the bytes +704 to +710 in the memento's order (inferred: IsPlainGraph
+   /// reads +706 to +709, the four record kinds shown); the axes (+32, +360) come through
+   /// CreateAxisMemento, the selections (+688) through CreateSelectionMementos.
+   /// </summary>
+   internal static unsafe Melrezo.Selection.Project.GraphStageMemento CreateGraphStageMemento(GGraphStage* stage) {
+      Melrezo.Selection.Project.GraphStageMemento result;
+      if (GStage__GetType((GStage*)stage) == GStage.STAGETYPE.COUNTGRAPH) {
+         result = new Melrezo.Selection.Project.CountStageMemento();
+      } else if (GGraphStage__IsBarGraph(stage)) {
+         result = new Melrezo.Selection.Project.BarStageMemento();
+      } else {
+         var bubbles = new Melrezo.Selection.Project.BubbleStageMemento {
+            ShowEnvelopes = GBubbleGraphStage__GetShowEnvelopes((GBubbleGraphStage*)stage),
+            OnTopRecords = new System.Collections.Generic.List<string>()
+         };
+         int onTop = GBubbleGraphStage__GetOnTopCount((GBubbleGraphStage*)stage);
+         for (int i = 0; i < onTop; i++) {
+            bubbles.OnTopRecords.Add(new string(GBubbleGraphStage__GetOnTopRecord((GBubbleGraphStage*)stage, i)));
+         }
+         result = bubbles;
+      }
+      byte* flags = (byte*)stage + 704;
+      result.HideFailedRecords = flags[0] != 0;
+      result.ResultIntersection = flags[1] != 0;
+      result.ShowFavourites = flags[2] != 0;
+      result.ShowVirtualRecords = flags[3] != 0;
+      result.ShowUserRecords = flags[4] != 0;
+      result.ShowReferenceMaterial = flags[5] != 0;
+      result.FailEstimates = flags[6] != 0;
+      ji axis;
+      CreateAxisMemento(GetXAxis(stage), &axis);
+      result.xAxis = fvf(&axis);
+      fve(&axis);
+      CreateAxisMemento(GetYAxis(stage), &axis);
+      result.yAxis = fvf(&axis);
+      fve(&axis);
+      jj selections;
+      CreateSelectionMementos(GetSelections(stage), &selections);
+      result.Selection = fvh(&selections);
+      fvg(&selections);
+      return result;
+   }
+
+   /// <summary>
+   /// Applies a graph stage's part of its memento (for ApplyStageMemento) at the places
+   /// CreateGraphStageMemento reads.
+   /// </summary>
+   internal static unsafe void ApplyGraphStageMemento(GGraphStage* stage, Melrezo.Selection.Project.GraphStageMemento source) {
+      byte* flags = (byte*)stage + 704;
+      flags[0] = source.HideFailedRecords ? (byte)1 : (byte)0;
+      flags[1] = source.ResultIntersection ? (byte)1 : (byte)0;
+      flags[2] = source.ShowFavourites ? (byte)1 : (byte)0;
+      flags[3] = source.ShowVirtualRecords ? (byte)1 : (byte)0;
+      flags[4] = source.ShowUserRecords ? (byte)1 : (byte)0;
+      flags[5] = source.ShowReferenceMaterial ? (byte)1 : (byte)0;
+      flags[6] = source.FailEstimates ? (byte)1 : (byte)0;
+      if (source is Melrezo.Selection.Project.BubbleStageMemento bubbles) {
+         GBubbleGraphStage__SetShowEnvelopes((GBubbleGraphStage*)stage, bubbles.ShowEnvelopes);
+         foreach (string record in bubbles.OnTopRecords ?? new System.Collections.Generic.List<string>()) {
+            fixed (char* gruid = record) {
+               GBubbleGraphStage__SetOnTop((GBubbleGraphStage*)stage, gruid);
+            }
+         }
+      }
+      ji axis;
+      if (source.xAxis != null) {
+         AllocMementoHandle(&axis, source.xAxis);
+         ApplyAxisMemento(GetXAxis(stage), &axis);
+         fve(&axis);
+      }
+      if (source.yAxis != null) {
+         AllocMementoHandle(&axis, source.yAxis);
+         ApplyAxisMemento(GetYAxis(stage), &axis);
+         fve(&axis);
+      }
+      if (source.Selection != null) {
+         jj selections;
+         AllocMementoHandle(&selections, source.Selection);
+         ApplySelectionMementos(GetSelections(stage), &selections);
+         fvg(&selections);
+      }
+   }
+
+   /// <summary>
+   /// Called by StageAxisDefinition::CreateMemento (native), and by CreateGraphStageMemento:
+   /// builds the axis's memento in the handle at memento (fvf reads it, fve frees it): its
+   /// expression type from hqb, the rest through the axis's native getters, its parameter values
+   /// through CreateParameterValueMementos.
+   /// </summary>
+   internal static unsafe void CreateAxisMemento(StageAxisDefinition* axis, ji* memento) {
+      double low, high;
+      StageAxisDefinition__GetRange(axis, &low, &high);
+      var result = new Melrezo.Selection.Project.AxisMemento {
+         Name = new string(StageAxisDefinition__GetName(axis)),
+         FunctionObjective = new string(StageAxisDefinition__GetFunctionObjective(axis)),
+         Expression = new string(StageAxisDefinition__GetExpression(axis)),
+         ExpressionType = (int)hqb(axis),
+         AbsoluteValues = StageAxisDefinition__GetAbsoluteValues(axis),
+         LogAxis = StageAxisDefinition__GetLogAxis(axis),
+         Low = low,
+         High = high
+      };
+      kk parameters;
+      CreateParameterValueMementos(StageAxisDefinition__GetParameterValues(axis), &parameters);
+      result.ParameterValues = gcn(&parameters);
+      gcm(&parameters);
+      AllocMementoHandle(memento, result);
+   }
+
+   /// <summary>
+   /// Called by StageAxisDefinition::SetMemento (native), and by ApplyGraphStageMemento: applies
+   /// the memento in the handle at memento (fvf) to the axis; the expression sets its own type.
+   /// </summary>
+   internal static unsafe void ApplyAxisMemento(StageAxisDefinition* axis, ji* memento) {
+      Melrezo.Selection.Project.AxisMemento source = fvf(memento);
+      fixed (char* name = source.Name ?? "", objective = source.FunctionObjective ?? "", expression = source.Expression ?? "") {
+         StageAxisDefinition__SetName(axis, name);
+         StageAxisDefinition__SetFunctionObjective(axis, objective);
+         StageAxisDefinition__SetExpression(axis, expression);
+      }
+      StageAxisDefinition__SetAbsoluteValues(axis, source.AbsoluteValues);
+      StageAxisDefinition__SetLogAxis(axis, source.LogAxis);
+      StageAxisDefinition__SetRange(axis, source.Low, source.High);
+      if (source.ParameterValues != null) {
+         kk parameters;
+         AllocMementoHandle(&parameters, source.ParameterValues);
+         ApplyParameterValueMementos(StageAxisDefinition__GetParameterValues(axis), &parameters);
+         gcm(&parameters);
+      }
+   }
+
+   /// <summary>
+   /// Called by GSelections::CreateMemento (native), and by CreateGraphStageMemento: builds the
+   /// mementos of the stage's selections, in order, in the handle at memento (fvh reads it, fvg
+   /// frees it). A line selection's values are its own fields (line, m_bAbove as the side kept,
+   /// a non-finite slope written as none, m_lineStyle); the box, bar box and pick selections'
+   /// come through their native getters, by the kind GSelection__GetKind gives (0 line, 1 box,
+   /// 2 bar box, 3 pick); each line style through CreateLineStyleMemento.
+   /// </summary>
+   internal static unsafe void CreateSelectionMementos(GSelections* selections, jj* memento) {
+      var result = new System.Collections.Generic.List<Melrezo.Selection.Project.SelectionMemento>();
+      int count = GSelections__GetCount(selections);
+      for (int i = 0; i < count; i++) {
+         GSelection* selection = GSelections__GetAt(selections, i);
+         Melrezo.Selection.Project.SelectionMemento item;
+         switch (GSelection__GetKind(selection)) {
+            case 0: {
+               GLineSelection* line = (GLineSelection*)selection;
+               item = new Melrezo.Selection.Project.LineSelectionMemento {
+                  XPos = line->line.m_point.x, YPos = line->line.m_point.y,
+                  Slope = double.IsInfinity(line->line.m_dSlope) || double.IsNaN(line->line.m_dSlope) ? (double?)null : line->line.m_dSlope,
+                  XLog = line->line.m_bXLog, YLog = line->line.m_bYLog, MaximizeIndex = line->m_bAbove,
+                  LineStyle = ReadLineStyleMemento((Charting.LineStyle*)&line->m_lineStyle)
+               };
+               break;
+            }
+            case 1: {
+               var box = new Melrezo.Selection.Project.BoxSelectionMemento();
+               double xLow, xHigh, yLow, yHigh;
+               bool xLog, yLog;
+               GBoxSelection__GetBox((GBoxSelection*)selection, &xLow, &xHigh, &yLow, &yHigh, &xLog, &yLog);
+               box.XLow = xLow; box.XHigh = xHigh; box.YLow = yLow; box.YHigh = yHigh; box.XLog = xLog; box.YLog = yLog;
+               box.LineStyle = ReadLineStyleMemento((Charting.LineStyle*)((byte*)selection + 44));
+               item = box;
+               break;
+            }
+            case 2: {
+               var barBox = new Melrezo.Selection.Project.BarBoxSelectionMemento();
+               double low, high;
+               GBarBoxSelection__GetRange((GBarBoxSelection*)selection, &low, &high);
+               barBox.RangeLow = low; barBox.RangeHigh = high;
+               barBox.BarLow = new string(GBarBoxSelection__GetBarLow((GBarBoxSelection*)selection));
+               barBox.BarHigh = new string(GBarBoxSelection__GetBarHigh((GBarBoxSelection*)selection));
+               barBox.LineStyle = ReadLineStyleMemento((Charting.LineStyle*)((byte*)selection + 40));
+               item = barBox;
+               break;
+            }
+            default: {
+               var pick = new Melrezo.Selection.Project.PickSelectionMemento { PickValues = new System.Collections.Generic.List<Melrezo.Selection.Project.PickValueMemento>() };
+               int values = GPickSelection__GetCount((GPickSelection*)selection);
+               for (int v = 0; v < values; v++) {
+                  pick.PickValues.Add(new Melrezo.Selection.Project.PickValueMemento {
+                     XValue = new string(GPickSelection__GetXValue((GPickSelection*)selection, v)),
+                     YValue = new string(GPickSelection__GetYValue((GPickSelection*)selection, v))
+                  });
+               }
+               item = pick;
+               break;
+            }
+         }
+         item.Enabled = GSelection__IsEnabled(selection);
+         result.Add(item);
+      }
+      AllocMementoHandle(memento, result);
+   }
+
+   /// <summary>
+   /// Called by GSelections::SetMemento (native), and by ApplyGraphStageMemento: replaces the
+   /// stage's selections with one new selection per memento in the handle at memento (fvh), of
+   /// its kind (GSelections__Add), set at the places CreateSelectionMementos reads; the line
+   /// through gdz, a line with no slope drawn vertical (an infinite slope); the line styles
+   /// through ApplyLineStyleMemento.
+   /// </summary>
+   internal static unsafe void ApplySelectionMementos(GSelections* selections, jj* memento) {
+      GSelections__RemoveAll(selections);
+      foreach (Melrezo.Selection.Project.SelectionMemento item in fvh(memento)) {
+         if (item is Melrezo.Selection.Project.LineSelectionMemento line) {
+            var selection = (GLineSelection*)GSelections__Add(selections, 0);
+            gdz(selection, new GPointD { x = line.XPos, y = line.YPos }, line.Slope ?? double.PositiveInfinity, line.XLog, line.YLog);
+            selection->m_bAbove = line.MaximizeIndex;
+            WriteLineStyleMemento((Charting.LineStyle*)&selection->m_lineStyle, line.LineStyle);
+            GSelection__SetEnabled((GSelection*)selection, item.Enabled);
+         } else if (item is Melrezo.Selection.Project.BoxSelectionMemento box) {
+            var selection = (GBoxSelection*)GSelections__Add(selections, 1);
+            GBoxSelection__SetBox(selection, box.XLow, box.XHigh, box.YLow, box.YHigh, box.XLog, box.YLog);
+            WriteLineStyleMemento((Charting.LineStyle*)((byte*)selection + 44), box.LineStyle);
+            GSelection__SetEnabled((GSelection*)selection, item.Enabled);
+         } else if (item is Melrezo.Selection.Project.BarBoxSelectionMemento barBox) {
+            var selection = (GBarBoxSelection*)GSelections__Add(selections, 2);
+            fixed (char* barLow = barBox.BarLow ?? "", barHigh = barBox.BarHigh ?? "") {
+               GBarBoxSelection__SetRange(selection, barBox.RangeLow, barBox.RangeHigh, barLow, barHigh);
+            }
+            WriteLineStyleMemento((Charting.LineStyle*)((byte*)selection + 40), barBox.LineStyle);
+            GSelection__SetEnabled((GSelection*)selection, item.Enabled);
+         } else if (item is Melrezo.Selection.Project.PickSelectionMemento pick) {
+            var selection = (GPickSelection*)GSelections__Add(selections, 3);
+            foreach (Melrezo.Selection.Project.PickValueMemento value in pick.PickValues ?? new System.Collections.Generic.List<Melrezo.Selection.Project.PickValueMemento>()) {
+               fixed (char* x = value.XValue ?? "", y = value.YValue ?? "") {
+                  GPickSelection__Add(selection, x, y);
+               }
+            }
+            GSelection__SetEnabled((GSelection*)selection, item.Enabled);
+         }
+      }
+   }
+
    #region HashTables
    /// <summary>
    /// Searches for a node whose key pointer equals *searchValue. It starts at the head, or at the
@@ -439,6 +678,83 @@ internal partial class Module1 {
       var handle = new System.IntPtr(*(int*)a);
       var pin = (System.Runtime.InteropServices.GCHandle)handle;
       return (Melrezo.Selection.Project.LimitValueMemento)pin.Target;
+   }
+
+   /// <summary>
+   /// Called by GLimitData::CreateMemento (native), and by CreateLimitStageMemento: builds the
+   /// limit's memento, of its kind (GLimitData__GetType), in the handle at memento (fzz reads it,
+   /// fzy frees it). A range limit reads its bounds with fya, a logical one its value with fzd (an
+   /// unset value written as false); a date limit its COleDateTime bounds at +8 and +24 (inferred,
+   /// before the set flags at +40 and +41), written as invariant dates; a discrete limit its
+   /// values through its native getters. A bound that is not set is written as none.
+   /// </summary>
+   internal static unsafe void CreateLimitValueMemento(GLimitData* limit, kb* memento) {
+      Melrezo.Selection.Project.LimitValueMemento result;
+      switch (GLimitData__GetType(limit)) {
+         case GExpression.Type.rangeType: {
+            double low, high;
+            bool lowSet, highSet;
+            fya((GLimitDataNumeric*)limit, &low, &lowSet, &high, &highSet);
+            result = new Melrezo.Selection.Project.LimitValueRangeMemento { Low = lowSet ? low : (double?)null, High = highSet ? high : (double?)null };
+            break;
+         }
+         case GExpression.Type.logicalType: {
+            bool value, valueSet;
+            fzd((GLimitDataLogical*)limit, &value, &valueSet);
+            result = new Melrezo.Selection.Project.LimitValueLogicalMemento { Value = valueSet && value };
+            break;
+         }
+         case GExpression.Type.dateType: {
+            var date = (GLimitDataDate*)limit;
+            result = new Melrezo.Selection.Project.LimitValueDateMemento {
+               Low = date->m_bLowSet ? System.DateTime.FromOADate(((ATL.COleDateTime*)((byte*)limit + 8))->m_dt).ToString("s", System.Globalization.CultureInfo.InvariantCulture) : null,
+               High = date->m_bHighSet ? System.DateTime.FromOADate(((ATL.COleDateTime*)((byte*)limit + 24))->m_dt).ToString("s", System.Globalization.CultureInfo.InvariantCulture) : null
+            };
+            break;
+         }
+         default: {
+            var discrete = new Melrezo.Selection.Project.LimitValueDiscreteMemento { Values = new System.Collections.Generic.List<string>() };
+            int count = GLimitDataDiscrete__GetCount(limit);
+            for (int i = 0; i < count; i++) {
+               discrete.Values.Add(new string(GLimitDataDiscrete__GetValue(limit, i)));
+            }
+            result = discrete;
+            break;
+         }
+      }
+      result.Property = new string(GLimitData__GetProperty(limit));
+      AllocMementoHandle(memento, result);
+   }
+
+   /// <summary>
+   /// Called by GLimitData::SetMemento (native), and by ApplyLimitStageMemento: applies the memento
+   /// in the handle at memento (fzz) to the limit at the places CreateLimitValueMemento reads; a
+   /// range through fyb, a logical value through fyz (then set).
+   /// </summary>
+   internal static unsafe void ApplyLimitValueMemento(GLimitData* limit, kb* memento) {
+      Melrezo.Selection.Project.LimitValueMemento source = fzz(memento);
+      if (source is Melrezo.Selection.Project.LimitValueRangeMemento range) {
+         fyb((GLimitDataNumeric*)limit, range.Low ?? 0, range.Low.HasValue, range.High ?? 0, range.High.HasValue);
+      } else if (source is Melrezo.Selection.Project.LimitValueLogicalMemento logical) {
+         fyz((GLimitDataLogical*)limit, logical.Value, true);
+      } else if (source is Melrezo.Selection.Project.LimitValueDateMemento dates) {
+         var date = (GLimitDataDate*)limit;
+         date->m_bLowSet = dates.Low != null;
+         date->m_bHighSet = dates.High != null;
+         if (dates.Low != null) {
+            ((ATL.COleDateTime*)((byte*)limit + 8))->m_dt = System.DateTime.Parse(dates.Low, System.Globalization.CultureInfo.InvariantCulture).ToOADate();
+         }
+         if (dates.High != null) {
+            ((ATL.COleDateTime*)((byte*)limit + 24))->m_dt = System.DateTime.Parse(dates.High, System.Globalization.CultureInfo.InvariantCulture).ToOADate();
+         }
+      } else if (source is Melrezo.Selection.Project.LimitValueDiscreteMemento discrete) {
+         GLimitDataDiscrete__RemoveAll(limit);
+         foreach (string value in discrete.Values ?? new System.Collections.Generic.List<string>()) {
+            fixed (char* chars = value) {
+               GLimitDataDiscrete__Add(limit, chars);
+            }
+         }
+      }
    }
 
    /// <summary>
@@ -673,6 +989,36 @@ internal partial class Module1 {
       var handle = new System.IntPtr(*(int*)a);
       var pin = (System.Runtime.InteropServices.GCHandle)handle;
       return (System.Collections.Generic.List<Melrezo.Selection.Project.ParameterValueMemento>)pin.Target;
+   }
+
+   /// <summary>
+   /// Called by GParameterValues::CreateMemento (native), and by the database, limit stage and
+   /// axis mementos: builds the mementos of the parameter values, in order, in the handle at
+   /// memento (gcn reads it, gcm frees it), through the values' native getters.
+   /// </summary>
+   internal static unsafe void CreateParameterValueMementos(GParameterValues* values, kk* memento) {
+      var result = new System.Collections.Generic.List<Melrezo.Selection.Project.ParameterValueMemento>();
+      int count = GParameterValues__GetCount(values);
+      for (int i = 0; i < count; i++) {
+         result.Add(new Melrezo.Selection.Project.ParameterValueMemento {
+            Name = new string(GParameterValues__GetName(values, i)),
+            Value = GParameterValues__GetValue(values, i),
+            NamedValue = new string(GParameterValues__GetNamedValue(values, i))
+         });
+      }
+      AllocMementoHandle(memento, result);
+   }
+
+   /// <summary>
+   /// Called by GParameterValues::SetMemento (native), and where the mementos above are applied:
+   /// sets each parameter of the memento list in the handle at memento (gcn) to its value.
+   /// </summary>
+   internal static unsafe void ApplyParameterValueMementos(GParameterValues* values, kk* memento) {
+      foreach (Melrezo.Selection.Project.ParameterValueMemento value in gcn(memento)) {
+         fixed (char* name = value.Name ?? "", namedValue = value.NamedValue ?? "") {
+            GParameterValues__SetValue(values, name, value.Value, namedValue);
+         }
+      }
    }
 
    internal static unsafe void gcq(CArchive* ar, GParameter** pElements, int nCount) {

@@ -21,6 +21,57 @@ internal partial class Module1
         return (LineStyleMemento)p.Target;
     }
 
+    /// <summary>
+    /// Called by the selections' line style CreateMemento (native, ChartLineStyle's), and through
+    /// ReadLineStyleMemento by CreateSelectionMementos: builds the style's memento in the handle at
+    /// memento (geo reads it). The weight is the float at +4 (as IsLineWeightInRange reads it); the
+    /// colour is the COLORREF at +0 and the dash style the pen style at +8, in DashStyle's order
+    /// (both inferred).
+    /// </summary>
+    internal static unsafe void CreateLineStyleMemento(Charting.LineStyle* style, aq* memento) {
+        uint colour = *(uint*)style;
+        AllocMementoHandle(memento, new LineStyleMemento {
+            Color = System.Windows.Media.Color.FromRgb((byte)colour, (byte)(colour >> 8), (byte)(colour >> 16)),
+            Width = *(float*)((byte*)style + 4),
+            DashStyle = (DashStyle)(*(int*)((byte*)style + 8))
+        });
+    }
+
+    /// <summary>
+    /// Called by the selections' line style SetMemento (native), and through WriteLineStyleMemento
+    /// by ApplySelectionMementos: writes the memento in the handle at memento (geo) to the style at
+    /// the offsets CreateLineStyleMemento reads.
+    /// </summary>
+    internal static unsafe void ApplyLineStyleMemento(Charting.LineStyle* style, aq* memento) {
+        LineStyleMemento source = geo(memento);
+        *(uint*)style = (uint)(source.Color.R | source.Color.G << 8 | source.Color.B << 16);
+        *(float*)((byte*)style + 4) = source.Width;
+        *(int*)((byte*)style + 8) = (int)source.DashStyle;
+    }
+
+    /// <summary>
+    /// A selection's line style as its memento, through CreateLineStyleMemento's handle.
+    /// </summary>
+    internal static unsafe LineStyleMemento ReadLineStyleMemento(Charting.LineStyle* style) {
+        aq memento;
+        CreateLineStyleMemento(style, &memento);
+        LineStyleMemento result = geo(&memento);
+        FreeMementoHandle(&memento);
+        return result;
+    }
+
+    /// <summary>
+    /// Writes a selection's line style memento, if it has one, through ApplyLineStyleMemento.
+    /// </summary>
+    internal static unsafe void WriteLineStyleMemento(Charting.LineStyle* style, LineStyleMemento source) {
+        if (source != null) {
+            aq memento;
+            AllocMementoHandle(&memento, source);
+            ApplyLineStyleMemento(style, &memento);
+            FreeMementoHandle(&memento);
+        }
+    }
+
     internal static unsafe StyledSelectionWrapper* gep(StyledSelectionWrapper* target, StyledSelectionWrapper* source) {
         return target;
     }

@@ -906,6 +906,171 @@ internal partial class Module1
     }
 
     /// <summary>
+    /// Stores memento in a memento handle slot (the gcroot member's first int) as a new GCHandle,
+    /// which the slot's own free helper (hki, fmd, ecx, fve ...) later frees. Used by the
+    /// Create...Memento functions for the handle kinds that have no allocating helper of their
+    /// own (hwp allocates the DatabaseMemento's).
+    /// </summary>
+    internal unsafe static void AllocMementoHandle(void* slot, object memento)
+    {
+        *(int*)slot = (int)(IntPtr)GCHandle.Alloc(memento);
+    }
+
+    /// <summary>
+    /// Frees the GCHandle in a memento handle slot and zeroes it, for the kinds with no free helper
+    /// of their own (the line style's and the user record list's).
+    /// </summary>
+    internal unsafe static void FreeMementoHandle(void* slot)
+    {
+        ((GCHandle)new IntPtr(*(int*)slot)).Free();
+        *(int*)slot = 0;
+    }
+
+    /// <summary>
+    /// The text of a native CString (ATL), through its character buffer (iwb).
+    /// </summary>
+    internal unsafe static string ReadCString(ATL.ag* text)
+    {
+        return new string(iwb((ATL.dp*)text));
+    }
+
+    /// <summary>
+    /// Assigns value to a native CString (ATL); a null value leaves it empty.
+    /// </summary>
+    internal unsafe static void WriteCString(ATL.ag* text, string value)
+    {
+        fixed (char* chars = value ?? "")
+        {
+            CString__AssignChars(text, chars);
+        }
+    }
+
+    /// <summary>
+    /// Called by GProject::CreateMemento (native), and by SaveProject below: builds the project's
+    /// memento and stores it in the handle at memento, which hkj reads and hki frees. The summary
+    /// strings are those hka, hjy, hjz and hkb set (name +116, author +120, company +124, notes
+    /// +128); the project database is at +112 (hjs); the stages are walked with hit/hiu. The
+    /// database's memento comes from CreateDatabaseMemento, each stage's from CreateStageMemento.
+    /// </summary>
+    internal unsafe static void CreateProjectMemento(GProject* self, nw* memento)
+    {
+        var project = new Melrezo.Selection.Project.ProjectMemento
+        {
+            Version = GProject__GetVersion(self),
+            Name = ReadCString((ATL.ag*)((byte*)self + 116)),
+            Author = ReadCString((ATL.ag*)((byte*)self + 120)),
+            Company = ReadCString((ATL.ag*)((byte*)self + 124)),
+            Notes = ReadCString((ATL.ag*)((byte*)self + 128)),
+            Template = new string(GProject__GetTemplate(self)),
+            PassNA = GProject__GetPassNA(self),
+            FailEstimatedRecords = GProject__GetFailEstimatedRecords(self),
+            ResultType = GProject__GetResultType(self),
+            ResultStage = GProject__GetResultStage(self),
+            RankByType = GProject__GetRankByType(self),
+            RankByStage = GProject__GetRankByStage(self),
+            RankByProperty = new string(GProject__GetRankByProperty(self)),
+            IndexRankColumn = GProject__GetIndexRankColumn(self),
+            RankOrder = GProject__GetRankOrder(self),
+            Stages = new System.Collections.Generic.List<Melrezo.Selection.Project.StageMemento>()
+        };
+        GProjectDatabase* database = hjs(self);
+        it databaseMemento;
+        CreateDatabaseMemento(GProjectDatabase__GetDatabaseInfo(database), database, &databaseMemento);
+        project.Database = hkk(&databaseMemento);
+        fmf(&databaseMemento);
+        __POSITION* pos = hit(self);
+        while (pos != null)
+        {
+            af stageMemento;
+            CreateStageMemento(ihv(hiu(self, &pos)), &stageMemento);
+            project.Stages.Add(iip(&stageMemento));
+            ecx(&stageMemento);
+        }
+        AllocMementoHandle(memento, project);
+    }
+
+    /// <summary>
+    /// Called by GProject::SetMemento (native), and by OpenProject below: applies the memento in
+    /// the handle at memento (read with hkj) to the project: the summary strings at +116 to +128
+    /// and the file path at +132 (hkc's), the project's settings, then the database's memento
+    /// to the project database's DatabaseInfo (ApplyDatabaseMemento), from which the native caller
+    /// opens the database, and last one new stage per stage memento, of the memento's kind
+    /// (GProject__AddStage), filled by ApplyStageMemento.
+    /// </summary>
+    internal unsafe static void ApplyProjectMemento(GProject* self, nw* memento)
+    {
+        Melrezo.Selection.Project.ProjectMemento project = hkj(memento);
+        WriteCString((ATL.ag*)((byte*)self + 116), project.Name);
+        WriteCString((ATL.ag*)((byte*)self + 120), project.Author);
+        WriteCString((ATL.ag*)((byte*)self + 124), project.Company);
+        WriteCString((ATL.ag*)((byte*)self + 128), project.Notes);
+        WriteCString((ATL.ag*)((byte*)self + 132), project.FileName);
+        fixed (char* template = project.Template ?? "", rankByProperty = project.RankByProperty ?? "")
+        {
+            GProject__SetTemplate(self, template);
+            GProject__SetRankByProperty(self, rankByProperty);
+        }
+        GProject__SetPassNA(self, project.PassNA);
+        GProject__SetFailEstimatedRecords(self, project.FailEstimatedRecords);
+        GProject__SetResultType(self, project.ResultType);
+        GProject__SetResultStage(self, project.ResultStage);
+        GProject__SetRankByType(self, project.RankByType);
+        GProject__SetRankByStage(self, project.RankByStage);
+        GProject__SetIndexRankColumn(self, project.IndexRankColumn);
+        GProject__SetRankOrder(self, project.RankOrder);
+        if (project.Database != null)
+        {
+            GProjectDatabase* database = hjs(self);
+            it databaseMemento;
+            hwp(&databaseMemento, project.Database);
+            ApplyDatabaseMemento(GProjectDatabase__GetDatabaseInfo(database), database, &databaseMemento);
+            fmf(&databaseMemento);
+        }
+        GProject__RemoveAllStages(self);
+        foreach (Melrezo.Selection.Project.StageMemento stage in project.Stages ?? new System.Collections.Generic.List<Melrezo.Selection.Project.StageMemento>())
+        {
+            GStage.STAGETYPE type = stage is Melrezo.Selection.Project.LimitStageMemento ? GStage.STAGETYPE.LimitStage
+                : stage is Melrezo.Selection.Project.TreeStageMemento ? GStage.STAGETYPE.STAGETYPE_LINK
+                : stage is Melrezo.Selection.Project.CountStageMemento ? GStage.STAGETYPE.COUNTGRAPH
+                : GStage.STAGETYPE.GRAPH;
+            af stageMemento;
+            AllocMementoHandle(&stageMemento, stage);
+            ApplyStageMemento(GProject__AddStage(self, type, stage is Melrezo.Selection.Project.BarStageMemento), &stageMemento);
+            ecx(&stageMemento);
+        }
+    }
+
+    /// <summary>
+    /// Called by the project's save and save-as commands (native, GProject::Save) with the file's
+    /// path: writes the project's memento (CreateProjectMemento) to the file through 016's
+    /// MementoFile.
+    /// </summary>
+    internal unsafe static void SaveProject(GProject* self, char* fileName)
+    {
+        nw memento;
+        CreateProjectMemento(self, &memento);
+        Melrezo.Framework.MementoFile<Melrezo.Selection.Project.ProjectMemento>.Save(hkj(&memento), new string(fileName));
+        hki(&memento);
+    }
+
+    /// <summary>
+    /// Called by the project's open command (native, GProject::Open) with the file's path: reads
+    /// the file through 016's MementoFile, upgraded by 022's project-file transforms in their
+    /// order, and applies the memento to the project (ApplyProjectMemento), its file name with it.
+    /// </summary>
+    internal unsafe static void OpenProject(GProject* self, char* fileName)
+    {
+        string path = new string(fileName);
+        var upgrade = new Melrezo.Selection.Project_File_Compatibility.ProjectFileCompatibilityTransformsProvider();
+        Melrezo.Selection.Project.ProjectMemento project = Melrezo.Framework.MementoFile<Melrezo.Selection.Project.ProjectMemento>.OpenWithSequentialTransforms(path, upgrade.Transforms, upgrade.Arguments);
+        project.FileName = path;
+        nw memento;
+        AllocMementoHandle(&memento, project);
+        ApplyProjectMemento(self, &memento);
+        hki(&memento);
+    }
+
+    /// <summary>
     /// Same chunked raw read or write as hhn, for an array of StageAxisDefinition pointers.
     /// </summary>
     internal unsafe static void hkt(CArchive* ar, StageAxisDefinition** pElements, int nCount)

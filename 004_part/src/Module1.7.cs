@@ -14,6 +14,42 @@ internal static partial class Module1
         // be allocated, that is, not yet freed by a matching release.
         var handleValue = *(int*)@this; GCHandle handle = (GCHandle) (IntPtr) handleValue; return (List<UserRecordMemento>) handle.Target;
     }
+
+    /// <summary>
+    /// Called by GUserRecords::CreateMemento (native), and by CreateTableMemento for the table's
+    /// user records: builds the mementos of the top-level user records, in order, in the handle at
+    /// memento (hwo reads it), each through CreateUserRecordMemento.
+    /// </summary>
+    unsafe internal static void CreateUserRecordMementos(GUserRecords* records, pt* memento)
+    {
+        var result = new List<UserRecordMemento>();
+        int count = GUserRecords__GetCount(records);
+        for (int i = 0; i < count; i++)
+        {
+            qn record;
+            CreateUserRecordMemento(records, GUserRecords__GetAt(records, i), &record);
+            result.Add(ifa(&record));
+            iez(&record);
+        }
+        AllocMementoHandle(memento, result);
+    }
+
+    /// <summary>
+    /// Called by GUserRecords::SetMemento (native), and by ApplyTableMemento: replaces the user
+    /// records with those of the memento list in the handle at memento (hwo), each added at the
+    /// top (GUserRecords__Add) and filled by ApplyUserRecordMemento.
+    /// </summary>
+    unsafe internal static void ApplyUserRecordMementos(GUserRecords* records, pt* memento)
+    {
+        GUserRecords__RemoveAll(records);
+        foreach (UserRecordMemento item in hwo(memento))
+        {
+            qn record;
+            AllocMementoHandle(&record, item);
+            ApplyUserRecordMemento(records, null, &record);
+            iez(&record);
+        }
+    }
     /// <summary>
     /// Allocates a GCHandle for t and stores it in the first int. The handle keeps t alive until it
     /// is freed, so each call must be paired with exactly one release.
@@ -685,6 +721,129 @@ internal static partial class Module1
     /// </summary>
     [SecuritySafeCritical]
     unsafe internal static UserRecordMemento ifa(qn* @this) { var handleValue = *(int*)@this; GCHandle handle = (GCHandle) (IntPtr) handleValue; return (UserRecordMemento) handle.Target; }
+
+    /// <summary>
+    /// Called by the user record's CreateMemento (native), and by CreateUserRecordMementos and for
+    /// its own children: builds the record's memento, its data (ReadUserRecordData) and its
+    /// children's, in the handle at memento (ifa reads it, iez frees it), through the user
+    /// records' native getters.
+    /// </summary>
+    unsafe internal static void CreateUserRecordMemento(GUserRecords* records, GRecord* record, qn* memento)
+    {
+        var result = new UserRecordMemento
+        {
+            TreeName = new string(GUserRecord__GetTreeName(records, record)),
+            Notes = new string(GUserRecord__GetNotes(records, record)),
+            FullName = new string(GUserRecord__GetFullName(records, record)),
+            GRUID = new string(GUserRecord__GetGRUID(records, record)),
+            Color = GUserRecord__GetColor(records, record),
+            IsVirtual = GUserRecord__IsVirtual(records, record),
+            Data = ReadUserRecordData(records, record),
+            ChildRecords = new List<UserRecordMemento>()
+        };
+        int children = GUserRecord__GetChildCount(records, record);
+        for (int i = 0; i < children; i++)
+        {
+            qn child;
+            CreateUserRecordMemento(records, GUserRecord__GetChild(records, record, i), &child);
+            result.ChildRecords.Add(ifa(&child));
+            iez(&child);
+        }
+        AllocMementoHandle(memento, result);
+    }
+
+    /// <summary>
+    /// Called by the user record's SetMemento (native), and by ApplyUserRecordMementos and for its
+    /// own children: adds the record of the memento in the handle at memento (ifa) under parent
+    /// (none: at the top) with its GRUID, then its values, data (WriteUserRecordData) and children.
+    /// </summary>
+    unsafe internal static void ApplyUserRecordMemento(GUserRecords* records, GRecord* parent, qn* memento)
+    {
+        UserRecordMemento source = ifa(memento);
+        GRecord* record;
+        fixed (char* gruid = source.GRUID ?? "", treeName = source.TreeName ?? "", notes = source.Notes ?? "", fullName = source.FullName ?? "")
+        {
+            record = GUserRecords__Add(records, parent, gruid);
+            GUserRecord__SetNames(records, record, treeName, fullName, notes);
+        }
+        GUserRecord__SetColor(records, record, source.Color);
+        GUserRecord__SetVirtual(records, record, source.IsVirtual);
+        WriteUserRecordData(records, record, source.Data);
+        foreach (UserRecordMemento item in source.ChildRecords ?? new List<UserRecordMemento>())
+        {
+            qn child;
+            AllocMementoHandle(&child, item);
+            ApplyUserRecordMemento(records, record, &child);
+            iez(&child);
+        }
+    }
+
+    /// <summary>
+    /// A user record's data values as their mementos, of the kind GUserRecord__GetDataType gives
+    /// (0 point, 1 range, 2 text, 3 integer, 4 logical, 5 discrete).
+    /// </summary>
+    unsafe internal static List<DataMemento> ReadUserRecordData(GUserRecords* records, GRecord* record)
+    {
+        var result = new List<DataMemento>();
+        int count = GUserRecord__GetDataCount(records, record);
+        for (int i = 0; i < count; i++)
+        {
+            double low, high;
+            GUserRecord__GetDataRange(records, record, i, &low, &high);
+            DataMemento data;
+            switch (GUserRecord__GetDataType(records, record, i))
+            {
+                case 0: data = new PointDataMemento { Value = (float)low }; break;
+                case 1: data = new RangeDataMemento { Low = (float)low, High = (float)high }; break;
+                case 2: data = new TextDataMemento { Value = new string(GUserRecord__GetDataText(records, record, i)) }; break;
+                case 3: data = new IntegerDataMemento { Value = (int)low }; break;
+                case 4: data = new LogicalDataMemento { Value = low != 0 }; break;
+                default:
+                    var discrete = new DiscreteDataMemento { Value = new string(GUserRecord__GetDataText(records, record, i)), Values = new List<string>() };
+                    int values = GUserRecord__GetDataValueCount(records, record, i);
+                    for (int v = 0; v < values; v++)
+                    {
+                        discrete.Values.Add(new string(GUserRecord__GetDataValue(records, record, i, v)));
+                    }
+                    data = discrete;
+                    break;
+            }
+            data.Name = new string(GUserRecord__GetDataName(records, record, i));
+            result.Add(data);
+        }
+        return result;
+    }
+
+    /// <summary>
+    /// Sets a user record's data values from their mementos, each by its property's name, in the
+    /// kinds ReadUserRecordData reads (a point as a range of one value; a discrete value's
+    /// choices added after it).
+    /// </summary>
+    unsafe internal static void WriteUserRecordData(GUserRecords* records, GRecord* record, List<DataMemento> data)
+    {
+        foreach (DataMemento item in data ?? new List<DataMemento>())
+        {
+            fixed (char* name = item.Name ?? "")
+            {
+                if (item is PointDataMemento point) GUserRecord__SetDataRange(records, record, name, 0, point.Value, point.Value);
+                else if (item is RangeDataMemento range) GUserRecord__SetDataRange(records, record, name, 1, range.Low, range.High);
+                else if (item is IntegerDataMemento integer) GUserRecord__SetDataRange(records, record, name, 3, integer.Value, integer.Value);
+                else if (item is LogicalDataMemento logical) GUserRecord__SetDataRange(records, record, name, 4, logical.Value ? 1 : 0, logical.Value ? 1 : 0);
+                else if (item is TextDataMemento text)
+                {
+                    fixed (char* value = text.Value ?? "") GUserRecord__SetDataText(records, record, name, 2, value);
+                }
+                else if (item is DiscreteDataMemento discrete)
+                {
+                    fixed (char* value = discrete.Value ?? "") GUserRecord__SetDataText(records, record, name, 5, value);
+                    foreach (string choice in discrete.Values ?? new List<string>())
+                    {
+                        fixed (char* value = choice) GUserRecord__AddDataValue(records, record, name, value);
+                    }
+                }
+            }
+        }
+    }
 
     unsafe internal static int ifc(er* @this) => *(int*)((byte*)@this + 8);
     /// <summary>

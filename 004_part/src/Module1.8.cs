@@ -145,6 +145,134 @@ internal partial class Module1
     }
 
     /// <summary>
+    /// Called by the stages' CreateMemento (native: GStage's and its overrides), and by
+    /// CreateProjectMemento: builds the stage's memento, of its kind (GStage__GetType), in the
+    /// handle at memento (iip reads it, ecx frees it). The stage context is at +16 of the stage
+    /// (GetStageContext): its notes at +16 (ihz's) and z-order at +64 (iik). A limit stage adds
+    /// its form, parameter values (m_paramValues, through CreateParameterValueMementos) and limits
+    /// (CreateLimitValueMemento per limit of m_GDList); a graph stage its graph (below); a tree
+    /// (link) stage its expression, m_TreeLink.
+    /// </summary>
+    internal static unsafe void CreateStageMemento(GStage* self, af* memento)
+    {
+        Melrezo.Selection.Project.StageMemento stage;
+        switch (GStage__GetType(self))
+        {
+            case GStage.STAGETYPE.LimitStage:
+                stage = CreateLimitStageMemento((GLimitStage*)self);
+                break;
+            case GStage.STAGETYPE.STAGETYPE_LINK:
+                stage = new Melrezo.Selection.Project.TreeStageMemento { Expression = ReadCString(&((GLinkStage*)self)->m_TreeLink) };
+                break;
+            default:
+                stage = CreateGraphStageMemento((GGraphStage*)self);
+                break;
+        }
+        GStageContext* context = GetStageContext(self);
+        stage.Name = new string(GStageContext__GetName(context));
+        stage.Notes = ReadCString((ATL.ag*)((nint)context + 16));
+        stage.Windowplacement = new string(GStageContext__GetWindowPlacement(context));
+        stage.ZOrder = iik(context);
+        stage.SelectWholeRecords = GStage__GetSelectWholeRecords(self);
+        stage.Enabled = GStage__IsEnabled(self);
+        stage.PassNA = GStage__GetPassNA(self);
+        AllocMementoHandle(memento, stage);
+    }
+
+    /// <summary>
+    /// Called by the stages' Load overrides (native; GStage's own is LoadStage), and by
+    /// ApplyProjectMemento for each stage it adds: applies the memento in the handle at memento
+    /// (iip) to the stage at the places CreateStageMemento reads; the tree stage's expression goes
+    /// through gfh, which also updates the stage's link group.
+    /// </summary>
+    internal static unsafe void ApplyStageMemento(GStage* self, af* memento)
+    {
+        Melrezo.Selection.Project.StageMemento stage = iip(memento);
+        GStageContext* context = GetStageContext(self);
+        fixed (char* name = stage.Name ?? "", placement = stage.Windowplacement ?? "")
+        {
+            GStageContext__SetName(context, name);
+            GStageContext__SetWindowPlacement(context, placement);
+        }
+        WriteCString((ATL.ag*)((nint)context + 16), stage.Notes);
+        iil(context, stage.ZOrder);
+        GStage__SetSelectWholeRecords(self, stage.SelectWholeRecords);
+        GStage__SetEnabled(self, stage.Enabled);
+        GStage__SetPassNA(self, stage.PassNA);
+        if (stage is Melrezo.Selection.Project.LimitStageMemento limitStage)
+        {
+            ApplyLimitStageMemento((GLimitStage*)self, limitStage);
+        }
+        else if (stage is Melrezo.Selection.Project.TreeStageMemento treeStage)
+        {
+            GLinkStage* link = (GLinkStage*)self;
+            WriteCString(&link->m_TreeLink, treeStage.Expression);
+            gfh(link, &link->m_TreeLink);
+        }
+        else if (stage is Melrezo.Selection.Project.GraphStageMemento graphStage)
+        {
+            ApplyGraphStageMemento((GGraphStage*)self, graphStage);
+        }
+    }
+
+    /// <summary>
+    /// A limit stage's part of its memento (for CreateStageMemento): its form, its parameter
+    /// values (m_paramValues, fxs) and one limit value per limit of its list m_GDList (nodes from
+    /// the head at +4 of the list, each node's limit at +8, as the list's SerializeElements stores
+    /// GLimitData pointers).
+    /// </summary>
+    internal static unsafe Melrezo.Selection.Project.LimitStageMemento CreateLimitStageMemento(GLimitStage* stage)
+    {
+        var result = new Melrezo.Selection.Project.LimitStageMemento
+        {
+            Form = new string(GLimitStage__GetForm(stage)),
+            LimitValues = new System.Collections.Generic.List<Melrezo.Selection.Project.LimitValueMemento>()
+        };
+        kk parameters;
+        CreateParameterValueMementos(fxs(stage), &parameters);
+        result.ParameterValues = gcn(&parameters);
+        gcm(&parameters);
+        for (__POSITION* pos = *(__POSITION**)((nint)gcg(stage) + 4); pos != null; pos = *(__POSITION**)pos)
+        {
+            kb limit;
+            CreateLimitValueMemento(*(GLimitData**)((nint)pos + 8), &limit);
+            result.LimitValues.Add(fzz(&limit));
+            fzy(&limit);
+        }
+        return result;
+    }
+
+    /// <summary>
+    /// Applies a limit stage's part of its memento (for ApplyStageMemento): the form, the
+    /// parameter values, and each limit value to the stage's limit of that property, which
+    /// GLimitStage__AddLimit adds when the stage has none.
+    /// </summary>
+    internal static unsafe void ApplyLimitStageMemento(GLimitStage* stage, Melrezo.Selection.Project.LimitStageMemento source)
+    {
+        fixed (char* form = source.Form ?? "")
+        {
+            GLimitStage__SetForm(stage, form);
+        }
+        if (source.ParameterValues != null)
+        {
+            kk parameters;
+            AllocMementoHandle(&parameters, source.ParameterValues);
+            ApplyParameterValueMementos(fxs(stage), &parameters);
+            gcm(&parameters);
+        }
+        foreach (Melrezo.Selection.Project.LimitValueMemento value in source.LimitValues ?? new System.Collections.Generic.List<Melrezo.Selection.Project.LimitValueMemento>())
+        {
+            kb limit;
+            AllocMementoHandle(&limit, value);
+            fixed (char* property = value.Property ?? "")
+            {
+                ApplyLimitValueMemento(GLimitStage__AddLimit(stage, property), &limit);
+            }
+            fzy(&limit);
+        }
+    }
+
+    /// <summary>
     /// Reads or writes nCount fixed-size 52-byte records as raw bytes. A null buffer is only
     /// allowed when nCount is zero; otherwise an invalid-argument exception is thrown.
     /// </summary>

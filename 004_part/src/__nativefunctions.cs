@@ -550,4 +550,380 @@ internal partial class Module1
         exitFunctions.Add((System.IntPtr)func);
         return 0;
     }
+
+    // Project files through 022's mementos (Create.../Apply...Memento, SaveProject, OpenProject): the native values they read and write.
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe ATL.ag* CString__AssignChars(ATL.ag* p0, char* p1);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe __POSITION* CStringList__AddTail(CStringList* p0, char* p1);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int GProject__GetVersion(GProject* p0);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe char* GProject__GetTemplate(GProject* p0);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void GProject__SetTemplate(GProject* p0, char* p1);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern unsafe bool GProject__GetPassNA(GProject* p0);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void GProject__SetPassNA(GProject* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern unsafe bool GProject__GetFailEstimatedRecords(GProject* p0);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void GProject__SetFailEstimatedRecords(GProject* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int GProject__GetResultType(GProject* p0);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void GProject__SetResultType(GProject* p0, int p1);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int GProject__GetResultStage(GProject* p0);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void GProject__SetResultStage(GProject* p0, int p1);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int GProject__GetRankByType(GProject* p0);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void GProject__SetRankByType(GProject* p0, int p1);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int GProject__GetRankByStage(GProject* p0);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void GProject__SetRankByStage(GProject* p0, int p1);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe char* GProject__GetRankByProperty(GProject* p0);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void GProject__SetRankByProperty(GProject* p0, char* p1);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int GProject__GetIndexRankColumn(GProject* p0);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void GProject__SetIndexRankColumn(GProject* p0, int p1);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int GProject__GetRankOrder(GProject* p0);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void GProject__SetRankOrder(GProject* p0, int p1);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void GProject__RemoveAllStages(GProject* p0);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe GStage* GProject__AddStage(GProject* p0, GStage.STAGETYPE p1, [MarshalAs(UnmanagedType.U1)] bool p2);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe DatabaseInfo* GProjectDatabase__GetDatabaseInfo(GProjectDatabase* p0);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe GProjectParameterValues* GProjectDatabase__GetParameterValues(GProjectDatabase* p0);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe GUserRecords* GProjectDatabase__GetUserRecords(GProjectDatabase* p0, char* p1);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe TableInfo* DatabaseInfo__GetTable(DatabaseInfo* p0, char* p1);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe char* TableInfo__GetReferenceRecord(TableInfo* p0);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void TableInfo__SetReferenceRecord(TableInfo* p0, char* p1);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int TableInfo__GetCompareRecordCount(TableInfo* p0);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe char* TableInfo__GetCompareRecord(TableInfo* p0, int p1);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void TableInfo__RemoveAllCompareRecords(TableInfo* p0);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void TableInfo__AddCompareRecord(TableInfo* p0, char* p1);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe char* GStageContext__GetName(GStageContext* p0);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void GStageContext__SetName(GStageContext* p0, char* p1);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe char* GStageContext__GetWindowPlacement(GStageContext* p0);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void GStageContext__SetWindowPlacement(GStageContext* p0, char* p1);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe GStage.STAGETYPE GStage__GetType(GStage* p0);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern unsafe bool GStage__GetSelectWholeRecords(GStage* p0);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void GStage__SetSelectWholeRecords(GStage* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern unsafe bool GStage__IsEnabled(GStage* p0);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void GStage__SetEnabled(GStage* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern unsafe bool GStage__GetPassNA(GStage* p0);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void GStage__SetPassNA(GStage* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe char* GLimitStage__GetForm(GLimitStage* p0);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void GLimitStage__SetForm(GLimitStage* p0, char* p1);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe GLimitData* GLimitStage__AddLimit(GLimitStage* p0, char* p1);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe GExpression.Type GLimitData__GetType(GLimitData* p0);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe char* GLimitData__GetProperty(GLimitData* p0);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int GLimitDataDiscrete__GetCount(GLimitData* p0);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe char* GLimitDataDiscrete__GetValue(GLimitData* p0, int p1);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void GLimitDataDiscrete__RemoveAll(GLimitData* p0);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void GLimitDataDiscrete__Add(GLimitData* p0, char* p1);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern unsafe bool GGraphStage__IsBarGraph(GGraphStage* p0);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern unsafe bool GBubbleGraphStage__GetShowEnvelopes(GBubbleGraphStage* p0);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void GBubbleGraphStage__SetShowEnvelopes(GBubbleGraphStage* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int GBubbleGraphStage__GetOnTopCount(GBubbleGraphStage* p0);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe char* GBubbleGraphStage__GetOnTopRecord(GBubbleGraphStage* p0, int p1);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void GBubbleGraphStage__SetOnTop(GBubbleGraphStage* p0, char* p1);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe char* StageAxisDefinition__GetName(StageAxisDefinition* p0);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void StageAxisDefinition__SetName(StageAxisDefinition* p0, char* p1);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe char* StageAxisDefinition__GetFunctionObjective(StageAxisDefinition* p0);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void StageAxisDefinition__SetFunctionObjective(StageAxisDefinition* p0, char* p1);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe char* StageAxisDefinition__GetExpression(StageAxisDefinition* p0);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void StageAxisDefinition__SetExpression(StageAxisDefinition* p0, char* p1);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern unsafe bool StageAxisDefinition__GetAbsoluteValues(StageAxisDefinition* p0);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void StageAxisDefinition__SetAbsoluteValues(StageAxisDefinition* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern unsafe bool StageAxisDefinition__GetLogAxis(StageAxisDefinition* p0);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void StageAxisDefinition__SetLogAxis(StageAxisDefinition* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void StageAxisDefinition__GetRange(StageAxisDefinition* p0, double* p1, double* p2);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void StageAxisDefinition__SetRange(StageAxisDefinition* p0, double p1, double p2);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe GParameterValues* StageAxisDefinition__GetParameterValues(StageAxisDefinition* p0);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int GSelections__GetCount(GSelections* p0);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe GSelection* GSelections__GetAt(GSelections* p0, int p1);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void GSelections__RemoveAll(GSelections* p0);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe GSelection* GSelections__Add(GSelections* p0, int p1);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int GSelection__GetKind(GSelection* p0);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern unsafe bool GSelection__IsEnabled(GSelection* p0);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void GSelection__SetEnabled(GSelection* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void GBoxSelection__GetBox(GBoxSelection* p0, double* p1, double* p2, double* p3, double* p4, bool* p5, bool* p6);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void GBoxSelection__SetBox(GBoxSelection* p0, double p1, double p2, double p3, double p4, [MarshalAs(UnmanagedType.U1)] bool p5, [MarshalAs(UnmanagedType.U1)] bool p6);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void GBarBoxSelection__GetRange(GBarBoxSelection* p0, double* p1, double* p2);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe char* GBarBoxSelection__GetBarLow(GBarBoxSelection* p0);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe char* GBarBoxSelection__GetBarHigh(GBarBoxSelection* p0);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void GBarBoxSelection__SetRange(GBarBoxSelection* p0, double p1, double p2, char* p3, char* p4);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int GPickSelection__GetCount(GPickSelection* p0);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe char* GPickSelection__GetXValue(GPickSelection* p0, int p1);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe char* GPickSelection__GetYValue(GPickSelection* p0, int p1);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void GPickSelection__Add(GPickSelection* p0, char* p1, char* p2);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int GParameterValues__GetCount(GParameterValues* p0);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe char* GParameterValues__GetName(GParameterValues* p0, int p1);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe double GParameterValues__GetValue(GParameterValues* p0, int p1);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe char* GParameterValues__GetNamedValue(GParameterValues* p0, int p1);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void GParameterValues__SetValue(GParameterValues* p0, char* p1, double p2, char* p3);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int GUserRecords__GetCount(GUserRecords* p0);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe GRecord* GUserRecords__GetAt(GUserRecords* p0, int p1);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void GUserRecords__RemoveAll(GUserRecords* p0);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe GRecord* GUserRecords__Add(GUserRecords* p0, GRecord* p1, char* p2);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe char* GUserRecord__GetTreeName(GUserRecords* p0, GRecord* p1);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe char* GUserRecord__GetNotes(GUserRecords* p0, GRecord* p1);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe char* GUserRecord__GetFullName(GUserRecords* p0, GRecord* p1);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe char* GUserRecord__GetGRUID(GUserRecords* p0, GRecord* p1);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int GUserRecord__GetColor(GUserRecords* p0, GRecord* p1);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern unsafe bool GUserRecord__IsVirtual(GUserRecords* p0, GRecord* p1);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void GUserRecord__SetNames(GUserRecords* p0, GRecord* p1, char* p2, char* p3, char* p4);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void GUserRecord__SetColor(GUserRecords* p0, GRecord* p1, int p2);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void GUserRecord__SetVirtual(GUserRecords* p0, GRecord* p1, [MarshalAs(UnmanagedType.U1)] bool p2);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int GUserRecord__GetChildCount(GUserRecords* p0, GRecord* p1);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe GRecord* GUserRecord__GetChild(GUserRecords* p0, GRecord* p1, int p2);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int GUserRecord__GetDataCount(GUserRecords* p0, GRecord* p1);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe char* GUserRecord__GetDataName(GUserRecords* p0, GRecord* p1, int p2);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int GUserRecord__GetDataType(GUserRecords* p0, GRecord* p1, int p2);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void GUserRecord__GetDataRange(GUserRecords* p0, GRecord* p1, int p2, double* p3, double* p4);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe char* GUserRecord__GetDataText(GUserRecords* p0, GRecord* p1, int p2);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int GUserRecord__GetDataValueCount(GUserRecords* p0, GRecord* p1, int p2);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe char* GUserRecord__GetDataValue(GUserRecords* p0, GRecord* p1, int p2, int p3);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void GUserRecord__SetDataRange(GUserRecords* p0, GRecord* p1, char* p2, int p3, double p4, double p5);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void GUserRecord__SetDataText(GUserRecords* p0, GRecord* p1, char* p2, int p3, char* p4);
+    [DllImport("Part004.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void GUserRecord__AddDataValue(GUserRecords* p0, GRecord* p1, char* p2, char* p3);
 }
