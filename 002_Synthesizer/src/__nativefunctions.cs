@@ -7446,4 +7446,146 @@ internal partial class Module1
     internal static int fFiddleFactor;
     // Addresses of the native list-view comparison callbacks passed with LVM_SORTITEMS(EX).
     internal static int attributeSortCallback, CompareItemsCallback;
+
+    // Chart selection properties: the box selection, line style, stage axis and index line that
+    // the dialog's classes (BoxSelectionWrapper, StyledSelectionWrapper, StageAxisDefinitionWrapper,
+    // IndexLineWrapper) read and write, and the drag line's selection.
+    [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern unsafe bool IsBoxSelectionEnabled(IBoxSelection* p0);
+
+    [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void SetBoxSelectionEnabled(IBoxSelection* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
+
+    [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe GRangeD* GetBoxSelectionXRange(IBoxSelection* p0, GRangeD* p1);
+
+    [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void SetBoxSelectionXRange(IBoxSelection* p0, GRangeD* p1);
+
+    [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe GRangeD* GetBoxSelectionYRange(IBoxSelection* p0, GRangeD* p1);
+
+    [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void SetBoxSelectionYRange(IBoxSelection* p0, GRangeD* p1);
+
+    [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe uint GetSelectionLineColour(GSelection* p0);
+
+    [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe float GetSelectionLineWidth(GSelection* p0);
+
+    [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int GetSelectionLineDash(GSelection* p0);
+
+    [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void SetSelectionLineStyle(GSelection* p0, uint p1, float p2, int p3);
+
+    [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void SetSelectionEnabled(GSelection* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
+
+    [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe sbyte* GetStageAxisName(StageAxisDefinition* p0);
+
+    [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int GetStageAxisType(StageAxisDefinition* p0);
+
+    [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern unsafe bool IsStageAxisContinuous(StageAxisDefinition* p0);
+
+    [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern unsafe bool IsStageAxisLog(StageAxisDefinition* p0);
+
+    [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int GetStageAxisOptionCount(StageAxisDefinition* p0);
+
+    [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe sbyte* GetStageAxisOption(StageAxisDefinition* p0, int p1);
+
+    [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe double GetStageAxisHighLimit(StageAxisDefinition* p0);
+
+    [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe double GetStageAxisLowLimit(StageAxisDefinition* p0);
+
+    [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe double ConvertStageAxisToRelative(StageAxisDefinition* p0, double p1);
+
+    [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe double ConvertStageAxisToAbsolute(StageAxisDefinition* p0, double p1);
+
+    [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe GLineSelection* GetDragLineSelection(GDragLine* p0);
+
+    [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe GPointD* GetIndexLinePoint(GLineSelection* p0, GPointD* p1);
+
+    [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void SetIndexLinePoint(GLineSelection* p0, GPointD* p1);
+
+    [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void SetIndexLineSlope(GLineSelection* p0, double p1);
+
+    [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern unsafe bool IsIndexLineMaximized(GLineSelection* p0);
+
+    [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void SetIndexLineMaximized(GLineSelection* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
 }

@@ -1858,7 +1858,7 @@ internal unsafe struct GPropertySheet
 internal unsafe struct GPropertyView
 {
 }
-[StructLayout(LayoutKind.Sequential, Size = 4)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal unsafe struct GRangeD
 {
 }
