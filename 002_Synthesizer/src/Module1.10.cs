@@ -633,6 +633,65 @@ internal partial class Module1
             SetDelegateProxy((DelegateHandle*)b, new GDragBox.delegate_proxy_type(pNativeTarget));
         return GetDelegateProxy((DelegateHandle*)b);
     }
+    /// <summary>
+    /// Called by the bar box's properties command (native), with the chart window the box lies on
+    /// and the handles and delegate map the box keeps, which it passes as their offsets in the box
+    /// are not known here. The box's selection (at 104, as GetBoxSelection reads it) and its
+    /// stage's axes go to ShowBoxProperties; the bar box is taken to be a GDragBox at the same
+    /// address, whose delegate proxy and OnSettingsChanged it uses.
+    /// </summary>
+    internal unsafe static void ShowBarBoxProperties(GDragBarBox* a, WindowBase* chart, BoxViewModelHandle* boxSettings, LineFormatHandle* lineFormat, StyledSelectionHandle* styledSelection, BoxSelectionHandle* boxSelection, AxisDefinitionHandle* xAxis, AxisDefinitionHandle* yAxis, ManagedHandle* lineStyle, DelegateMapEntry* delegateMap)
+    {
+        std.yj axes;
+        GetAxisDefinitions(a, &axes);
+        ShowBoxProperties((GDragBox*)a, GetBoxSelection(a), *(GSelection**)((byte*)a + 104), &axes, chart, boxSettings, lineFormat, styledSelection, boxSelection, xAxis, yAxis, lineStyle, delegateMap);
+    }
+    /// <summary>
+    /// Called by the bubble box's properties command (native), as ShowBarBoxProperties is by the
+    /// bar box's.
+    /// </summary>
+    internal unsafe static void ShowBubbleBoxProperties(GDragBubbleBox* a, WindowBase* chart, BoxViewModelHandle* boxSettings, LineFormatHandle* lineFormat, StyledSelectionHandle* styledSelection, BoxSelectionHandle* boxSelection, AxisDefinitionHandle* xAxis, AxisDefinitionHandle* yAxis, ManagedHandle* lineStyle, DelegateMapEntry* delegateMap)
+    {
+        std.yj axes;
+        GetAxisDefinitions(a, &axes);
+        ShowBoxProperties((GDragBox*)a, GetBoxSelection(a), *(GSelection**)((byte*)a + 104), &axes, chart, boxSettings, lineFormat, styledSelection, boxSelection, xAxis, yAxis, lineStyle, delegateMap);
+    }
+    /// <summary>
+    /// The box properties of ShowBarBoxProperties and ShowBubbleBoxProperties. Fills the box's
+    /// handles: the wrappers over its selection and its stage's axes (the pair holds the X axis,
+    /// then the Y axis), the selection's line style as the dialog opens, and the box settings and
+    /// line format tabs over them; the handles the first commit has no allocating helper for are
+    /// allocated here with their targets, and the native side frees them with their Free helpers.
+    /// The dialog's Apply and the tabs' changes (applying them clears HasChanges, also on OK) reach
+    /// OnSettingsChanged through the box's delegate proxy.
+    /// </summary>
+    internal unsafe static void ShowBoxProperties(GDragBox* a, IBoxSelection* selection, GSelection* styled, std.yj* axes, WindowBase* chart, BoxViewModelHandle* boxSettings, LineFormatHandle* lineFormat, StyledSelectionHandle* styledSelection, BoxSelectionHandle* boxSelection, AxisDefinitionHandle* xAxis, AxisDefinitionHandle* yAxis, ManagedHandle* lineStyle, DelegateMapEntry* delegateMap)
+    {
+        InitBoxSelectionHandle(boxSelection, new BoxSelectionWrapper(selection));
+        InitAxisDefinitionHandle(xAxis, new StageAxisDefinitionWrapper(*(StageAxisDefinition**)axes));
+        InitAxisDefinitionHandle(yAxis, new StageAxisDefinitionWrapper(*(StageAxisDefinition**)((byte*)axes + 4)));
+        SetBoxViewModel(boxSettings, new BoxSettingsViewModel(GetManagedBoxSelection(boxSelection), GetAxisDefinition(xAxis), GetAxisDefinition(yAxis)));
+        InitStyledSelectionHandle(styledSelection, new StyledSelectionWrapper(styled));
+        InitManagedHandle(lineStyle, GetStyledSelection(styledSelection).Style);
+        SetLineFormat(lineFormat, new LineFormatViewModel(GetStyledSelection(styledSelection)));
+        LinePropertiesDialogViewModel viewModel = new LinePropertiesDialogViewModel(new Melrezo.CES.Windows.ISelectionItemViewModel[] { GetBoxViewModel(boxSettings), GetLineFormat(lineFormat) });
+        GDragBox.delegate_proxy_type proxy = GetOrCreateDelegateProxy(delegateMap, a);
+        viewModel.Apply += proxy.OnSettingsChanged;
+        GetBoxViewModel(boxSettings).PropertyChanged += proxy.OnSettingsChanged;
+        GetLineFormat(lineFormat).PropertyChanged += proxy.OnSettingsChanged;
+        ShowLinePropertiesDialog(viewModel, Melrezo.TranslationFramework.SelectionFormat.BOX_PROPERTIES, chart);
+    }
+    /// <summary>
+    /// Opens a selection's properties dialog over its view model, modal and owned by the chart's
+    /// window (its window handle at 32, as in every MFC window), as GSynthesizer.ShowWizard opens
+    /// the wizard.
+    /// </summary>
+    internal unsafe static void ShowLinePropertiesDialog(LinePropertiesDialogViewModel viewModel, string title, WindowBase* chart)
+    {
+        LinePropertiesDialog window = new LinePropertiesDialog { DataContext = viewModel, Title = title };
+        new System.Windows.Interop.WindowInteropHelper(window).Owner = new IntPtr(*(int*)((byte*)chart + 32));
+        window.ShowDialog();
+    }
     [System.Security.SecuritySafeCritical]
     [System.Diagnostics.DebuggerStepThrough]
     internal unsafe static BoxViewModelHandle* InitBoxViewModelHandle(BoxViewModelHandle* a)
@@ -719,6 +778,13 @@ internal partial class Module1
         System.Runtime.InteropServices.GCHandle c = (System.Runtime.InteropServices.GCHandle)b;
         return (Melrezo.CES.Windows.Charting.LineFormatViewModel)c.Target;
     }
+    internal unsafe static StyledSelectionHandle* InitStyledSelectionHandle(StyledSelectionHandle* a, Melrezo.CES.Windows.Charting.IStyledSelection t)
+    {
+        // Like InitManagedHandle, the handle is allocated with its target.
+        System.IntPtr b = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(t);
+        *(Int32*)a = (int)b.ToPointer();
+        return a;
+    }
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
     internal unsafe static void FreeStyledSelectionHandle(StyledSelectionHandle* a)
@@ -735,6 +801,13 @@ internal partial class Module1
         System.Runtime.InteropServices.GCHandle c = (System.Runtime.InteropServices.GCHandle)b;
         return (Melrezo.CES.Windows.Charting.IStyledSelection)c.Target;
     }
+    internal unsafe static BoxSelectionHandle* InitBoxSelectionHandle(BoxSelectionHandle* a, Melrezo.Selection.IBoxSelection t)
+    {
+        // Like InitManagedHandle, the handle is allocated with its target.
+        System.IntPtr b = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(t);
+        *(Int32*)a = (int)b.ToPointer();
+        return a;
+    }
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
     internal unsafe static void FreeBoxSelectionHandle(BoxSelectionHandle* a)
@@ -750,6 +823,13 @@ internal partial class Module1
         IntPtr b = new System.IntPtr((int)(*(Int32*)a));
         System.Runtime.InteropServices.GCHandle c = (System.Runtime.InteropServices.GCHandle)b;
         return (Melrezo.Selection.IBoxSelection)c.Target;
+    }
+    internal unsafe static AxisDefinitionHandle* InitAxisDefinitionHandle(AxisDefinitionHandle* a, Melrezo.CES.Windows.Charting.IStageAxisDefinition t)
+    {
+        // Like InitManagedHandle, the handle is allocated with its target.
+        System.IntPtr b = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(t);
+        *(Int32*)a = (int)b.ToPointer();
+        return a;
     }
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]

@@ -122,6 +122,36 @@ partial class Module1
 		return Module1.GetDelegateHandleTarget(handle);
 	}
 
+	/// <summary>
+	/// Called by the index line's properties command (native), with the chart window the line lies
+	/// on and the handles and delegate map the line keeps, which it passes as their offsets in the
+	/// line are not known here. Fills them as ShowBoxProperties fills a box's: the wrappers over the
+	/// line's selection and its stage's axes (the stage from adeg, its X axis from achk and its Y
+	/// axis from achh, as for the boxes), the selection's line style as the dialog opens, and the
+	/// index settings and line format tabs over them; the handles the first commit has no allocating
+	/// helper for are allocated here with their targets, and the native side frees them with their
+	/// Free helpers. The dialog's Apply and the tabs' changes reach HandleDragLineEvent through the
+	/// line's delegate proxy.
+	/// </summary>
+	internal static unsafe void ShowIndexLineProperties(GDragLine* self, WindowBase* chart, IndexSettingsHandle* indexSettings, LineSettingsHandle* lineSettings, LineFormatHandle* lineFormat, StyledSelectionHandle* styledSelection, AxisDefinitionHandle* xAxis, AxisDefinitionHandle* yAxis, ManagedHandle* lineStyle, msclr.delegate_map.@internal.lt* delegateMap)
+	{
+		GLineSelection* selection = Module1.GetDragLineSelection(self);
+		int stage = Module1.adeg((int)selection);
+		Module1.InitLineSettingsHandle(lineSettings, new IndexLineWrapper(selection));
+		Module1.InitAxisDefinitionHandle(xAxis, new StageAxisDefinitionWrapper(Module1.achk(stage)));
+		Module1.InitAxisDefinitionHandle(yAxis, new StageAxisDefinitionWrapper(Module1.achh(stage)));
+		Module1.SetIndexSettingsHandleTarget(indexSettings, new IndexSettingsViewModel(Module1.GetIndexLineSettings(lineSettings), Module1.GetAxisDefinition(xAxis), Module1.GetAxisDefinition(yAxis)));
+		Module1.InitStyledSelectionHandle(styledSelection, new StyledSelectionWrapper((GSelection*)selection));
+		Module1.InitManagedHandle(lineStyle, Module1.GetStyledSelection(styledSelection).Style);
+		Module1.SetLineFormat(lineFormat, new LineFormatViewModel(Module1.GetStyledSelection(styledSelection)));
+		LinePropertiesDialogViewModel viewModel = new LinePropertiesDialogViewModel(new Melrezo.CES.Windows.ISelectionItemViewModel[] { Module1.GetIndexSettingsFromHandle(indexSettings), Module1.GetLineFormat(lineFormat) });
+		GDragLine.delegate_proxy_type proxy = Module1.GetOrCreateDelegateProxy(delegateMap, self);
+		viewModel.Apply += proxy.HandleDragLineEvent;
+		Module1.GetIndexSettingsFromHandle(indexSettings).PropertyChanged += proxy.HandleDragLineEvent;
+		Module1.GetLineFormat(lineFormat).PropertyChanged += proxy.HandleDragLineEvent;
+		Module1.ShowLinePropertiesDialog(viewModel, Melrezo.TranslationFramework.SelectionFormat.LINE_PROPERTIES, chart);
+	}
+
 	[System.Security.SecuritySafeCritical]
 	[DebuggerStepThrough]
 	internal unsafe static IndexSettingsHandle* AllocIndexSettingsHandle(IndexSettingsHandle* handle)
@@ -169,6 +199,14 @@ partial class Module1
 		IntPtr value = new IntPtr((int)(*(int*)handle));
 		System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
 		return (IndexSettingsViewModel)gcHandle.Target;
+	}
+
+	internal unsafe static LineSettingsHandle* InitLineSettingsHandle(LineSettingsHandle* handle, IIndexLineSettings t)
+	{
+		// Like InitManagedHandle, the handle is allocated with its target.
+		IntPtr intPtr = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(t);
+		*(int*)handle = (int)intPtr.ToPointer();
+		return handle;
 	}
 
 	[System.Security.SecurityCritical]
