@@ -104,9 +104,8 @@ internal partial struct GSelectionReportView
 	}
 }
 
-// The first commit holds no managed handler of these four; their proxies carry the native target
-// for the delegate map and are detached with it. The two dialogs' proxies hand their browser
-// pages' events to the handlers beside the home page's in Module1.Managed.cs.
+// These four hand their events (the dialogs' browser pages', the index finder's objective, the
+// header's click) to their handlers beside the home page's in Module1.Managed.cs.
 
 internal partial struct GConstraintFinderDialog
 {
