@@ -2624,12 +2624,12 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The managed part of GWPFDialogImpl's constructor (native), given the dialog's window. The
-    /// impl's 20 bytes are inferred from WPFDialogImplShowModal and acw, which read the window at
-    /// +8, and from the roots acu frees: the delegate map first, as msclr's maps are declared (its
-    /// vtable, which the native part sets, and its proxy root at +4), then the window, interop
-    /// helper and HwndSource roots at +8, +12 and +16. The window's Loaded reaches acw through the
-    /// proxy, so the dialog's messages pass through WPFDialogWndProcHook once it has its handle.
+    /// The managed part of GWPFDialogImpl's constructor, which calls it with the dialog's window.
+    /// Only the window's root at +8 is fixed (WPFDialogImplShowModal and acw read it); the delegate
+    /// map first (its vtable, which the native part sets, and its proxy root at +4) and the interop
+    /// helper and HwndSource roots at +12 and +16 are inferred from the impl's 20 bytes and msclr's
+    /// map layout. The window's Loaded reaches acw through the proxy, so the dialog's messages pass
+    /// through WPFDialogWndProcHook once it has its handle.
     /// </summary>
     internal unsafe static GWPFDialogImpl* WPFDialogImplConstruct(GWPFDialogImpl* e, System.Windows.Window window)
     {

@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 
 // The C++/CLI runtime support and small managed helpers that this module's code calls and the first
 // commit lacks: the managed atexit list, the native operator delete as the helpers call it, the
-// stage header view over its view model and the window that hosts the database dialogs' browser pages.
+// stage header view over its view model and the window that hosts the database dialogs' and the home page view's browser pages.
 
 internal partial class Module1
 {
@@ -120,8 +120,8 @@ internal class StageHeaderView : System.Windows.Controls.ContentControl
 }
 
 /// <summary>
-/// Hosts a dialog's browser page in the native dialog: the browser window is made a child of the
-/// dialog once the dialog can be positioned, sized with it and closed with it.
+/// Hosts a dialog's (or the home page view's) browser page in its native window: the browser
+/// window is made a child of the window once it can be positioned, sized with it and closed with it.
 /// </summary>
 internal class DatabaseChildWindow
 {
