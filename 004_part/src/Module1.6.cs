@@ -991,8 +991,8 @@ internal partial class Module1
 
     /// <summary>
     /// Called by GProject::SetMemento (native), and by OpenProject below: applies the memento in
-    /// the handle at memento (read with hkj) to the project: the summary strings at +116 to +128
-    /// and the file path at +132 (hkc's), the project's settings, then the database's memento
+    /// the handle at memento (read with hkj) to the project: the summary strings at +116 to +128,
+    /// the project's settings, then the database's memento
     /// to the project database's DatabaseInfo (ApplyDatabaseMemento), from which the native caller
     /// opens the database, and last one new stage per stage memento, of the memento's kind
     /// (GProject__AddStage), filled by ApplyStageMemento.
@@ -1004,7 +1004,6 @@ internal partial class Module1
         WriteCString((ATL.ag*)((byte*)self + 120), project.Author);
         WriteCString((ATL.ag*)((byte*)self + 124), project.Company);
         WriteCString((ATL.ag*)((byte*)self + 128), project.Notes);
-        WriteCString((ATL.ag*)((byte*)self + 132), project.FileName);
         fixed (char* template = project.Template ?? "", rankByProperty = project.RankByProperty ?? "")
         {
             GProject__SetTemplate(self, template);
@@ -1056,7 +1055,8 @@ internal partial class Module1
     /// <summary>
     /// Called by the project's open command (native, GProject::Open) with the file's path: reads
     /// the file through 016's MementoFile, upgraded by 022's project-file transforms in their
-    /// order, and applies the memento to the project (ApplyProjectMemento), its file name with it.
+    /// order, applies the memento to the project (ApplyProjectMemento) and sets the project's file
+    /// path at +132 (hkc's) to the file's.
     /// </summary>
     internal unsafe static void OpenProject(GProject* self, char* fileName)
     {
@@ -1068,6 +1068,7 @@ internal partial class Module1
         AllocMementoHandle(&memento, project);
         ApplyProjectMemento(self, &memento);
         hki(&memento);
+        WriteCString((ATL.ag*)((byte*)self + 132), path);
     }
 
     /// <summary>

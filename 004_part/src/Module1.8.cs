@@ -150,8 +150,8 @@ internal partial class Module1
     /// handle at memento (iip reads it, ecx frees it). The stage context is at +16 of the stage
     /// (GetStageContext): its notes at +16 (ihz's) and z-order at +64 (iik). A limit stage adds
     /// its form, parameter values (m_paramValues, through CreateParameterValueMementos) and limits
-    /// (CreateLimitValueMemento per limit of m_GDList); a graph stage its graph (below); a tree
-    /// (link) stage its expression, m_TreeLink.
+    /// (CreateLimitValueMemento per limit of m_GDList, but an unset logical one); a graph stage its
+    /// graph (below); a tree (link) stage its expression, m_TreeLink.
     /// </summary>
     internal static unsafe void CreateStageMemento(GStage* self, af* memento)
     {
@@ -180,10 +180,11 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Called by the stages' Load overrides (native; GStage's own is LoadStage), and by
-    /// ApplyProjectMemento for each stage it adds: applies the memento in the handle at memento
-    /// (iip) to the stage at the places CreateStageMemento reads; the tree stage's expression goes
-    /// through gfh, which also updates the stage's link group.
+    /// Called by the stages' Load overrides (native; GStage's own is LoadStage, which frees the
+    /// handle), and by ApplyProjectMemento for each stage it adds: applies the memento in the
+    /// handle at memento (iip) to the stage at the places CreateStageMemento reads, leaving the
+    /// handle to its caller; the tree stage's expression goes through gfh, which also updates the
+    /// stage's link group.
     /// </summary>
     internal static unsafe void ApplyStageMemento(GStage* self, af* memento)
     {
@@ -234,8 +235,20 @@ internal partial class Module1
         gcm(&parameters);
         for (__POSITION* pos = *(__POSITION**)((nint)gcg(stage) + 4); pos != null; pos = *(__POSITION**)pos)
         {
+            GLimitData* data = *(GLimitData**)((nint)pos + 8);
+            // A logical limit's memento holds only its value, which opens as set: an unset one is
+            // not saved.
+            bool value, valueSet;
+            if (GLimitData__GetType(data) == GExpression.Type.logicalType)
+            {
+                fzd((GLimitDataLogical*)data, &value, &valueSet);
+                if (!valueSet)
+                {
+                    continue;
+                }
+            }
             kb limit;
-            CreateLimitValueMemento(*(GLimitData**)((nint)pos + 8), &limit);
+            CreateLimitValueMemento(data, &limit);
             result.LimitValues.Add(fzz(&limit));
             fzy(&limit);
         }
