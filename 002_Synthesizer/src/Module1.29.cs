@@ -221,7 +221,7 @@ unsafe partial class Module1
                 }
                 for (GBoxSelection* box = GetFirstBoxSelection(context); box != null; box = GetNextBoxSelection(context, box))
                 {
-                    graphStage.Constraints.Add(new Constraint { XAxisAttribute = graphStage.XAxisTitle, YAxisAttribute = graphStage.YAxisTitle, XSelection = new string(GetBoxSelectionXRange(box)), YSelection = new string(GetBoxSelectionYRange(box)) });
+                    graphStage.Constraints.Add(new Constraint { XAxisAttribute = graphStage.XAxisTitle, YAxisAttribute = graphStage.YAxisTitle, XSelection = new string(GetBoxSelectionXRangeText(box)), YSelection = new string(GetBoxSelectionYRangeText(box)) });
                 }
                 GPickSelection* pick = GetPickSelection(context);
                 if (pick != null)
@@ -686,15 +686,15 @@ unsafe partial class Module1
 
     /// <summary>
     /// The report form that CWinFormsView made, from its control's handle at the view's +128; read
-    /// by ShowReport and JoinReportForm (from the view's OnInitialUpdate, native). The cast throws
-    /// if the handle holds another control.
+    /// by ShowReport and JoinReportForm (from the view's OnInitialUpdate, native): null if the
+    /// handle holds another control.
     /// </summary>
     [System.Security.SecuritySafeCritical]
     internal static unsafe SelectionReportForm ziz(Microsoft.VisualC.MFC.aud* control)
     {
         IntPtr pointer = new IntPtr(*(int*)control);
         GCHandle handle = (GCHandle)pointer;
-        return (SelectionReportForm)handle.Target;
+        return handle.Target as SelectionReportForm;
     }
 
     /// <summary>

@@ -29,7 +29,7 @@ internal partial class Module1
     /// <summary>
     /// A limit stage gets one summary attribute per constraint, in the stage's order; a graph stage
     /// one per line selection of its context, showing the selection's limit (or nothing when the
-    /// selection has none).
+    /// selection has none); a tree stage one per folder, showing the number passing in it.
     /// </summary>
     internal static unsafe void AddStageContextToSummary(GSelectionReportView* view, SummaryStage stage, Stage reportStage, GStageContext* stageContext)
     {
@@ -41,6 +41,15 @@ internal partial class Module1
             {
                 var summaryAttribute = new SummaryAttribute(order++, limitCriteria.AttributeName);
                 ApplySummaryCriteria(view, summaryAttribute, limitCriteria);
+                stage.Attributes.Add(summaryAttribute);
+            }
+        }
+        else if (reportStage is LinkStage linkStage)
+        {
+            foreach (LinkCriteria treePath in linkStage.TreePaths)
+            {
+                var summaryAttribute = new SummaryAttribute(order++, treePath.Path);
+                summaryAttribute.MinMaxValues.Add(new SummaryMinMax(SummaryMinMaxValueType.OneValue) { Min = treePath.NumPass.ToString() });
                 stage.Attributes.Add(summaryAttribute);
             }
         }

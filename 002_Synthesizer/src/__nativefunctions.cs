@@ -7721,12 +7721,12 @@ internal partial class Module1
     [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe sbyte* GetBoxSelectionXRange(GBoxSelection* p0);
+    internal static extern unsafe sbyte* GetBoxSelectionXRangeText(GBoxSelection* p0);
 
     [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe sbyte* GetBoxSelectionYRange(GBoxSelection* p0);
+    internal static extern unsafe sbyte* GetBoxSelectionYRangeText(GBoxSelection* p0);
 
     [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]

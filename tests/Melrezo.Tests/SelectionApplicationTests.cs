@@ -2,6 +2,7 @@ extern alias synthesizer;
 
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Melrezo.CES.Windows.Compare;
 using Melrezo.Selection.Compare;
 using Melrezo.Selection.Reporting;
@@ -66,6 +67,17 @@ namespace Melrezo.Tests
         public void ReportPathsLoseTheirDrivePrefix(string path, string expected)
         {
             Assert.Equal(expected, synthesizer::Module1.StripDrivePrefix(null, path));
+        }
+
+        [Fact]
+        public void TreeStageSummaryShowsEachFolderWithItsPassingCount()
+        {
+            var tree = new LinkStage("Tree", 1, 5, 7, "");
+            tree.TreePaths.Add(new LinkCriteria("Metals", 3, null));
+            tree.TreePaths.Add(new LinkCriteria("Polymers", 2, null));
+            SummaryStage summary = synthesizer::Module1.BuildSummaryStage(null, tree, null);
+            Assert.Equal(new[] { "Metals", "Polymers" }, summary.Attributes.Select(a => a.Name));
+            Assert.Equal(new[] { "3", "2" }, summary.Attributes.Select(a => a.MinMaxValues[0].Min));
         }
 
         [Fact]
