@@ -31,6 +31,18 @@ internal partial class Module1 {
       var pin = (System.Runtime.InteropServices.GCHandle)handle;
       return (System.Collections.Generic.List<Melrezo.CES.ITableProperty>)pin.Target;
    }
+
+   /// <summary>
+   /// Called by the table (native) when it takes the dataset's attributes, with the dataset's list
+   /// handle (027's, which its CreateTablePropertyList fills): the table's handle gets its own
+   /// GCHandle to the same list, which frk reads and frj frees, as 002's
+   /// CloneNearnessSettingsHandle copies the nearness settings.
+   /// </summary>
+   internal static unsafe iy* CloneTablePropertyListHandle(iy* a, iy* other) {
+      var source = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)other);
+      *(int*)a = (int)(System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(source.Target);
+      return a;
+   }
    #endregion
 
    #region GEnvelopeData methods

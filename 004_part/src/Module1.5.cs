@@ -532,6 +532,18 @@ internal partial class Module1
     }
 
     /// <summary>
+    /// Called by the nearness data provider (native) when it is made for the find-similar dialog,
+    /// with the dialog's settings handle (002's, which its CreateNearnessSettings and
+    /// ShowNearnessSettings fill): the provider's handle gets its own GCHandle to the user's
+    /// settings, which gmr reads and gmq frees, as 002's CloneNearnessSettingsHandle copies them.
+    /// </summary>
+    internal static unsafe ek* CloneUserNearnessSettingsHandle(ek* handle, ek* other) {
+        GCHandle source = GCHandle.FromIntPtr(new IntPtr(*(int*)other));
+        *(int*)handle = (int)(IntPtr)GCHandle.Alloc(source.Target);
+        return handle;
+    }
+
+    /// <summary>
     /// Passes the pointer on to gmx as the other smart-pointer type without changing it.
     /// </summary>
     internal static unsafe void gms(std.tr1.el* pointer) {
@@ -586,8 +598,8 @@ internal partial class Module1
     /// find-similar dialog, with the handle it fills: the nearness form properties that the
     /// nearness settings window shows, one 010 NearnessFormProperty per attribute of the record's
     /// form as CreateFormProperties makes them, each knowing whether the reference record has data
-    /// for it. gmu reads the list, and 002's GetNearnessFormProperties the copy native code hands
-    /// the dialog.
+    /// for it. gmu reads the list; the find-similar dialog (002) hands its own handle here, which
+    /// its GetNearnessFormProperties reads.
     /// </summary>
     internal static unsafe void CreateNearnessFormProperties(GNearnessFormPropertyFactory* factory, GRecord* referenceRecord, lr* handle) {
         var formProperties = new List<INearnessFormProperty>();

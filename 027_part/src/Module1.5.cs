@@ -139,9 +139,9 @@ internal partial class Module1
 	/// Called by the dataset (native) once it has read its attributes from the database, with the
 	/// handle of its list: one 010 TableProperty per attribute of its properties (+1752), each kept
 	/// in the attribute's own handle (which GetTableProperty reads) and all of them, in order, in
-	/// the list handle (which GetTablePropertyList reads, and 004's frk through the copy native
-	/// code hands it). The attribute's default nearness setting is the one its yxr, yxs and yxt
-	/// give (validity, weight, compare type: laid out as a native NearnessSetting, inferred);
+	/// the list handle (which GetTablePropertyList reads, and 004's frk through the table's copy,
+	/// CloneTablePropertyListHandle). The attribute's default nearness setting is the one its yxr,
+	/// yxs and yxt give (validity, weight, compare type: laid out as a native NearnessSetting, inferred);
 	/// its identity, name, whether nearness can be calculated on it and the compare types it
 	/// allows come from its native accessors.
 	/// </summary>
