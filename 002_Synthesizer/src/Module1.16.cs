@@ -845,21 +845,21 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Called by the chart view's constructor (native), once AllocHandle has given the converter's
-    /// handle its empty GCHandle: the view's ChartValueCategoryConverter, which
-    /// GetRecordChartValueCategory asks for each record's category. The handle's place, +308, is
-    /// inferred: the one word left free between the annotation list (+296 to +307) and the
-    /// capture flag (+312).
+    /// Called by the chart view's constructor (native) with the view's converter handle, once
+    /// AllocHandle has given it its empty GCHandle: the view's ChartValueCategoryConverter, which
+    /// GetRecordChartValueCategory asks for each record's category. The native caller passes the
+    /// handle, as no first-commit line fixes where the view keeps it.
     /// </summary>
     unsafe internal static void CreateValueCategoryConverter(
-        GGraphStageView* self)
+        ji* converter)
     {
-        SetConverterHandle((ji*)((nint)self + 308), new Melrezo.Selection.ChartValueCategory.ChartValueCategoryConverter());
+        SetConverterHandle(converter, new Melrezo.Selection.ChartValueCategory.ChartValueCategoryConverter());
     }
 
     /// <summary>
-    /// Called by the chart's drawing (native) for each record it plots, with whether the record
-    /// passes the stage's selection. The bubble filters that are on are the stage's four show
+    /// Called by the chart's drawing (native) for each record it plots, with the view's converter
+    /// handle (the one CreateValueCategoryConverter filled) and whether the record passes the
+    /// stage's selection. The bubble filters that are on are the stage's four show
     /// options (the stage at +280), taken as favourites, reference record, synthesized records and
     /// user records in the order of their flags (inferred from the four toggles beside them); a
     /// stage with none on has None. The record's features and colour come from its record info.
@@ -869,6 +869,7 @@ internal partial class Module1
     /// </summary>
     unsafe internal static int GetRecordChartValueCategory(
         GGraphStageView* self,
+        ji* converter,
         GRecordInfo* record,
         [MarshalAs(UnmanagedType.U1)] bool passing,
         uint* mainColour,
@@ -922,7 +923,7 @@ internal partial class Module1
 
         uint colour = GetRecordInfoColour(record);
         System.Windows.Media.Color recordColour = System.Windows.Media.Color.FromRgb((byte)colour, (byte)(colour >> 8), (byte)(colour >> 16));
-        Melrezo.Selection.ChartValueCategory.ChartValueCategory category = GetValueCategoryConverter((ji*)((nint)self + 308)).GetChartValueCategory(state, features, new Melrezo.Selection.ChartValueCategory.RecordColor(recordColour, recordColour));
+        Melrezo.Selection.ChartValueCategory.ChartValueCategory category = GetValueCategoryConverter(converter).GetChartValueCategory(state, features, new Melrezo.Selection.ChartValueCategory.RecordColor(recordColour, recordColour));
         System.Windows.Media.Color main = category.Color.MainColor;
         System.Windows.Media.Color outline = category.Color.OutlineColor;
         *mainColour = (uint)(main.R | (main.G << 8) | (main.B << 16));
