@@ -60,6 +60,7 @@ public partial class GCmdContextMenu : ContextMenu, IDisposable
     CmdTargetNode* pNode = m_pCmdTarget;
     if (pNode != null)
     {
+      m_pCmdTarget = null;
       // The node's shared reference is released through tu before its memory is deleted.
       Module1.tu((CmdTargetImpl*)pNode);
       Module1.delete((void*)pNode);
