@@ -2412,7 +2412,7 @@ internal partial class Module1
 
     internal unsafe static void RichEditOnSetFocus(GRichEditCtrl* e, CWnd* pOldWnd)
     {
-        WindowSetFocus(pOldWnd);
+        WindowDefault((CWnd*)e);
     }
 
     /// <summary>
@@ -3429,7 +3429,7 @@ internal partial class Module1
                             // If the large step fails, a second attempt adds room for only a few
                             // more entries. Size is bumped by 4 to match, so registration can
                             // still succeed under memory pressure.
-                            IntPtr grown = Marshal.ReAllocHGlobal(new IntPtr((void*)begin), new IntPtr(*(int*)__pexit_list_size * 4 + 8));
+                            IntPtr grown = Marshal.ReAllocHGlobal(new IntPtr((void*)begin), new IntPtr(*(int*)__pexit_list_size * 4 + 16));
                             // The old end offset is carried onto the new block by subtracting the
                             // old base and adding the new one.
                             end = (delegate*<void>*)((nint)grown.ToPointer() - (nint)begin + (nint)end);
