@@ -723,7 +723,7 @@ partial class Module1
 
 	internal static unsafe int GetListItem(GListCtrl* self, tagLVITEMA* pItem)
 	{
-		return Module1.SendMessageA(*(int*)((byte*)self + 32L), 4103u, 0u, pItem);
+		return Module1.SendMessageA(*(int*)((byte*)self + 32L), 4101u, 0u, pItem);
 	}
 
 	internal static unsafe void BindAttributesPageControls(GExpressionAttributesPage* self, CDataExchange* pDX)
@@ -998,7 +998,7 @@ partial class Module1
 
 	internal unsafe static int GetListItemCount(CListCtrl* self)
 	{
-		return Module1.SendMessageA(*(int*)((byte*)self + 32L), 4105u, 0u, 0);
+		return Module1.SendMessageA(*(int*)((byte*)self + 32L), 4100u, 0u, 0);
 	}
 
 	internal static unsafe int InsertComboString(CComboBox* self, int nIndex, sbyte* lpszString)
