@@ -236,7 +236,7 @@ internal unsafe partial class Module1 {
     }
 
     internal static int GetListBoxCount(CListBox* listBox) {
-        return SendMessageA(*(int*)((nint)listBox + 32), 392u, 0u, 0);
+        return SendMessageA(*(int*)((nint)listBox + 32), 395u, 0u, 0);
     }
 
     internal static LEGENDLISTDATA* DestroyLegendListData(LEGENDLISTDATA* data) {
@@ -594,7 +594,7 @@ internal unsafe partial class Module1 {
     }
 
     internal static uint GetListSelectedCount(CListCtrl* listCtrl) {
-        return (uint)SendMessageA(*(int*)((nint)listCtrl + 32), 4151u, 0u, 0);
+        return (uint)SendMessageA(*(int*)((nint)listCtrl + 32), 4146u, 0u, 0);
     }
 
     internal static void OnAxesPageSetActive(GGraphAxesPage* page) {
