@@ -246,9 +246,9 @@ internal partial class Module1
     [SecurityCritical]
     internal static unsafe int PostWindowMessage(WindowBase* a, uint message, uint wParam, int lParam)
     {
-        // This sends the message synchronously rather than posting it, so it waits until the
-        // window has handled it.
-        return SendMessageA(*(int*)((nint)a + 32), message, wParam, lParam);
+        // This posts the message to the window's queue and returns without waiting for it to be
+        // handled.
+        return PostMessageA(*(int*)((nint)a + 32), message, wParam, lParam);
     }
 
     [SecurityCritical]
