@@ -1217,7 +1217,7 @@ internal partial class Module1
                     return aczr((WindowBase*)view, message);
                 }
             }
-            bool isControlDown = GetKeyState(17) != 0;
+            bool isControlDown = (GetKeyState(17) & 0x8000) != 0;
             if (isControlDown)
             {
                 uint controlKey = (uint)(*(int*)((long)message + 8));
