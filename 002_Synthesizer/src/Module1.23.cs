@@ -307,7 +307,7 @@ internal partial class Module1
 
     internal static unsafe int GetListCtrlSelectedCount(CListCtrl* listCtrl)
     {
-        return SendMessageA(*(int*)((nint)listCtrl + 32), 4100u, 0u, 0);
+        return SendMessageA(*(int*)((nint)listCtrl + 32), 4146u, 0u, 0);
     }
 
     /// <summary>
@@ -944,7 +944,8 @@ internal partial class Module1
 
     internal static unsafe void OnUpdateStageView(GLinkStageView* view)
     {
-        InvalidateStageView(view);
+        wck(view);
+        RefreshStageView(view);
     }
 
     internal static unsafe void OnDrawStageView(GLinkStageView* view)
