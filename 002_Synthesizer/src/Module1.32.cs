@@ -846,7 +846,7 @@ internal unsafe partial class Module1
 
     internal static int GetItemTextLength(CComboBox* pThis, int nIndex)
     {
-        return SendMessageA(*(void**)((byte*)pThis + (uint)32), 340U, (UInt32)nIndex, 0);
+        return SendMessageA(*(void**)((byte*)pThis + (uint)32), 329U, (UInt32)nIndex, 0);
     }
 
     internal static uint GetTimerId(GTimer* pThis)
@@ -1167,7 +1167,7 @@ internal unsafe partial class Module1
         {
             imageList = *(_IMAGELIST**)((byte*)pImageList + (uint)4);
         }
-        h = SendMessageA(*(void**)((byte*)pThis + (uint)32), 1076U, 0U, imageList);
+        h = SendMessageA(*(void**)((byte*)pThis + (uint)32), 1072U, 0U, imageList);
         return acwv(h);
     }
 
