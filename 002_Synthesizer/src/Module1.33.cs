@@ -19,7 +19,7 @@ internal partial class Module1
 
     internal static unsafe void PopToolTip(GToolTipCtrl* toolTip)
     {
-        SendMessageA(*(HWND__**)((nint)toolTip + 32), 1053u, 0u, 0);
+        SendMessageA(*(HWND__**)((nint)toolTip + 32), 1052u, 0u, 0);
     }
 
     internal static unsafe void ActivateToolTip(GToolTipCtrl* toolTip, [MarshalAs(UnmanagedType.U1)] bool activate, tagTOOLINFOA* lpToolInfo)
