@@ -161,7 +161,7 @@ internal partial class Module1
 
     internal static unsafe int FindComboString(CComboBox* combo, int nStartAfter, sbyte* lpszString)
     {
-        return SendMessageA(*(int*)((nint)combo + 32), 333u, (uint)nStartAfter, lpszString);
+        return SendMessageA(*(int*)((nint)combo + 32), 332u, (uint)nStartAfter, lpszString);
     }
 
     internal static unsafe void ClearNodeChain(RecordList* list)
@@ -282,7 +282,7 @@ internal partial class Module1
 
     internal static unsafe uint GetComboItemTextLength(CComboBox* combo, int nIndex)
     {
-        return (uint)SendMessageA(*(int*)((nint)combo + 32), 336u, (uint)nIndex, 0);
+        return (uint)SendMessageA(*(int*)((nint)combo + 32), 329u, (uint)nIndex, 0);
     }
 
     internal static unsafe void SetMapStringValue(CMapStringToString* map, sbyte* key, sbyte* newValue)
@@ -336,7 +336,7 @@ internal partial class Module1
 
     internal static unsafe int SelectComboString(CComboBox* combo, sbyte* lpszString)
     {
-        return SendMessageA(*(int*)((nint)combo + 32), 323u, 0u, lpszString);
+        return SendMessageA(*(int*)((nint)combo + 32), 333u, uint.MaxValue, lpszString);
     }
 
     internal static unsafe void ResetComboContent(CComboBox* combo)
