@@ -78,13 +78,13 @@ internal unsafe partial class Module1
         // This point is reached only for different colours with equal totals, so nothing below
         // returns 0. A higher Green1, then a higher Blue1, makes the first item sort first, and
         // Red decides last.
-        if ((uint)Green1 > (uint)Green2)
+        if ((uint)Green1 != (uint)Green2)
         {
-            return -1;
+            return (uint)Green1 > (uint)Green2 ? -1 : 1;
         }
-        if ((uint)Blue1 > (uint)Blue2)
+        if ((uint)Blue1 != (uint)Blue2)
         {
-            return -1;
+            return (uint)Blue1 > (uint)Blue2 ? -1 : 1;
         }
         return (uint)Red1 <= (uint)Red2 ? 1 : -1;
     }
