@@ -262,14 +262,14 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Each edge comes from one call: pqn gives right and bottom, and pqm gives left and top.
+    /// Each edge comes from one call: pqn gives right and bottom, and pqk gives left and top.
     /// </summary>
     internal static void GetCellRect(GGridControl* grid, int nRow, int nCol, CRect* rect)
     {
         int bottom = pqn((GColumnControl*)((long)((ulong)(ulong)grid) + 416L), nRow);
         int right = pqn((GColumnControl*)((long)((ulong)(ulong)grid) + 240L), nCol);
-        int top = pqm((GColumnControl*)((long)((ulong)(ulong)grid) + 416L), nRow);
-        int left = pqm((GColumnControl*)((long)((ulong)(ulong)grid) + 240L), nCol);
+        int top = pqk((GColumnControl*)((long)((ulong)(ulong)grid) + 416L), nRow);
+        int left = pqk((GColumnControl*)((long)((ulong)(ulong)grid) + 240L), nCol);
         _ = SetRect((tagRECT*)rect, left, top, right, bottom);
     }
 
