@@ -96,11 +96,11 @@ internal partial class Module1
     }
     internal unsafe static void OnFieldEditKeyDown(GFieldEdit* fieldEdit, uint nChar, uint nRepCnt, uint nFlags)
     {
-        if (*(int*)((nint)fieldEdit + 120) != 0)
+        if (*(int*)((nint)fieldEdit + 128) != 0)
         {
             TriggerFieldEdit(fieldEdit);
-            CallDefaultWindowProc((CWnd*)fieldEdit);
         }
+        CallDefaultWindowProc((CWnd*)fieldEdit);
     }
     internal unsafe static bool TranslateFieldEditKey(GFieldEdit* fieldEdit, uint nChar, uint nRepCnt, uint nFlags)
     {
