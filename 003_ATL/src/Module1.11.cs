@@ -979,7 +979,7 @@ internal partial class Module1
     internal static unsafe int ClearItems(CListBox* listBox)
     {
         // LB_RESETCONTENT
-        return SendMessageA(WindowHandle(listBox), 392u, 0u, 0);
+        return SendMessageA(WindowHandle(listBox), 388u, 0u, 0);
     }
 
     internal static unsafe AFX_MSGMAP* GetPreviewMessageMap(GGalleryPreview* preview)
