@@ -121,7 +121,7 @@ internal partial class Module1 {
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IsListEmpty(GGalleryDialog* dialog) {
         // The control is empty when its count query returns 0.
-        return (byte)(SendMessageA(*(int*)((nint)dialog + 352), 327u, 0u, 0) == 0 ? 1 : 0) != 0;
+        return (byte)(SendMessageA(*(int*)((nint)dialog + 352), 326u, 0u, 0) == 0 ? 1 : 0) != 0;
     }
     internal static unsafe void UpdateButtonStates(GGalleryDialog* dialog) {
         int selectedCount = SendMessageA(*(int*)((nint)dialog + 584), 4146u, 0u, 0);
@@ -152,7 +152,7 @@ internal partial class Module1 {
         RebuildGallery(dialog);
     }
     internal static unsafe void OnItemChanging(GGalleryDialog* dialog, tagNMHDR* pNMHDR, int* pResult) {
-        SelectGalleryItem(dialog, *(int*)((nint)pNMHDR + 16), 0);
+        SelectGalleryItem(dialog, *(int*)((nint)pNMHDR + 12), 0);
         *pResult = 0;
     }
     internal static unsafe void OnItemChanged(GGalleryDialog* dialog, tagNMHDR* pNMHDR, int* pResult) {
