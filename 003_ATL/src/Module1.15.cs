@@ -311,7 +311,7 @@ internal partial class Module1
 
 	internal static unsafe int SetProgressPos(CProgressCtrl* progress, int nPos)
 	{
-		return SendMessageA(*(int*)((byte*)progress + 32), 1027u, (uint)nPos, 0);
+		return SendMessageA(*(int*)((byte*)progress + 32), 1026u, (uint)nPos, 0);
 	}
 
 	internal static unsafe void SetProgressRange(CProgressCtrl* progress, int nLower, int nUpper)
@@ -653,7 +653,7 @@ internal partial class Module1
 
 	internal static unsafe int GetListItem(CListCtrl* listControl, tagLVITEMA* pItem)
 	{
-		return SendMessageA(*(int*)((byte*)listControl + 32), 4102u, 0u, pItem);
+		return SendMessageA(*(int*)((byte*)listControl + 32), 4101u, 0u, pItem);
 	}
 
 	internal static unsafe CImageList* SetImageList(CComboBoxEx* comboBox, CImageList* pImageList)
