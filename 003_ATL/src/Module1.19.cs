@@ -105,7 +105,7 @@ unsafe partial class Module1
 	}
 	internal static int PlayAnimationFrame(CAnimateCtrl* @this, uint nTo)
 	{
-		return PlayAnimation(@this, (uint)0, (nTo & 65535), (nTo & 65535));
+		return PlayAnimation(@this, (nTo & 65535), (nTo & 65535), (uint)1);
 	}
 	internal static int StopAnimation(CAnimateCtrl* @this)
 	{
