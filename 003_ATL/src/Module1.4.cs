@@ -334,7 +334,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool EqualsStrings([In] NativeStringBuffer* str1, [In] NativeStringBuffer* str2)
     {
-        return adcj(str1, acyw((ConstStringBuffer*)str2)) != 0;
+        return adcj(str1, acyw((ConstStringBuffer*)str2)) == 0;
     }
 
     /// <summary>
