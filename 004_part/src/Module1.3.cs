@@ -496,6 +496,9 @@ internal partial class Module1
                 bi* map = (bi*)((int)table + 68);
                 ege(map);
                 egd(map, (bi*)((int)tableInfo + 68));
+                CStringList* secondList = (CStringList*)((int)table + 40);
+                iza(secondList);
+                iyz(secondList, (CStringList*)((int)tableInfo + 40));
                 return true;
             }
         }
