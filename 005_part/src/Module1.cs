@@ -2720,10 +2720,10 @@ internal partial class Module1
                         }
                         catch (System.OutOfMemoryException)
                         {
-                            // If the larger reallocation fails, the list grows by only 8 bytes,
-                            // yet the count is raised by 4. If this fails too, the outer catch
+                            // If the larger reallocation fails, the list grows by only 16 bytes,
+                            // and the count is raised by 4. If this fails too, the outer catch
                             // drops the registration and -1 is returned.
-                            nint newBlock = System.Runtime.InteropServices.Marshal.ReAllocHGlobal(new System.IntPtr((void*)begin), new System.IntPtr((int)(*__pexit_list_size * 4 + 8)));
+                            nint newBlock = System.Runtime.InteropServices.Marshal.ReAllocHGlobal(new System.IntPtr((void*)begin), new System.IntPtr((int)(*__pexit_list_size * 4 + 16)));
                             end = (delegate*<void>*)(newBlock - (nint)begin + (nint)end);
                             begin = (delegate*<void>*)newBlock;
                             *__pexit_list_size = *__pexit_list_size + 4;
