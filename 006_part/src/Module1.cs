@@ -2784,7 +2784,7 @@ internal partial class Module1
                             // If the larger request throws OutOfMemoryException, a smaller
                             // reallocation is tried instead. end is shifted by however far the
                             // block moved.
-                            System.IntPtr grown = Marshal.ReAllocHGlobal(new System.IntPtr((void*)begin), new System.IntPtr(*(int*)__pexit_list_size * 4 + 8));
+                            System.IntPtr grown = Marshal.ReAllocHGlobal(new System.IntPtr((void*)begin), new System.IntPtr(*(int*)__pexit_list_size * 4 + 16));
                             end = (delegate*<void>*)((nint)grown.ToPointer() - (nint)begin + (nint)end);
                             begin = (delegate*<void>*)grown.ToPointer();
                             *(int*)__pexit_list_size = *(int*)__pexit_list_size + 4;
