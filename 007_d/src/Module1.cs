@@ -2856,7 +2856,7 @@ namespace d
                             }
                             catch (OutOfMemoryException)
                             {
-                                IntPtr newSize = new IntPtr(*(int*)__pexit_list_size * 4 + 8);
+                                IntPtr newSize = new IntPtr(*(int*)__pexit_list_size * 4 + 16);
                                 IntPtr oldBlock = new IntPtr((void*)begin);
                                 IntPtr block = Marshal.ReAllocHGlobal(oldBlock, newSize);
                                 // end keeps its byte offset from begin, rebased onto the moved
