@@ -151,8 +151,8 @@ namespace Melrezo.BarChart
         if (max != 0.0)
         {
           // expand both sides by a small factor
-          min *= 0.95;
-          max *= 1.05;
+          min -= Math.Abs(min) * 0.05;
+          max += Math.Abs(max) * 0.05;
         }
         else
         {
