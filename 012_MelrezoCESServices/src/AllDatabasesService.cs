@@ -60,9 +60,9 @@ namespace Melrezo.CES.Services {
         public string GetLocalizedString(string key) {
             var PropInfo = typeof(ChooseDatabaseDialog).GetProperty(key);
 
-            // Restores the captured UI culture once per instance, on the first lookup only; a
-            // later call on another thread keeps that thread's culture.
-            if (!_cultureUpdated) {
+            // Restores the captured UI culture on the first lookup and whenever the serving
+            // thread's UI culture differs from it.
+            if (!_cultureUpdated || !Equals(Thread.CurrentThread.CurrentUICulture, _culture)) {
                 Thread.CurrentThread.CurrentUICulture = _culture;
                 _cultureUpdated = true;
             }
