@@ -371,6 +371,10 @@ namespace Melrezo.CES.Units
             {
                 CurrencyPower = BaseUnit.CurrencyPower;
             }
+            foreach (InternalUnit unit in dependants)
+            {
+                unit.SetCurrencyPowerFromBase();
+            }
         }
     }
 }
