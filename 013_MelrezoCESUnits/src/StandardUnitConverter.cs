@@ -169,8 +169,8 @@ namespace Melrezo.CES.Units
                 return new Tuple<double, string>(value, unit);
             }
             double result = ConvertFrom(newUnit, inUnit, value, true, true);            
-            // Returns the equivalent unit's own symbol, not the input symbol.
-            return new Tuple<double, string>(result, newUnit.Symbol);
+            // Returns the input unit's symbol, since the result is in that unit.
+            return new Tuple<double, string>(result, inUnit.Symbol);
         }
 
         /// <summary>
@@ -341,8 +341,8 @@ namespace Melrezo.CES.Units
         }
 
         /// <summary>
-        /// Rebuilds the whole table, and conversions throw until it finishes. CurrencyUnit is kept
-        /// from any earlier call. Duplicate symbols keep the first unit's equivalent symbol, but a
+        /// Rebuilds the whole table, and conversions throw until it finishes. CurrencyUnit is found
+        /// afresh on each call. Duplicate symbols keep the first unit's equivalent symbol, but a
         /// later equation overwrites its definition.
         /// </summary>
         public void Create(List<Unit> units)
@@ -350,6 +350,7 @@ namespace Melrezo.CES.Units
             UnitsValid = false;
             unitsBySymbol = new Dictionary<string, InternalUnit>();
             simpleBaseUnits = new List<InternalUnit>();
+            CurrencyUnit = null;
             
             //create all internal units without definitions first as they are all referenced
             foreach (Unit unit in units)
