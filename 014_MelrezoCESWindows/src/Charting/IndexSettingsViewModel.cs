@@ -217,13 +217,14 @@ namespace Melrezo.CES.Windows.Charting
         public string Slope
         {
             get { return slope; }
-            // No change notification is raised here, unlike the other fields.
+            // Change notification is raised here, like the other fields.
             set
             {
                 if (value != slope)
                 {
                     slope = value;
                     HasChanges = true;
+                    RaisePropertyChanged(() => Slope);
                 }
             }
         }
