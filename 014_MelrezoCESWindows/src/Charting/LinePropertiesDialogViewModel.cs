@@ -221,9 +221,9 @@ namespace Melrezo.CES.Windows.Charting
             var hasErrors = false;
 
             // Recomputed over every tab rather than from sender, since one tab clearing its errors
-            // says nothing of the others. Each tab must implement INotifyDataErrorInfo or this
-            // cast throws.
-            foreach (Melrezo.Framework.INotifyDataErrorInfo ndei in ViewModels)
+            // says nothing of the others. Tabs that don't implement INotifyDataErrorInfo are
+            // skipped.
+            foreach (Melrezo.Framework.INotifyDataErrorInfo ndei in ViewModels.OfType<Melrezo.Framework.INotifyDataErrorInfo>())
             {
                 if (ndei.HasErrors)
                 {
@@ -252,9 +252,8 @@ namespace Melrezo.CES.Windows.Charting
         {
             var hasChanges = false;
 
-            // Every tab must implement IApplyChanges here, unlike the apply loops, which skip tabs
-            // that don't.
-            foreach (IApplyChanges ndei in ViewModels)
+            // Tabs that don't implement IApplyChanges are skipped here, as in the apply loops.
+            foreach (IApplyChanges ndei in ViewModels.OfType<IApplyChanges>())
             {
                 if (ndei.HasChanges)
                 {
