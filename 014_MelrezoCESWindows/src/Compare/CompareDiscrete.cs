@@ -20,7 +20,7 @@ namespace Melrezo.CES.Windows.Compare
                 bool flagged = false;
 
                 // This is flagged if this discrete option in not found in the reference values
-                if (Values != null)
+                if (Values != null && referenceDiscrete.Values != null)
                 {
                     // Flags when any reference value is missing from this item's values. Extra
                     // values held only by this item do not flag it.
