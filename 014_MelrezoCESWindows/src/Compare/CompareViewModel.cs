@@ -380,7 +380,7 @@ namespace Melrezo.CES.Windows.Compare
             RaisePropertyChanged(() => Parameters);
             
             if (CollectionChanged != null)
-                CollectionChanged(this, new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Add));
+                CollectionChanged(this, new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset));
 
             // Change the column widths after addition of data.
             RaisePropertyChanged(() => ColumnSizes);
