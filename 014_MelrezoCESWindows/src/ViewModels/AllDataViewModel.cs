@@ -35,9 +35,9 @@ namespace Melrezo.CES.Windows.ViewModels
       /// </summary>
       void CreateAllData()
       {
-         // CreateViewModel returns null for an unrecognised data type. Such a null reaches
-         // data.Heading on the next line and throws there.
-         var dataViewModels = _data.Select(DataViewModel.CreateViewModel).ToList();
+         // CreateViewModel returns null for an unrecognised data type. Such a null is
+         // dropped here before grouping by heading.
+         var dataViewModels = _data.Select(DataViewModel.CreateViewModel).Where(vm => vm != null).ToList();
 
          var groupedByHeading = dataViewModels.GroupBy(data => data.Heading);
 
