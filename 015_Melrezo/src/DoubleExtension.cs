@@ -147,11 +147,19 @@ namespace Melrezo
             }
 
             int e = Base10ExponentImpl(value);
-            double mag = MultiplyByPowOf10(value, sf - 1 - e);
+            double mag = Math.Round(MultiplyByPowOf10(value, sf - 1 - e), MidpointRounding.AwayFromZero);
+            double top = Pow10(sf);
+            // Mantissas close enough to the next power of ten can compare equal to values at the
+            // next exponent, so they hash as that power of ten at the next exponent.
+            if (Math.Abs(mag) >= top - 5)
+            {
+                mag = Math.Sign(value) * top / 10;
+                e++;
+            }
             // The rounded mantissa and the exponent are both folded in, so values that round to
             // the same digits at the same exponent hash alike. For example, with sf = 3, 1.2345
             // gives 123 * 2843 + 0.
-            return (int)(Math.Round(mag, MidpointRounding.AwayFromZero) * 2843 + e);
+            return (int)(mag * 2843 + e);
         }
 
         /// <summary>
