@@ -138,7 +138,11 @@ namespace Melrezo.Framework
             switch (e.Action)
             {
                 case NotifyCollectionChangedAction.Add:
-                    AddItems(e.NewItems.Cast<TSource>());
+                    var index = e.NewStartingIndex < 0 ? Count : e.NewStartingIndex;
+                    foreach (var item in e.NewItems.Cast<TSource>())
+                    {
+                        base.Insert(index++, converter(item));
+                    }
                     break;
 
                 case NotifyCollectionChangedAction.Remove:
