@@ -28,6 +28,10 @@ namespace Melrezo.Framework.DataAnnotations
             {
                 // Only the exact runtime types Int32, double and string are checked. Any other
                 // type, such as long, float or decimal, returns false.
+                if (value == null)
+                {
+                    return true;
+                }
                 Type type = value.GetType();
                 if (type == typeof(Int32))
                 {
@@ -48,11 +52,16 @@ namespace Melrezo.Framework.DataAnnotations
                 }
                 else if (type == typeof(string))
                 {
+                    double number;
+                    if (!double.TryParse((string)value, out number))
+                    {
+                        return false;
+                    }
                     if (includeZero)
                     {
-                        return Convert.ToDouble(value) >= 0;
+                        return number >= 0;
                     }
-                    return Convert.ToDouble(value) > 0;
+                    return number > 0;
                 }
                 return false;
             }
