@@ -219,12 +219,20 @@ namespace Melrezo.ProductDesign.UI
                 {
                     // The product is rebuilt against the new table and its state is carried over
                     // through a memento. Going through the Product setter also resets the saved
-                    // baseline, so this rebuild does not count as an unsaved change.
+                    // baseline, so this rebuild does not itself count as an unsaved change; edits
+                    // that were unsaved before it stay marked as changed.
+                    bool hadChanged = HasChanged();
+                    string fileName = Product.FileName;
                     ProductMemento memento = Product.CreateMemento();
                     Product product = new Product(new ProcessFactory(ProcessTable));
                     product.Configure(ProductConfig.Config(), MaterialTable);
                     product.SetMemento(memento, new BomMaterialFactory(MaterialTable));
                     Product = product;
+                    Product.FileName = fileName;
+                    if (hadChanged)
+                    {
+                        this.memento = null;
+                    }
                 }
             }
         }
