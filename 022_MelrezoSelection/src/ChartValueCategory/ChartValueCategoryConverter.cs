@@ -28,7 +28,7 @@ namespace Melrezo.Selection.ChartValueCategory
 
         public bool NoFilterIsOn(BubbleFilterType filterTypes)
         {
-            return filterTypes == BubbleFilterType.None;
+            return filterTypes == BubbleFilterType.None || filterTypes == 0;
         }
 
         public bool CurrentRecordsFilterIsOn(ChartSelectionState parameters, RecordFeatures recordFeatures)
