@@ -44,6 +44,7 @@ namespace Melrezo.Selection.Project_File_Compatibility
         public string ReplaceLinkGroup(string expression, XPathNavigator navigator)
         {
             bool matchesRemaining = true;
+            int start = 0;
 
             while(matchesRemaining)
             {
@@ -54,6 +55,11 @@ namespace Melrezo.Selection.Project_File_Compatibility
                 {
                     matchCount++;
                     var tableGroup = match.Groups[TABLE_GROUP];
+                    // Names before this position were already replaced in an earlier pass.
+                    if(tableGroup.Index < start)
+                    {
+                        continue;
+                    }
                     var oldTable = tableGroup.Value;
                     // The selection table maps to its new name. Other tables are looked up in the
                     // rename list named after the new selection table.
@@ -64,6 +70,7 @@ namespace Melrezo.Selection.Project_File_Compatibility
                         // Only one replacement is made per pass, because the edit shifts the
                         // indexes of later matches. The regex is then rerun on the changed text.
                         expression = expression.Remove(tableGroup.Index, tableGroup.Length).Insert(tableGroup.Index, newTable);
+                        start = tableGroup.Index + newTable.Length;
                         break;
                     }
                 }
