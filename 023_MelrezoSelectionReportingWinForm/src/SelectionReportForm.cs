@@ -55,7 +55,11 @@ namespace Melrezo.Selection.Reporting.WinForms
         #region Methods
         protected override void OnHandleDestroyed(System.EventArgs e)
         {
-            this.reportViewer.Dispose();//recommendation from ReportViewer doc
+            if (this.Disposing)
+            {
+                this.reportViewer.Dispose();//recommendation from ReportViewer doc
+            }
+            base.OnHandleDestroyed(e);
         }
         /// <summary>
         /// Links with the click scheme open the result count dialog rather than navigating
