@@ -33,7 +33,7 @@ namespace Melrezo.SynthesizerUI.Base
         {
             if (sender is UniformWrapPanel)
             {
-                (sender as UniformWrapPanel).InvalidateVisual();
+                (sender as UniformWrapPanel).InvalidateMeasure();
             }
         }
 
@@ -57,7 +57,7 @@ namespace Melrezo.SynthesizerUI.Base
         {
             if (sender is UniformWrapPanel)
             {
-                (sender as UniformWrapPanel).InvalidateVisual();
+                (sender as UniformWrapPanel).InvalidateMeasure();
             }
         }
 
