@@ -20,6 +20,7 @@ namespace Melrezo.SynthesizerUI.Base
         {
             // Dictionary.Add throws if the same item and property already have an error, so remove
             // the old one first.
+            UIValidationErrorDictionary.Remove(e.Key);
             UIValidationErrorDictionary.Add(e.Key, e);
             base.RaisePropertyChanged("UIValidationErrorUserMessages");
             base.RaisePropertyChanged("UIValidationErrorCount");
