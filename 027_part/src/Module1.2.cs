@@ -591,7 +591,7 @@ internal partial class Module1
     }
 
     internal unsafe static IProperties* GetPropertiesInterface(GDataset* dataset) {
-        return (IProperties*)*(int*)((nint)dataset + 1748);
+        return (IProperties*)*(int*)((nint)dataset + 1752);
     }
 
     internal unsafe static GCheckingEquations* GetCheckingEquations(GDataset* dataset) {
