@@ -147,6 +147,10 @@ namespace Melrezo.WebUI
             {
                 conversionType = underlyingType;
             }
+            if (value is double && conversionType == typeof(char))
+            {
+                return (char)Convert.ToUInt16((double)value);
+            }
             return Convert.ChangeType(value, conversionType);
         }
 
