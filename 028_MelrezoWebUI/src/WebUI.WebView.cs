@@ -128,6 +128,10 @@ namespace Melrezo.WebUI
         public unsafe IntPtr GetBrowserHwnd()
 		{
 			// Reads the same 32-bit field Resize checks and widens it to IntPtr.
+			if (this._clientAdapter.@get() == null)
+			{
+				return IntPtr.Zero;
+			}
 			int browserWindow = *(int*)((byte*)this._clientAdapter.op_MemberSelection() + 36);
 			IntPtr hWnd = new IntPtr(browserWindow);
 			return hWnd;
