@@ -93,6 +93,10 @@ namespace Melrezo.Tests
 
             CompareTableCell mismatched = synthesizer::Module1.BuildCompareTableCell(null, new ComparePoint { Value = 1, Options = options }, new CompareInteger { Value = 50, Options = options });
             Assert.False(mismatched.Flagged);
+
+            CompareTableCell discrete = synthesizer::Module1.BuildCompareTableCell(null, new CompareDiscrete { Options = options }, new CompareDiscrete { Values = new[] { "Bar" }, Options = options });
+            Assert.Equal("Bar", discrete.Value);
+            Assert.False(discrete.Flagged);
         }
     }
 }

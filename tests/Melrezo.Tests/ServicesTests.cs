@@ -140,6 +140,7 @@ namespace Melrezo.Tests
                 Assert.Throws<Exception>(() => LoadSupport.ConvertValue(5, wide));
             }
             Assert.Equal((short)300, LoadSupport.ConvertValue(300, typeof(short?)));
+            Assert.Equal('A', LoadSupport.ConvertValue(65.0, typeof(char)));
             Assert.Throws<Exception>(() => LoadSupport.ConvertValue(300, typeof(byte)));
         }
 

@@ -22,7 +22,18 @@ namespace Melrezo.Tests
         /// </summary>
         private static IUnitConverter SetUpMetricInEuros()
         {
-            var units = new List<Unit>
+            var rates = new CurrencyExchangeRateTable();
+            rates.Add(new Currency(new CurrencyCode("USD"), 1));
+            rates.Add(new Currency(new CurrencyCode("EUR"), 0.8));
+            var converter = new StandardUnitConverter(rates);
+            converter.Create(MetricUnitsInEuros());
+            UnitConverter.Current = converter;
+            return converter;
+        }
+
+        private static List<Unit> MetricUnitsInEuros()
+        {
+            return new List<Unit>
             {
                 new Unit("m", "m", null),
                 new Unit("km", "km", "1000*[m]"),
@@ -34,14 +45,9 @@ namespace Melrezo.Tests
                 new Unit("currency", "EUR", null),
                 new Unit("currency/kg", "EUR/kg", "[currency]/[kg]"),
                 new Unit("currency/lb", "EUR/kg", "[currency]/[lb]"),
+                new Unit("kcurrency", "kEUR", "1000*[currency]"),
+                new Unit("kcurrency/kg", "kEUR/kg", "[kcurrency]/[kg]"),
             };
-            var rates = new CurrencyExchangeRateTable();
-            rates.Add(new Currency(new CurrencyCode("USD"), 1));
-            rates.Add(new Currency(new CurrencyCode("EUR"), 0.8));
-            var converter = new StandardUnitConverter(rates);
-            converter.Create(units);
-            UnitConverter.Current = converter;
-            return converter;
         }
 
         [Fact]
@@ -58,12 +64,17 @@ namespace Melrezo.Tests
             Assert.Equal(0.8, price.Item1, 9);
             Assert.Equal("EUR/kg", price.Item2);
             Assert.Equal(8, units.ConvertUnitContainingCurrency(10, "currency", "USD").Item1, 9);
+            Assert.Equal(800, units.ConvertUnitContainingCurrency(1, "kcurrency/kg", "USD").Item1, 9);
 
             var material = new Material { Density = 62.4279605761446 };
             var density = (DoubleDataValue)new Melrezo.Data.Values.Record(material).DataValues[0];
             Tuple<double, string> converted = ((StandardUnitConverter)units).Convert(density);
             Assert.Equal(1000, converted.Item1, 6);
             Assert.Equal("kg/m^3", converted.Item2);
+
+            // A second Create rebuilds the table from the start.
+            ((StandardUnitConverter)units).Create(MetricUnitsInEuros());
+            Assert.Equal(8, units.ConvertUnitContainingCurrency(10, "currency", "USD").Item1, 9);
         }
 
         [Fact]
