@@ -118,7 +118,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// The MDI child window part begins 280 bytes into the frame.
     /// </summary>
-    internal static void ResetChildWindow(GGraphViewFrame* frame) => xan((GMDIChildWnd*)((long)((ulong)(ulong)frame) + 280L), -1);
+    internal static void ResetChildWindow(GGraphViewFrame* frame) => xan((GMDIChildWnd*)((nint)frame + 280), -1);
 
     internal static void OnWindowPosChanged(GGraphViewFrame* frame, tagWINDOWPOS* lpwndpos)
     {
@@ -134,29 +134,29 @@ internal unsafe partial class Module1
 
     internal static void SetVertical(GColumnControl* control, bool vertical)
     {
-        *(byte*)((long)((ulong)(ulong)control) + 120L) = (byte)(vertical ? 1 : 0);
+        *(byte*)((nint)control + 120) = (byte)(vertical ? 1 : 0);
     }
 
     internal static void SetResizable(GColumnControl* control, bool resize)
     {
-        *(byte*)((long)((ulong)(ulong)control) + 121L) = (byte)(resize ? 1 : 0);
+        *(byte*)((nint)control + 121) = (byte)(resize ? 1 : 0);
     }
 
-    internal static bool IsResizable(GColumnControl* control) => *(byte*)((long)((ulong)(ulong)control) + 121L) != 0;
+    internal static bool IsResizable(GColumnControl* control) => *(byte*)((nint)control + 121) != 0;
 
     internal static void SetSelectable(GColumnControl* control, bool select)
     {
-        *(byte*)((long)((ulong)(ulong)control) + 122L) = (byte)(select ? 1 : 0);
+        *(byte*)((nint)control + 122) = (byte)(select ? 1 : 0);
     }
 
-    internal static bool IsSelectable(GColumnControl* control) => *(byte*)((long)((ulong)(ulong)control) + 122L) != 0;
+    internal static bool IsSelectable(GColumnControl* control) => *(byte*)((nint)control + 122) != 0;
 
     internal static void SetClickable(GColumnControl* control, bool click)
     {
-        *(byte*)((long)((ulong)(ulong)control) + 123L) = (byte)(click ? 1 : 0);
+        *(byte*)((nint)control + 123) = (byte)(click ? 1 : 0);
     }
 
-    internal static bool IsClickable(GColumnControl* control) => *(byte*)((long)((ulong)(ulong)control) + 123L) != 0;
+    internal static bool IsClickable(GColumnControl* control) => *(byte*)((nint)control + 123) != 0;
 
     internal static int GetCount(GColumnControl* control) => *((int*)control + 38);
 
@@ -180,7 +180,7 @@ internal unsafe partial class Module1
     {
         // uck runs here only while the flag at byte 780 is zero. This matches OnCreate, which has
         // already called uck on the other path.
-        if (*(byte*)((long)((ulong)(ulong)grid) + 780L) == 0)
+        if (*(byte*)((nint)grid + 780) == 0)
         {
             uck(grid);
         }
@@ -217,11 +217,11 @@ internal unsafe partial class Module1
         return 0;
     }
 
-    internal static int GetColumnCount(GGridControl* grid) => GetColumnItemCount((GColumnControl*)((long)((ulong)(ulong)grid) + 240L));
+    internal static int GetColumnCount(GGridControl* grid) => GetColumnItemCount((GColumnControl*)((nint)grid + 240));
 
-    internal static int GetColumnWidth(GGridControl* grid, int nCol) => pqm((GColumnControl*)((long)((ulong)(ulong)grid) + 240L), nCol);
+    internal static int GetColumnWidth(GGridControl* grid, int nCol) => pqm((GColumnControl*)((nint)grid + 240), nCol);
 
-    internal static int GetColumnOffset(GGridControl* grid, int nCol) => pqk((GColumnControl*)((long)((ulong)(ulong)grid) + 240L), nCol);
+    internal static int GetColumnOffset(GGridControl* grid, int nCol) => pqk((GColumnControl*)((nint)grid + 240), nCol);
 
     /// <summary>
     /// Order matters here: pql stores the width, pqf runs on the column list, and then the grid's
@@ -230,7 +230,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void SetColumnWidth(GGridControl* grid, int col, int width)
     {
-        var columns = (GColumnControl*)((long)((ulong)(ulong)grid) + 240L);
+        var columns = (GColumnControl*)((nint)grid + 240);
         pql(columns, col, width);
         pqf(columns);
         ucl(grid);
@@ -240,18 +240,18 @@ internal unsafe partial class Module1
         _ = InvalidateRect(*((int*)(grid) + 68), null, 1);
     }
 
-    internal static int GetRowCount(GGridControl* grid) => GetColumnItemCount((GColumnControl*)((long)((ulong)(ulong)grid) + 416L));
+    internal static int GetRowCount(GGridControl* grid) => GetColumnItemCount((GColumnControl*)((nint)grid + 416));
 
-    internal static int GetRowHeight(GGridControl* grid, int nRow) => pqm((GColumnControl*)((long)((ulong)(ulong)grid) + 416L), nRow);
+    internal static int GetRowHeight(GGridControl* grid, int nRow) => pqm((GColumnControl*)((nint)grid + 416), nRow);
 
-    internal static int GetRowOffset(GGridControl* grid, int nRow) => pqk((GColumnControl*)((long)((ulong)(ulong)grid) + 416L), nRow);
+    internal static int GetRowOffset(GGridControl* grid, int nRow) => pqk((GColumnControl*)((nint)grid + 416), nRow);
 
     /// <summary>
     /// Rows mirror columns. The row list sits at byte 416 and the column list at byte 240.
     /// </summary>
     internal static void SetRowHeight(GGridControl* grid, int nRow, int height)
     {
-        var rows = (GColumnControl*)((long)((ulong)(ulong)grid) + 416L);
+        var rows = (GColumnControl*)((nint)grid + 416);
         pql(rows, nRow, height);
         pqf(rows);
         ucl(grid);
@@ -266,10 +266,10 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void GetCellRect(GGridControl* grid, int nRow, int nCol, CRect* rect)
     {
-        int bottom = pqn((GColumnControl*)((long)((ulong)(ulong)grid) + 416L), nRow);
-        int right = pqn((GColumnControl*)((long)((ulong)(ulong)grid) + 240L), nCol);
-        int top = pqk((GColumnControl*)((long)((ulong)(ulong)grid) + 416L), nRow);
-        int left = pqk((GColumnControl*)((long)((ulong)(ulong)grid) + 240L), nCol);
+        int bottom = pqn((GColumnControl*)((nint)grid + 416), nRow);
+        int right = pqn((GColumnControl*)((nint)grid + 240), nCol);
+        int top = pqk((GColumnControl*)((nint)grid + 416), nRow);
+        int left = pqk((GColumnControl*)((nint)grid + 240), nCol);
         _ = SetRect((tagRECT*)rect, left, top, right, bottom);
     }
 
@@ -280,9 +280,9 @@ internal unsafe partial class Module1
     internal static void SetGridLineStyle(GGridControl* grid, int nWhichDirection)
     {
         byte horizontal = (byte)((nWhichDirection & 1) == 1 ? 1 : 0);
-        *(byte*)((long)((ulong)(ulong)grid) + 361L) = horizontal;
+        *(byte*)((nint)grid + 361) = horizontal;
         byte vertical = (byte)((nWhichDirection & 2) == 2 ? 1 : 0);
-        *(byte*)((long)((ulong)(ulong)grid) + 537L) = vertical;
+        *(byte*)((nint)grid + 537) = vertical;
     }
 
     /// <summary>
@@ -291,11 +291,11 @@ internal unsafe partial class Module1
     internal static int GetGridLineStyle(GGridControl* grid)
     {
         int style = 0;
-        if (*(byte*)((long)((ulong)(ulong)grid) + 361L) != 0)
+        if (*(byte*)((nint)grid + 361) != 0)
         {
             style = 1;
         }
-        if (*(byte*)((long)((ulong)(ulong)grid) + 537L) != 0)
+        if (*(byte*)((nint)grid + 537) != 0)
         {
             style = style | 2;
         }
@@ -308,19 +308,19 @@ internal unsafe partial class Module1
     internal static void SetFixedLineStyle(GGridControl* grid, int nWhichDirection)
     {
         byte horizontal = (byte)((nWhichDirection & 1) == 1 ? 1 : 0);
-        *(byte*)((long)((ulong)(ulong)grid) + 362L) = horizontal;
+        *(byte*)((nint)grid + 362) = horizontal;
         byte vertical = (byte)((nWhichDirection & 2) == 2 ? 1 : 0);
-        *(byte*)((long)((ulong)(ulong)grid) + 538L) = vertical;
+        *(byte*)((nint)grid + 538) = vertical;
     }
 
     internal static int GetFixedLineStyle(GGridControl* grid)
     {
         int style = 0;
-        if (*(byte*)((long)((ulong)(ulong)grid) + 362L) != 0)
+        if (*(byte*)((nint)grid + 362) != 0)
         {
             style = 1;
         }
-        if (*(byte*)((long)((ulong)(ulong)grid) + 538L) != 0)
+        if (*(byte*)((nint)grid + 538) != 0)
         {
             style = style | 2;
         }
@@ -333,11 +333,11 @@ internal unsafe partial class Module1
     internal static void SetSelectionStyle(GGridControl* grid, int nWhichDirection)
     {
         byte horizontal = (byte)((nWhichDirection & 1) == 1 ? 1 : 0);
-        *(byte*)((long)((ulong)(ulong)grid) + 363L) = horizontal;
+        *(byte*)((nint)grid + 363) = horizontal;
         byte vertical = (byte)((nWhichDirection & 2) == 2 ? 1 : 0);
-        *(byte*)((long)((ulong)(ulong)grid) + 539L) = vertical;
+        *(byte*)((nint)grid + 539) = vertical;
         byte fixedCells = (byte)((nWhichDirection & 4) == 4 ? 1 : 0);
-        *(byte*)((long)((ulong)(ulong)grid) + 715L) = fixedCells;
+        *(byte*)((nint)grid + 715) = fixedCells;
     }
 
     /// <summary>
@@ -346,11 +346,11 @@ internal unsafe partial class Module1
     internal static int GetSelectionStyle(GGridControl* grid)
     {
         int style = 0;
-        if (*(byte*)((long)((ulong)(ulong)grid) + 363L) != 0)
+        if (*(byte*)((nint)grid + 363) != 0)
         {
             style = 1;
         }
-        if (*(byte*)((long)((ulong)(ulong)grid) + 539L) != 0)
+        if (*(byte*)((nint)grid + 539) != 0)
         {
             style = style | 2;
         }
@@ -359,40 +359,40 @@ internal unsafe partial class Module1
 
     internal static void SetDefaultHeight(GGridControl* grid, int Height)
     {
-        SetMaxColumns((GColumnControl*)((long)((ulong)(ulong)grid) + 240L), Height);
-        SetMaxColumns((GColumnControl*)((long)((ulong)(ulong)grid) + 592L), Height);
+        SetMaxColumns((GColumnControl*)((nint)grid + 240), Height);
+        SetMaxColumns((GColumnControl*)((nint)grid + 592), Height);
         ucl(grid);
     }
 
     internal static void SetDefaultWidth(GGridControl* grid, int Width)
     {
-        SetMaxColumns((GColumnControl*)((long)((ulong)(ulong)grid) + 416L), Width);
-        pql((GColumnControl*)((long)((ulong)(ulong)grid) + 592L), 0, Width);
+        SetMaxColumns((GColumnControl*)((nint)grid + 416), Width);
+        pql((GColumnControl*)((nint)grid + 592), 0, Width);
         ucl(grid);
     }
 
     internal static void AddColumns(GGridControl* grid, int Columns, int GrowSize)
     {
-        var columns = (GColumnControl*)((long)((ulong)(ulong)grid) + 240L);
+        var columns = (GColumnControl*)((nint)grid + 240);
         aces((WindowBase*)columns, 5);
-        aces((WindowBase*)((long)((ulong)(ulong)grid) + 592L), 5);
+        aces((WindowBase*)((nint)grid + 592), 5);
         // The new total is the current count plus the number added. For example, 5 existing and 3
         // added gives 8. The cell collection is then grown to the same count.
         int newCount = GetColumnItemCount(columns) + Columns;
         ResizeColumnArray(columns, newCount, GrowSize);
-        qos((GGridCtrlCollection*)((long)((ulong)(ulong)grid) + 156L), newCount, GrowSize);
+        qos((GGridCtrlCollection*)((nint)grid + 156), newCount, GrowSize);
     }
 
-    internal static void InsertColumn(GGridControl* grid, int Column, GColumnControlItem* Item) => pqd((GColumnControl*)((long)((ulong)(ulong)grid) + 240L), Column, Item);
+    internal static void InsertColumn(GGridControl* grid, int Column, GColumnControlItem* Item) => pqd((GColumnControl*)((nint)grid + 240), Column, Item);
 
     internal static void DeleteAllColumns(GGridControl* grid)
     {
-        var columns = (GColumnControl*)((long)((ulong)(ulong)grid) + 240L);
+        var columns = (GColumnControl*)((nint)grid + 240);
         // aces is called only when there are columns to remove, but pqf and the redraw always run.
         if (GetColumnItemCount(columns) > 0)
         {
             aces((WindowBase*)columns, 5);
-            aces((WindowBase*)((long)((ulong)(ulong)grid) + 592L), 5);
+            aces((WindowBase*)((nint)grid + 592), 5);
         }
         pqf(columns);
         uco(grid);
@@ -402,11 +402,11 @@ internal unsafe partial class Module1
 
     internal static void AppendColumn(GGridControl* grid, GColumnControlItem* Item)
     {
-        var columns = (GColumnControl*)((long)((ulong)(ulong)grid) + 240L);
+        var columns = (GColumnControl*)((nint)grid + 240);
         aces((WindowBase*)columns, 5);
-        aces((WindowBase*)((long)((ulong)(ulong)grid) + 592L), 5);
+        aces((WindowBase*)((nint)grid + 592), 5);
         AddColumnItem(columns, Item);
-        EnsureGridSize((GGridCtrlCollection*)((long)((ulong)(ulong)grid) + 156L), GetRowCount(grid), GetColumnCount(grid));
+        EnsureGridSize((GGridCtrlCollection*)((nint)grid + 156), GetRowCount(grid), GetColumnCount(grid));
         uco(grid);
         ucv(grid);
         _ = RedrawWindow(*((int*)(grid) + 8), null, null, 261u);
@@ -414,24 +414,24 @@ internal unsafe partial class Module1
 
     internal static void AddRows(GGridControl* grid, int Rows, int GrowSize)
     {
-        var rows = (GColumnControl*)((long)((ulong)(ulong)grid) + 416L);
+        var rows = (GColumnControl*)((nint)grid + 416);
         aces((WindowBase*)rows, 5);
-        aces((WindowBase*)((long)((ulong)(ulong)grid) + 592L), 5);
+        aces((WindowBase*)((nint)grid + 592), 5);
         // Same as AddColumns, applied to the row list and to the cell collection's row dimension.
         int newCount = GetColumnItemCount(rows) + Rows;
         ResizeColumnArray(rows, newCount, GrowSize);
-        qot((GGridCtrlCollection*)((long)((ulong)(ulong)grid) + 156L), newCount, GrowSize);
+        qot((GGridCtrlCollection*)((nint)grid + 156), newCount, GrowSize);
     }
 
-    internal static void InsertRow(GGridControl* grid, int Row, GColumnControlItem* Item) => pqd((GColumnControl*)((long)((ulong)(ulong)grid) + 416L), Row, Item);
+    internal static void InsertRow(GGridControl* grid, int Row, GColumnControlItem* Item) => pqd((GColumnControl*)((nint)grid + 416), Row, Item);
 
     internal static void DeleteAllRows(GGridControl* grid)
     {
-        var rows = (GColumnControl*)((long)((ulong)(ulong)grid) + 416L);
+        var rows = (GColumnControl*)((nint)grid + 416);
         if (GetColumnItemCount(rows) > 0)
         {
             aces((WindowBase*)rows, 5);
-            aces((WindowBase*)((long)((ulong)(ulong)grid) + 592L), 5);
+            aces((WindowBase*)((nint)grid + 592), 5);
         }
         pqf(rows);
         uco(grid);
@@ -441,11 +441,11 @@ internal unsafe partial class Module1
 
     internal static void AppendRow(GGridControl* grid, GColumnControlItem* Item)
     {
-        var rows = (GColumnControl*)((long)((ulong)(ulong)grid) + 416L);
+        var rows = (GColumnControl*)((nint)grid + 416);
         aces((WindowBase*)rows, 5);
-        aces((WindowBase*)((long)((ulong)(ulong)grid) + 592L), 5);
+        aces((WindowBase*)((nint)grid + 592), 5);
         AddColumnItem(rows, Item);
-        EnsureGridSize((GGridCtrlCollection*)((long)((ulong)(ulong)grid) + 156L), GetRowCount(grid), GetColumnCount(grid));
+        EnsureGridSize((GGridCtrlCollection*)((nint)grid + 156), GetRowCount(grid), GetColumnCount(grid));
         uco(grid);
         ucv(grid);
         _ = RedrawWindow(*((int*)(grid) + 8), null, null, 261u);
@@ -453,7 +453,7 @@ internal unsafe partial class Module1
 
     internal static void LockUpdate(GGridControl* grid)
     {
-        *(byte*)((long)((ulong)(ulong)grid) + 769L) = 1;
+        *(byte*)((nint)grid + 769) = 1;
     }
 
     internal static void UnlockUpdate(GGridControl* grid)
@@ -461,7 +461,7 @@ internal unsafe partial class Module1
         // The flag is cleared only after ucx and the redraw have run.
         ucx(grid);
         _ = RedrawWindow(*((int*)(grid) + 8), null, null, 261u);
-        *(byte*)((long)((ulong)(ulong)grid) + 769L) = 0;
+        *(byte*)((nint)grid + 769) = 0;
     }
 
     internal static void SetBackColor(GGridControl* grid, uint clr)
@@ -491,37 +491,37 @@ internal unsafe partial class Module1
 
     internal static void OnLButtonDown(GGridControl* grid, uint nFlags, CPoint point)
     {
-        qob((GCtrlCollection*)((long)((ulong)(ulong)grid) + 156L), nFlags, point);
+        qob((GCtrlCollection*)((nint)grid + 156), nFlags, point);
     }
 
     internal static void OnLButtonUp(GGridControl* grid, uint nFlags, CPoint point)
     {
-        qnx((GCtrlCollection*)((long)((ulong)(ulong)grid) + 156L), nFlags, point);
+        qnx((GCtrlCollection*)((nint)grid + 156), nFlags, point);
     }
 
     internal static void OnLButtonDblClk(GGridControl* grid, uint nFlags, CPoint point)
     {
-        qoa((GCtrlCollection*)((long)((ulong)(ulong)grid) + 156L), nFlags, point);
+        qoa((GCtrlCollection*)((nint)grid + 156), nFlags, point);
     }
 
     internal static void OnRButtonDown(GGridControl* grid, uint nFlags, CPoint point)
     {
-        qoe((GCtrlCollection*)((long)((ulong)(ulong)grid) + 156L), nFlags, point);
+        qoe((GCtrlCollection*)((nint)grid + 156), nFlags, point);
     }
 
     internal static void OnRButtonUp(GGridControl* grid, uint nFlags, CPoint point)
     {
-        qoc((GCtrlCollection*)((long)((ulong)(ulong)grid) + 156L), nFlags, point);
+        qoc((GCtrlCollection*)((nint)grid + 156), nFlags, point);
     }
 
     internal static void OnRButtonDblClk(GGridControl* grid, uint nFlags, CPoint point)
     {
-        qod((GCtrlCollection*)((long)((ulong)(ulong)grid) + 156L), nFlags, point);
+        qod((GCtrlCollection*)((nint)grid + 156), nFlags, point);
     }
 
     internal static void OnMouseMove(GGridControl* grid, uint nFlags, CPoint point)
     {
-        qny((GCtrlCollection*)((long)((ulong)(ulong)grid) + 156L), nFlags, point);
+        qny((GCtrlCollection*)((nint)grid + 156), nFlags, point);
     }
 
     internal static int OnSetCursorHit(GGridControl* grid, WindowBase* pWnd, uint nHitTest, uint message)
@@ -529,7 +529,7 @@ internal unsafe partial class Module1
         // The collection handles the cursor only for the grid window itself. Other windows, or a
         // zero result, fall through to the base handler.
         if ((long)pWnd == (long)grid &&
-            qoi((GCtrlCollection*)((long)((ulong)(ulong)grid) + 156L), pWnd, nHitTest, message) != 0)
+            qoi((GCtrlCollection*)((nint)grid + 156), pWnd, nHitTest, message) != 0)
         {
             return 1;
         }
@@ -538,17 +538,17 @@ internal unsafe partial class Module1
 
     internal static void OnKeyDownChar(GGridControl* grid, uint nChar, uint nRepCnt, uint nFlags)
     {
-        qog((GCtrlCollection*)((long)((ulong)(ulong)grid) + 156L), nChar, nRepCnt, nFlags);
+        qog((GCtrlCollection*)((nint)grid + 156), nChar, nRepCnt, nFlags);
     }
 
     internal static void OnKeyUpChar(GGridControl* grid, uint nChar, uint nRepCnt, uint nFlags)
     {
-        qof((GCtrlCollection*)((long)((ulong)(ulong)grid) + 156L), nChar, nRepCnt, nFlags);
+        qof((GCtrlCollection*)((nint)grid + 156), nChar, nRepCnt, nFlags);
     }
 
     internal static void SetModified(GGridControl* grid, bool Modified)
     {
-        *(byte*)((long)((ulong)(ulong)grid) + 768L) = (byte)(Modified ? 1 : 0);
+        *(byte*)((nint)grid + 768) = (byte)(Modified ? 1 : 0);
         // Only setting the flag notifies the parent. Clearing it sends nothing.
         if (Modified)
         {
@@ -558,14 +558,14 @@ internal unsafe partial class Module1
 
     internal static int OnToolHitTest(GGridControl* grid, CPoint point, tagTOOLINFOA* pTI)
     {
-        return QueryGridToolHit((GGridCtrlCollection*)((long)((ulong)(ulong)grid) + 156L), point, pTI);
+        return QueryGridToolHit((GGridCtrlCollection*)((nint)grid + 156), point, pTI);
     }
 
     internal static int OnCommandMessage(GGridControl* grid, uint nID, int nCode, void* pExtra, AFX_CMDHANDLERINFO* pHandlerInfo)
     {
         // If the cell collection takes the command, it is reported as handled and the base class
         // never sees it.
-        if (qnw((GCtrlCollection*)((long)((ulong)(ulong)grid) + 156L), nID, nCode, pExtra, pHandlerInfo) != 0)
+        if (qnw((GCtrlCollection*)((nint)grid + 156), nID, nCode, pExtra, pHandlerInfo) != 0)
         {
             return 1;
         }
@@ -596,11 +596,11 @@ internal unsafe partial class Module1
 
     internal static void ClearRows(GGridControl* grid)
     {
-        var rows = (GColumnControl*)((long)((ulong)(ulong)grid) + 416L);
+        var rows = (GColumnControl*)((nint)grid + 416);
         prn(rows);
         // Sizes the row list and the cell collection's rows to zero, so both stay the same size.
         ResizeColumnArray(rows, 0, -1);
-        qot((GGridCtrlCollection*)((long)((ulong)(ulong)grid) + 156L), 0, -1);
+        qot((GGridCtrlCollection*)((nint)grid + 156), 0, -1);
         uco(grid);
         ucv(grid);
         _ = RedrawWindow(*((int*)(grid) + 8), null, null, 261u);
@@ -625,7 +625,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static int GetFixedRowCount(GGridControl* grid) => prl((GColumnControl*)((long)((ulong)(ulong)grid) + 592L));
+    internal static int GetFixedRowCount(GGridControl* grid) => prl((GColumnControl*)((nint)grid + 592));
 
     internal static int RemoveRow(GGridControl* grid, int Index)
     {
@@ -635,8 +635,8 @@ internal unsafe partial class Module1
         // An out-of-range index returns 0 and changes nothing.
         if (Index >= 0 && Index < rowCount)
         {
-            aces((WindowBase*)((long)((ulong)(ulong)grid) + 416L), 5);
-            aces((WindowBase*)((long)((ulong)(ulong)grid) + 592L), 5);
+            aces((WindowBase*)((nint)grid + 416), 5);
+            aces((WindowBase*)((nint)grid + 592), 5);
             column = 0;
             if (0 < columnCount)
             {
@@ -647,9 +647,9 @@ internal unsafe partial class Module1
                     column = column + 1;
                 } while (column < columnCount);
             }
-            prm((GColumnControl*)((long)((ulong)(ulong)grid) + 416L), Index);
+            prm((GColumnControl*)((nint)grid + 416), Index);
             // The cell collection is resized to the new row count, one less than before.
-            EnsureGridSize((GGridCtrlCollection*)((long)((ulong)(ulong)grid) + 156L), rowCount - 1, columnCount);
+            EnsureGridSize((GGridCtrlCollection*)((nint)grid + 156), rowCount - 1, columnCount);
             uco(grid);
             ucv(grid);
             _ = RedrawWindow(*((int*)(grid) + 8), null, null, 261u);
@@ -666,8 +666,8 @@ internal unsafe partial class Module1
         // Mirrors RemoveRow, with rows and columns swapped.
         if (Index >= 0 && Index < columnCount)
         {
-            aces((WindowBase*)((long)((ulong)(ulong)grid) + 416L), 5);
-            aces((WindowBase*)((long)((ulong)(ulong)grid) + 592L), 5);
+            aces((WindowBase*)((nint)grid + 416), 5);
+            aces((WindowBase*)((nint)grid + 592), 5);
             row = 0;
             if (0 < rowCount)
             {
@@ -677,8 +677,8 @@ internal unsafe partial class Module1
                     row = row + 1;
                 } while (row < rowCount);
             }
-            prm((GColumnControl*)((long)((ulong)(ulong)grid) + 240L), Index);
-            EnsureGridSize((GGridCtrlCollection*)((long)((ulong)(ulong)grid) + 156L), rowCount, columnCount - 1);
+            prm((GColumnControl*)((nint)grid + 240), Index);
+            EnsureGridSize((GGridCtrlCollection*)((nint)grid + 156), rowCount, columnCount - 1);
             uco(grid);
             ucv(grid);
             _ = RedrawWindow(*((int*)(grid) + 8), null, null, 261u);
@@ -806,7 +806,7 @@ internal unsafe partial class Module1
         // this walks the list from back to front.
         HeaderInfo.CNode* node = (HeaderInfo.CNode*)*(int*)rPosition;
         *(int*)rPosition = *((int*)node + 1);
-        return (GParameter**)((long)((ulong)(ulong)node) + 8L);
+        return (GParameter**)((nint)node + 8);
     }
 
     internal static __POSITION* GetHeadPosition(agg* list) => (__POSITION*)*((int*)(list) + 1);
