@@ -300,7 +300,7 @@ internal partial class Module1
         vto((GLimitWndCtrlTgt*)target);
     }
 
-    internal static unsafe int SetListCtrlItemState(CListCtrl* listCtrl, int item, int partialOk)
+    internal static unsafe int EnsureListCtrlItemVisible(CListCtrl* listCtrl, int item, int partialOk)
     {
         return SendMessageA(*(int*)((nint)listCtrl + 32), 4115u, (uint)item, (ushort)partialOk);
     }
@@ -843,10 +843,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Sends WM_CLOSE to the parent frame, so "invalidate" here closes the whole stage window, not
-    /// just a repaint.
+    /// Sends WM_CLOSE to the parent frame, so the whole stage window closes.
     /// </summary>
-    internal static unsafe void InvalidateStageView(GLinkStageView* view)
+    internal static unsafe void CloseStageView(GLinkStageView* view)
     {
         SendMessageA(*(int*)((nint)aczw((WindowBase*)view) + 32), 16u, 0u, 0);
     }
@@ -861,7 +860,7 @@ internal partial class Module1
         // Only reacts when the stage being deleted is the one this view shows. Other views stay
         // open.
         if (*(int*)((nint)notification + 4) == *(int*)((nint)view + 436))
-            InvalidateStageView((GLinkStageView*)((nint)view - 392));
+            CloseStageView((GLinkStageView*)((nint)view - 392));
     }
 
     internal static unsafe void OnStageDeleted(GLinkStageView* view, NStageDeleted* notification)
@@ -901,7 +900,7 @@ internal partial class Module1
     {
         // Closes the view only when the closed project is the one the stage belongs to.
         if ((nint)(nuint)(uint)(*(int*)((nint)notification + 4)) == (nint)acgd(*(int*)((nint)view + 424)))
-            InvalidateStageView((GLinkStageView*)((nint)view - 404));
+            CloseStageView((GLinkStageView*)((nint)view - 404));
     }
 
     internal static unsafe void OnProjectOpened(GLinkStageView* view, NProjectOpened* notification)
