@@ -521,7 +521,7 @@ unsafe partial class Module1
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.tr1.lx* CopyAssignBoxRef(std.tr1.lx* target, std.tr1.lx* _Other)
+    internal static unsafe std.tr1.lx* CopyConstructBoxRef(std.tr1.lx* target, std.tr1.lx* _Other)
     {
         *(int*)target = 0;
         *(int*)((byte*)target + 4) = 0;
@@ -1200,17 +1200,16 @@ unsafe partial class Module1
         return vector;
     }
 
-    internal static unsafe std.ass* MoveAssignSelectionVector(std.ass* vector, std.ass* _Right)
+    internal static unsafe std.ass* MoveConstructSelectionVector(std.ass* vector, std.ass* _Right)
     {
         *(int*)vector = 0;
         *(int*)((byte*)vector + 4) = 0;
         *(int*)((byte*)vector + 8) = 0;
-        // Self-assignment would release the storage before copying it, so moving a vector onto
-        // itself leaves it empty and does nothing more.
+        // The new vector's three words are zeroed first. Moving a vector onto itself leaves it
+        // empty and does nothing more.
         if (vector != _Right)
         {
-            // This runs after the three words were already zeroed above, so the release sees an
-            // empty vector and frees nothing that was held before.
+            // This runs on the three words just zeroed, so the release frees nothing.
             ReleaseSelectionVector(vector);
             // The right-hand container is handed over before its three words are copied, and the
             // source is then zeroed so that only this vector releases the storage.
