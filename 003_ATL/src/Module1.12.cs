@@ -161,19 +161,19 @@ internal partial class Module1 {
         // LVIS_SELECTED bit of the previous state; the new state is at offset 20.
         uint oldSelected = (uint)(*(int*)((nint)pNMHDR + 24) & 2);
         if (oldSelected != 0u && (*(int*)((nint)pNMHDR + 20) & 2) == 0) {
-            becameSelected = 1;
-        } else {
-            becameSelected = 0;
-        }
-        bool selectionGained = (byte)becameSelected != 0;
-        if ((*(int*)((nint)pNMHDR + 20) & 2) != 0 && oldSelected == 0u) {
             becameUnselected = 1;
         } else {
             becameUnselected = 0;
         }
+        bool selectionLost = (byte)becameUnselected != 0;
+        if ((*(int*)((nint)pNMHDR + 20) & 2) != 0 && oldSelected == 0u) {
+            becameSelected = 1;
+        } else {
+            becameSelected = 0;
+        }
         // The shown item is refreshed only when the selected bit flips in either direction;
         // focus-only or other state changes skip it.
-        if (selectionGained || (byte)becameUnselected != 0) {
+        if (selectionLost || (byte)becameSelected != 0) {
             UpdateGalleryState(dialog);
         }
         *pResult = 0;
