@@ -7471,7 +7471,7 @@ internal partial class Module1
     // Addresses of the native list-view comparison callbacks passed with LVM_SORTITEMS(EX).
     internal static int attributeSortCallback, CompareItemsCallback;
 
-    // The open project's stages, selections and ranked passing records, as ytj (Module1.29.cs) reads them for the selection report.
+    // The open project's stages, selections and ranked passing records, as ytj (Module1.SelectionReport.cs) reads them for the selection report.
 
     [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]

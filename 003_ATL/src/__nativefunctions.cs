@@ -17,7 +17,7 @@ internal partial class Module1
     // Globals of the native image that the code reads and writes.
 
     /// <summary>
-    /// Index of the last record the find-next search matched (see its caller in Module1.2.cs).
+    /// Index of the last record the find-next search matched (see its caller in Module1.AttributeDialogs.cs).
     /// </summary>
     internal static int bvj;
 
