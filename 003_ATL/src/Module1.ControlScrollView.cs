@@ -1192,7 +1192,7 @@ internal partial class Module1
 
     internal unsafe static void ReleaseControlCapture([In] GCtrlScrollView* a)
     {
-        ReleaseCapture2((GCtrlCollection*)a);
+        ReleaseCapturedTarget((GCtrlCollection*)a);
         ReleaseCapture();
     }
 

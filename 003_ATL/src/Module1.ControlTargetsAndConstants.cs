@@ -260,7 +260,7 @@ internal partial class Module1 {
         *(int*)((nint)collection + 32) = (int)pCtrl;
     }
 
-    internal static unsafe void ReleaseCapture2(GCtrlCollection* collection) {
+    internal static unsafe void ReleaseCapturedTarget(GCtrlCollection* collection) {
         *(sbyte*)((nint)collection + 40) = 0;
     }
 

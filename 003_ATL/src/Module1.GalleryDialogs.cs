@@ -697,11 +697,11 @@ internal partial class Module1 {
         }
         return null;
     }
-    internal static unsafe IntMap.CAssoc* SetAssocKey2(IntMap.CAssoc* assoc, int key) {
+    internal static unsafe IntMap.CAssoc* SetIntMapAssocKey(IntMap.CAssoc* assoc, int key) {
         *(int*)assoc = key;
         return assoc;
     }
-    internal static unsafe IntMap.CPair* SetPairKey2(IntMap.CPair* pair, int keyval) {
+    internal static unsafe IntMap.CPair* SetIntMapPairKey(IntMap.CPair* pair, int keyval) {
         *(int*)pair = keyval;
         return pair;
     }

@@ -731,7 +731,7 @@ internal partial class Module1
         return null;
     }
 
-    internal unsafe static CObject* CreateGraphDataView2()
+    internal unsafe static CObject* CreateSeriesGraphDataView()
     {
         GSeriesGraphDataView* memory = (GSeriesGraphDataView*)@new(948U);
         bool constructed = false;

@@ -1119,7 +1119,7 @@ internal partial class Module1
 		return variant;
 	}
 
-	internal static unsafe CRuntimeClass* GetWizardRuntimeClass2()
+	internal static unsafe CRuntimeClass* GetImportGDBWizardRuntimeClass()
 	{
 		return GetWizardBaseRuntimeClass();
 	}

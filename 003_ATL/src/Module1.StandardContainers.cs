@@ -48,10 +48,10 @@ internal unsafe partial class Module1
         return target;
     }
 
-    internal static uint GetVectorSize2(std.afe* vector)
+    internal static uint GetVectorCapacity(std.afe* vector)
     {
-        // Elements are 28 bytes each. For example, a span of 280 bytes between the first and last
-        // fields gives 10.
+        // Elements are 28 bytes each, counted up to the end of the storage. For example, a span of
+        // 280 bytes between the first and end-of-storage fields gives 10.
         return (uint)((*((int*)vector + 2) - *(int*)vector) / 28);
     }
 
