@@ -258,7 +258,7 @@ internal partial class Module1
     }
 
     [SecurityCritical]
-    internal static unsafe CRect* SetRectEmpty2(CRect* a)
+    internal static unsafe CRect* ZeroRectangle(CRect* a)
     {
         var numPtr = (CRect*)a;
         *(int*)numPtr = 0;

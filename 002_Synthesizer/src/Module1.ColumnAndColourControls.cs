@@ -625,7 +625,7 @@ internal unsafe partial class Module1
         *(int*)((nint)ThisPtr + 200) = (int)displayMode;
     }
 
-    internal static CRuntimeClass* GetRuntimeClass3()
+    internal static CRuntimeClass* GetChooseReferenceRuntimeClass()
     {
         return acxg();
     }

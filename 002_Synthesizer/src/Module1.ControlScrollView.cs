@@ -99,7 +99,7 @@ internal partial class Module1 {
         return (std.tr1.SharedCore*)(*(byte**)holder + 8);
     }
 
-    internal static unsafe GCountData** GetNodeValueSlot2(TreeBase._Node* _Pnode) {
+    internal static unsafe GCountData** GetNodeCountSlot(TreeBase._Node* _Pnode) {
         return (GCountData**)((byte*)_Pnode + 8);
     }
 
@@ -520,7 +520,7 @@ internal partial class Module1 {
     /// <summary>
     /// A null brush passes a null handle on to FrameRect.
     /// </summary>
-    internal static unsafe void FillRectWithBrush2(DeviceContext* dc, tagRECT* lpRect, CBrush* pBrush) {
+    internal static unsafe void FrameRectWithBrush(DeviceContext* dc, tagRECT* lpRect, CBrush* pBrush) {
         void* brush;
         if (pBrush == null) {
             brush = null;

@@ -103,7 +103,7 @@ internal unsafe partial class Module1
         return (CObject*)frame;
     }
 
-    internal static CRuntimeClass* GetRuntimeClass4() => xac();
+    internal static CRuntimeClass* GetGraphViewFrameRuntimeClass() => xac();
 
     internal static MessageMap* GetMessageMap(GGraphViewFrame* frame) => ube();
 

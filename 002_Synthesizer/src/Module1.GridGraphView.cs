@@ -123,7 +123,7 @@ internal partial class Module1
 		return null;
 	}
 
-	internal unsafe static CRuntimeClass* GetRuntimeClass5()
+	internal unsafe static CRuntimeClass* GetGridGraphViewRuntimeClass()
 	{
 		return tyi();
 	}

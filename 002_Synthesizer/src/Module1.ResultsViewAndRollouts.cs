@@ -273,7 +273,7 @@ unsafe internal partial class Module1
         return (CObject*)view;
     }
 
-    internal static CRuntimeClass* GetRuntimeClass6()
+    internal static CRuntimeClass* GetResultsViewRuntimeClass()
     {
         return GetResultsViewClass();
     }
@@ -430,7 +430,7 @@ unsafe internal partial class Module1
     /// Marks every row as selected. The count is asked for again on each pass and the window handle
     /// is re-read, so a list that changes size while looping still ends correctly.
     /// </summary>
-    internal static void RefreshListItems2(GResultsView* aResView)
+    internal static void SelectAllResultItems(GResultsView* aResView)
     {
         int i = 0;
         HWND__* listWnd = *(HWND__**)((nint)aResView + 472);

@@ -664,7 +664,7 @@ internal partial class Module1 {
     AssignGraph((GSeriesGraph*)((byte*)grid + 840), graph);
   }
 
-  internal static unsafe CRuntimeClass* GetRuntimeClass2() {
+  internal static unsafe CRuntimeClass* GetAttributeSheetRuntimeClass() {
     return GetPageBaseRuntimeClass();
   }
 
