@@ -861,8 +861,8 @@ internal partial class Module1
     /// handle (the one CreateValueCategoryConverter filled) and whether the record passes the
     /// stage's selection. The bubble filters that are on are the stage's four show
     /// options (the stage at +280), taken as favourites, reference record, synthesized records and
-    /// user records in the order of their flags (inferred from the four toggles beside them); a
-    /// stage with none on has None. The record's features and colour come from its record info.
+    /// user records in the order of their flags (inferred from the four toggles beside them). The
+    /// record's features and colour come from its record info.
     /// A passing record draws in its own colour, fill and outline alike. Returns the category
     /// (ChartValueCategoryEnum) and writes its fill and outline colours as COLORREFs (red in the
     /// low byte).
@@ -892,10 +892,6 @@ internal partial class Module1
         if (acgu(stage))
         {
             filters |= Melrezo.Selection.ChartValueCategory.BubbleFilterType.ShowUserRecords;
-        }
-        if (filters == 0)
-        {
-            filters = Melrezo.Selection.ChartValueCategory.BubbleFilterType.None;
         }
         var state = new Melrezo.Selection.ChartValueCategory.ChartSelectionState { BubbleFiltersOn = filters, RecordIsPassingSelection = passing };
 
