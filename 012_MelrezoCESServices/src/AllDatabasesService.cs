@@ -25,7 +25,6 @@ namespace Melrezo.CES.Services {
         }
 
         private CultureInfo _culture;
-        private bool _cultureUpdated;
 
         /// <summary>
         /// Captures the UI culture of the constructing thread so that later calls can restore it on
@@ -60,11 +59,10 @@ namespace Melrezo.CES.Services {
         public string GetLocalizedString(string key) {
             var PropInfo = typeof(ChooseDatabaseDialog).GetProperty(key);
 
-            // Restores the captured UI culture on the first lookup and whenever the serving
-            // thread's UI culture differs from it.
-            if (!_cultureUpdated || !Equals(Thread.CurrentThread.CurrentUICulture, _culture)) {
+            // Restores the captured UI culture whenever the serving thread's UI culture differs
+            // from it.
+            if (!Equals(Thread.CurrentThread.CurrentUICulture, _culture)) {
                 Thread.CurrentThread.CurrentUICulture = _culture;
-                _cultureUpdated = true;
             }
 
             if (PropInfo != null)
