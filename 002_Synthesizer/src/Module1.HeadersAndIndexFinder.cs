@@ -1005,7 +1005,7 @@ internal unsafe partial class Module1
     internal static void UpdateColourSelection(GLabelProperties* a)
     {
         GColourCombo* combo = (GColourCombo*)((nint)a + 400);
-        *(sbyte*)((nint)a + 776) = (sbyte)(!IsColourComboNoneSelected(combo) ? 1 : 0);
+        *(sbyte*)((nint)a + 776) = (sbyte)(IsColourComboNoneSelected(combo) ? 1 : 0);
         uint colour = GetColourComboSelectedColour(combo);
         *(int*)((nint)a + 780) = (int)colour;
         SetSampleBorderColour((GLabelPropertiesSample*)((nint)a + 520), colour, *(byte*)((nint)a + 776) != 0);

@@ -16,14 +16,14 @@ internal partial class Module1
     private const int ArchiveEndOfFile = 3;
 
     /// <summary>
-    /// Stores the "colour chosen" flag at +768 before the colour. The sample reads that flag back,
+    /// Stores the "none" flag at +768 before the colour. The sample reads that flag back,
     /// so the order matters: it must be written first. The sample window is then repainted.
     /// </summary>
     internal static unsafe void RefreshLabelFlags(GLabelProperties* labelProperties)
     {
         uint colour;
         GColourCombo* combo = (GColourCombo*)((long)labelProperties + 284);
-        *(sbyte*)((long)labelProperties + 768) = !IsColourComboNoneSelected(combo) ? (sbyte)1 : (sbyte)0;
+        *(sbyte*)((long)labelProperties + 768) = IsColourComboNoneSelected(combo) ? (sbyte)1 : (sbyte)0;
         colour = GetColourComboSelectedColour(combo);
         *(int*)((long)labelProperties + 772) = (int)colour;
         SetSampleFillColour((GLabelPropertiesSample*)((long)labelProperties + 520), colour, *(byte*)((long)labelProperties + 768) != 0);
