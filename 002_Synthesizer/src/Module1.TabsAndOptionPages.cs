@@ -233,7 +233,7 @@ internal partial class Module1
 
     internal static unsafe int GetTabRowCount(CTabCtrl* tabs)
     {
-        return SendMessageA(WindowHandleOf(tabs), 0x1309u, 0u, 0);
+        return SendMessageA(WindowHandleOf(tabs), 0x132Cu, 0u, 0);
     }
 
     internal static unsafe WindowBase* FindChildWindowByClass(HWND__* hwndParent, HWND__* hwndChildAfter, sbyte* lpszClass, sbyte* lpszWindow)
@@ -280,12 +280,12 @@ internal partial class Module1
 
     internal static unsafe int GetTabItem(CTabCtrl* tabs, int nItem, tagTCITEMA* pTabCtrlItem)
     {
-        return SendMessageA(WindowHandleOf(tabs), 0x1306u, (uint)nItem, (int)pTabCtrlItem);
+        return SendMessageA(WindowHandleOf(tabs), 0x1305u, (uint)nItem, (int)pTabCtrlItem);
     }
 
     internal static unsafe int SetTabItem(CTabCtrl* tabs, int nItem, tagTCITEMA* pTabCtrlItem)
     {
-        return SendMessageA(WindowHandleOf(tabs), 0x1305u, (uint)nItem, (int)pTabCtrlItem);
+        return SendMessageA(WindowHandleOf(tabs), 0x1306u, (uint)nItem, (int)pTabCtrlItem);
     }
 
     internal static unsafe int GetTabItemCount(CTabCtrl* tabs)
