@@ -661,6 +661,7 @@ internal partial class Module1
             {
                 stream = new MemoryStream(data);
                 Image image = Image.FromStream(stream);
+                stream = null;
                 SetHandleTarget(imageBox, image);
             }
             catch (Exception)
@@ -672,7 +673,8 @@ internal partial class Module1
         {
             if (stream != null)
             {
-                // The stream is closed once the image has been built from it.
+                // The stream is closed only when no image was built: an image keeps reading
+                // its stream for as long as it lives.
                 stream.Close();
             }
         }
