@@ -986,13 +986,13 @@ internal unsafe partial class Module1
 			DBInfo* current = pElements;
 			while (remaining > 0u)
 			{
-				// The cap 178956970 keeps chunk*12 within a uint. DBInfo is copied as raw 12
-				// bytes, including its string fields.
-				uint chunk = remaining < 178956970u ? remaining : 178956970u;
-				uint chunkBytes = chunk * 12u;
-				WriteToArchive(ar, (void*)current, chunkBytes);
-				remaining -= chunk;
-				current = (DBInfo*)((byte*)current + chunkBytes);
+				// DBInfo's two strings go through the archive's string operators, so a loaded
+				// string owns its own buffer, then its flag byte.
+				WriteArchiveString(ar, (ATL.ChangeInfo*)current);
+				WriteArchiveString(ar, (ATL.ChangeInfo*)((byte*)current + 4));
+				WriteToArchive(ar, (byte*)current + 8, 1u);
+				remaining--;
+				current = (DBInfo*)((byte*)current + 12);
 			}
 		}
 		else
@@ -1001,15 +1001,15 @@ internal unsafe partial class Module1
 			DBInfo* current = pElements;
 			while (remaining > 0u)
 			{
-				uint chunk = remaining < 178956970u ? remaining : 178956970u;
-				uint chunkBytes = chunk * 12u;
-				if (ReadFromArchive(ar, (void*)current, chunkBytes) != chunkBytes)
+				ReadArchiveString(ar, (ATL.ChangeInfo*)current);
+				ReadArchiveString(ar, (ATL.ChangeInfo*)((byte*)current + 4));
+				if (ReadFromArchive(ar, (byte*)current + 8, 1u) != 1u)
 				{
 					AfxThrowArchiveException(3, null);
 					break;
 				}
-				remaining -= chunk;
-				current = (DBInfo*)((byte*)current + chunkBytes);
+				remaining--;
+				current = (DBInfo*)((byte*)current + 12);
 			}
 		}
 	}

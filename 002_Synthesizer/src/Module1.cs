@@ -3,16 +3,6 @@ using System;
 internal partial class Module1 {
   private const int DialogResourceType = 5;
   /// <summary>
-  /// Largest element count whose byte size still fits in a uint: 134217727 * 16 = 2147483632, so a
-  /// chunk's byte count can never wrap when multiplied.
-  /// </summary>
-  private const uint MaxParameterValueChunk = 134217727u;
-  /// <summary>
-  /// 89478485 * 24 = 2147483640 bytes, the largest 24-byte element count that keeps one chunk's
-  /// byte count in range.
-  /// </summary>
-  private const uint MaxConstraintChunk = 89478485u;
-  /// <summary>
   /// 536870911 * 4 = 2147483644 bytes, the chunk limit for arrays of 4-byte values (ints and
   /// pointers).
   /// </summary>
@@ -227,7 +217,7 @@ internal partial class Module1 {
 
   /// <summary>
   /// Bit 0 of the archive flags set means loading. On load the list is resized to the stored count
-  /// before the raw element bytes are read into it, so the buffer is large enough.
+  /// before the elements are read into it, so the buffer is large enough.
   /// </summary>
   internal static unsafe void SerializeConstraints(ConstraintList2* list, CArchive* archive) {
     if ((*(int*)((byte*)archive + 24) & 1) == 0) {
@@ -236,7 +226,6 @@ internal partial class Module1 {
       uint count = ReadCount(archive);
       SetConstraintListSize(list, (int)count, -1);
     }
-    // Elements are copied as raw bytes, including the string field at offset 16.
     SerializeConstraintArray(archive, *(GSeriesConstraint**)((byte*)list + 4), *(int*)((byte*)list + 8));
   }
 
@@ -323,8 +312,8 @@ internal partial class Module1 {
   }
 
   /// <summary>
-  /// Null elements are allowed only with a zero count. Data is moved in chunks so no single
-  /// transfer's byte count overflows a uint.
+  /// Null elements are allowed only with a zero count. Each value's string goes through the
+  /// archive's string operators, so a loaded string owns its own buffer, then its double as 8 bytes.
   /// </summary>
   internal static unsafe void SerializeParameterValues(CArchive* ar, pvParameterValue* pElements, int nCount) {
     if (nCount != 0 && pElements == null) {
@@ -334,25 +323,21 @@ internal partial class Module1 {
     byte* current = (byte*)pElements;
     if ((*(int*)((byte*)ar + 24) & 1) == 0) {
       while (remaining > 0u) {
-        // For example, 300000000 elements go as one chunk of 134217727, a second of 134217727 and
-        // a final one of 31564546.
-        uint chunk = remaining < MaxParameterValueChunk ? remaining : MaxParameterValueChunk;
-        uint bytes = chunk * 16u;
-        ArchiveWrite(ar, current, bytes);
-        remaining -= chunk;
-        current += bytes;
+        WriteArchiveString(ar, (ATL.ChangeInfo*)current);
+        ArchiveWrite(ar, current + 8, 8u);
+        remaining--;
+        current += 16;
       }
     } else {
       while (remaining > 0u) {
-        uint chunk = remaining < MaxParameterValueChunk ? remaining : MaxParameterValueChunk;
-        uint bytes = chunk * 16u;
+        ReadArchiveString(ar, (ATL.ChangeInfo*)current);
         // A short read means the archive ended early and raises an end-of-file archive exception.
-        if (ArchiveRead(ar, current, bytes) != bytes) {
+        if (ArchiveRead(ar, current + 8, 8u) != 8u) {
           AfxThrowArchiveException(ArchiveEndOfFile, null);
           return;
         }
-        remaining -= chunk;
-        current += bytes;
+        remaining--;
+        current += 16;
       }
     }
   }
@@ -420,6 +405,10 @@ internal partial class Module1 {
     AfxThrowInvalidArgException();
   }
 
+  /// <summary>
+  /// Each constraint's integer and double go as its first 16 bytes, then its string at offset 16
+  /// through the archive's string operators, so a loaded string owns its own buffer.
+  /// </summary>
   internal static unsafe void SerializeConstraintArray(CArchive* ar, GSeriesConstraint* pElements, int nCount) {
     if (nCount != 0 && pElements == null) {
       AfxThrowInvalidArgException();
@@ -428,22 +417,20 @@ internal partial class Module1 {
     byte* current = (byte*)pElements;
     if ((*(int*)((byte*)ar + 24) & 1) == 0) {
       while (remaining > 0u) {
-        uint chunk = remaining < MaxConstraintChunk ? remaining : MaxConstraintChunk;
-        uint bytes = chunk * 24u;
-        ArchiveWrite(ar, current, bytes);
-        remaining -= chunk;
-        current += bytes;
+        ArchiveWrite(ar, current, 16u);
+        WriteArchiveString(ar, (ATL.ChangeInfo*)(current + 16));
+        remaining--;
+        current += 24;
       }
     } else {
       while (remaining > 0u) {
-        uint chunk = remaining < MaxConstraintChunk ? remaining : MaxConstraintChunk;
-        uint bytes = chunk * 24u;
-        if (ArchiveRead(ar, current, bytes) != bytes) {
+        if (ArchiveRead(ar, current, 16u) != 16u) {
           AfxThrowArchiveException(ArchiveEndOfFile, null);
           return;
         }
-        remaining -= chunk;
-        current += bytes;
+        ReadArchiveString(ar, (ATL.ChangeInfo*)(current + 16));
+        remaining--;
+        current += 24;
       }
     }
   }

@@ -5256,6 +5256,11 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe uint ReadArchiveCount(CArchive* p0);
 
+    [DllImport("Synthesizer.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe CArchive* ReadArchiveString(CArchive* p0, ATL.ChangeInfo* p1);
+
     [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
@@ -7247,6 +7252,11 @@ internal partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void WriteArchiveCount(CArchive* p0, uint p1);
+
+    [DllImport("Synthesizer.dll")]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe CArchive* WriteArchiveString(CArchive* p0, ATL.ChangeInfo* p1);
 
     [DllImport("Synthesizer.dll", CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
