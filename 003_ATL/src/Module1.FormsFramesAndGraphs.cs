@@ -1049,7 +1049,7 @@ internal partial class Module1
         return false;
     }
 
-    internal static unsafe int GetItemState(GGalleryListCtrl* listCtrl, int item)
+    internal static unsafe int DeleteItem(GGalleryListCtrl* listCtrl, int item)
     {
         // LVM_DELETEITEM
         return SendMessageA(WindowHandle(listCtrl), 4104u, (uint)item, 0);
