@@ -1060,7 +1060,7 @@ internal partial class Module1
 	internal static unsafe GridConstraint** GetNextConstraint(ConstraintList* list, __POSITION** rPosition)
 	{
 		ConstraintList.CNode* node = (ConstraintList.CNode*)(*(int*)rPosition);
-		*(int*)rPosition = *(int*)((nint)node + 4);
+		*(int*)rPosition = *(int*)node;
 		return (GridConstraint**)((nint)node + 8);
 	}
 
