@@ -563,7 +563,7 @@ internal partial class Module1 {
 
    #region _STL_PLACEMENT_DELETE methods
    internal static unsafe void ehk(void* p, void* pPlace) {
-      delete(p);
+      // Placement delete frees nothing: the storage belongs to the caller.
    }
    #endregion
 
