@@ -107,8 +107,8 @@ internal static partial class Module1
     unsafe internal static bool hya(std.pj* @this, std.pj* _Right) => *(int*)@this != *(int*)_Right;
 
     /// <summary>
-    /// Inserts newElement into the list after position and returns the new node. A null position
-    /// makes hzn handle the insertion instead.
+    /// Inserts newElement as the last child of position in the tree and returns the new node. A
+    /// null position makes hzn handle the insertion instead.
     /// </summary>
     unsafe internal static __POSITION* hyg(er* @this, __POSITION* position, GRecordInfo* newElement)
     {
