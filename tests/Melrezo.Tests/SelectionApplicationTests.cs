@@ -97,6 +97,13 @@ namespace Melrezo.Tests
             CompareTableCell discrete = synthesizer::Module1.BuildCompareTableCell(null, new CompareDiscrete { Options = options }, new CompareDiscrete { Values = new[] { "Bar" }, Options = options });
             Assert.Equal("Bar", discrete.Value);
             Assert.False(discrete.Flagged);
+
+            // An option of the item that the reference lacks flags it; one only the reference holds
+            // does not.
+            var fooBar = new CompareDiscrete { Values = new[] { "Foo", "Bar" }, Options = options };
+            var bar = new CompareDiscrete { Values = new[] { "Bar" }, Options = options };
+            Assert.True(synthesizer::Module1.BuildCompareTableCell(null, bar, fooBar).Flagged);
+            Assert.False(synthesizer::Module1.BuildCompareTableCell(null, fooBar, bar).Flagged);
         }
     }
 }

@@ -22,9 +22,9 @@ namespace Melrezo.CES.Windows.Compare
                 // This is flagged if this discrete option in not found in the reference values
                 if (Values != null && referenceDiscrete.Values != null)
                 {
-                    // Flags when any reference value is missing from this item's values. Extra
-                    // values held only by this item do not flag it.
-                    if (referenceDiscrete.Values.Any(referenceValue => !Values.Contains(referenceValue)))
+                    // Flags when any of this item's values is missing from the reference values.
+                    // Extra values held only by the reference do not flag it.
+                    if (Values.Any(value => !referenceDiscrete.Values.Contains(value)))
                     {
                         flagged = true;
                     }
