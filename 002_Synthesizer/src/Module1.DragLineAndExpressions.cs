@@ -10,12 +10,11 @@ partial class Module1
 	/// <summary>
 	/// Pushes both ends of the line sideways by half the pen width along the line's perpendicular,
 	/// so a wide line is placed by its edge rather than its centre. For example, start (0,0), end
-	/// (10,0) and width 4 give the perpendiculars (0,2) and (0,-2), so the start moves to (0,2) and
-	/// the end to (10,-2).
+	/// (10,0) and width 4 give the perpendicular (0,2), so the start moves to (0,2) and the end to
+	/// (10,2).
 	/// </summary>
 	internal static unsafe void AdjustLineForWidth(GDragLine* self, double lineSlope, float lineWidth, CPoint* inout_lineStart, CPoint* inout_lineEnd)
 	{
-		System.Windows.Vector oppositeNormal;
 		System.Windows.Vector normal;
 		double deltaX = (double)(*(int*)inout_lineEnd - *(int*)inout_lineStart);
 		double deltaY = (double)(*(int*)((byte*)inout_lineEnd + 4L) - *(int*)((byte*)inout_lineStart + 4L));
@@ -23,23 +22,18 @@ partial class Module1
 		normal.Normalize();
 		double halfWidth = (double)lineWidth * 0.5;
 		normal = normal * halfWidth;
-		oppositeNormal = new System.Windows.Vector(deltaY, -deltaX);
-		oppositeNormal.Normalize();
-		oppositeNormal = oppositeNormal * halfWidth;
-		// For a negative slope both perpendiculars are flipped, so the offset goes to the other
-		// side of the line.
+		// For a negative slope the perpendicular is flipped, so the offset goes to the other side
+		// of the line.
 		if (lineSlope < 0.0)
 		{
 			normal = normal * -1.0;
-			oppositeNormal = oppositeNormal * -1.0;
 		}
-		// The start takes its Y from one perpendicular and its X from the other, and the end does
-		// the reverse. Keep this pairing if the formula is changed.
+		// Both ends move by the same perpendicular, so the line keeps its direction.
 		int startOffsetY = (int)Module1.RoundHalfUp(normal.Y);
-		int startOffsetX = (int)Module1.RoundHalfUp(oppositeNormal.X);
+		int startOffsetX = (int)Module1.RoundHalfUp(normal.X);
 		*(int*)inout_lineStart = *(int*)inout_lineStart + startOffsetX;
 		*(int*)((byte*)inout_lineStart + 4L) = *(int*)((byte*)inout_lineStart + 4L) + startOffsetY;
-		int endOffsetY = (int)Module1.RoundHalfUp(oppositeNormal.Y);
+		int endOffsetY = (int)Module1.RoundHalfUp(normal.Y);
 		int endOffsetX = (int)Module1.RoundHalfUp(normal.X);
 		*(int*)inout_lineEnd = *(int*)inout_lineEnd + endOffsetX;
 		*(int*)((byte*)inout_lineEnd + 4L) = *(int*)((byte*)inout_lineEnd + 4L) + endOffsetY;

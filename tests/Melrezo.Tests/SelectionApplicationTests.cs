@@ -11,7 +11,8 @@ using Xunit;
 namespace Melrezo.Tests
 {
     // 002's selection report builders, through the first commit's own code: the stage summary rows of
-    // the limit criteria and the compare table's cells. The native view is not read by them (null).
+    // the limit criteria and the compare table's cells; and the drag line's offset for its width.
+    // The native view is not read by them (null).
     public unsafe class SelectionApplicationTests
     {
         [Theory]
@@ -104,6 +105,15 @@ namespace Melrezo.Tests
             var bar = new CompareDiscrete { Values = new[] { "Bar" }, Options = options };
             Assert.True(synthesizer::Module1.BuildCompareTableCell(null, bar, fooBar).Flagged);
             Assert.False(synthesizer::Module1.BuildCompareTableCell(null, fooBar, bar).Flagged);
+        }
+
+        [Fact]
+        public void AWideLineIsOffsetByHalfItsWidthAlongItsPerpendicular()
+        {
+            // (0,0)-(10,-10) at width 4*sqrt(2): the perpendicular (2,2) moves both ends alike.
+            int* ends = stackalloc int[] { 0, 0, 10, -10 };
+            synthesizer::Module1.AdjustLineForWidth(null, 1, (float)(4 * Math.Sqrt(2)), (synthesizer::CPoint*)ends, (synthesizer::CPoint*)(ends + 2));
+            Assert.Equal(new[] { 2, 2, 12, -8 }, new[] { ends[0], ends[1], ends[2], ends[3] });
         }
     }
 }
