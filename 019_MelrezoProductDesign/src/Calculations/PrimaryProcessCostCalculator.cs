@@ -22,7 +22,7 @@ namespace Melrezo.ProductDesign.Calculations
         {
             var parameters = new RelativeSizeAndComplexityCalculatorParameters(
                 component.Process.CapitalCost,
-                component.MassInKg,
+                component.PrimaryProcessedMassInKg,
                 component.Process.MassRange);
 
             var rsc = RelativeSizeAndComplexityCalculator.Calculate(parameters);
