@@ -157,11 +157,12 @@ namespace Melrezo.TranslationFramework {
                 "{p}", p);
         }
         
-        public static string CONTINUOUS_FIBER_RECORD_PATH(string matrixName, string optionName, string reinforcementName, string shortName) {
+        public static string CONTINUOUS_FIBER_RECORD_PATH(string matrixName, string optionName, string reinforcementName, string p, string shortName) {
             return GetResourceString(Names.CONTINUOUS_FIBER_RECORD_PATH,
                 "{matrixName}", matrixName,
                 "{optionName}", optionName,
                 "{reinforcementName}", reinforcementName,
+                "{p}", p,
                 "{shortName}", shortName);
         }
         
@@ -296,8 +297,8 @@ namespace Melrezo.TranslationFramework {
                 "{meanDensity}", meanDensity);
         }
         
-        public static string HONEYCOMB_RECORD_NAME_SHORT(string meanDensity) {
-            return GetResourceString(Names.HONEYCOMB_RECORD_NAME_SHORT, "{meanDensity}", meanDensity);
+        public static string HONEYCOMB_RECORD_NAME_SHORT(string meanDensity, string honeycombType) {
+            return GetResourceString(Names.HONEYCOMB_RECORD_NAME_SHORT, "{meanDensity}", meanDensity, "{honeycombType}", honeycombType);
         }
         
         public static string HONEYCOMB_RECORD_PATH(string honeycombType, string bulkMaterialName, string shortName) {
@@ -519,10 +520,11 @@ namespace Melrezo.TranslationFramework {
                 "{p}", p);
         }
         
-        public static string PARTICULATE_RECORD_PATH(string matrixName, string reinforcementName, string shortName) {
+        public static string PARTICULATE_RECORD_PATH(string matrixName, string reinforcementName, string p, string shortName) {
             return GetResourceString(Names.PARTICULATE_RECORD_PATH,
                 "{matrixName}", matrixName,
                 "{reinforcementName}", reinforcementName,
+                "{p}", p,
                 "{shortName}", shortName);
         }
         

@@ -60,7 +60,7 @@ namespace Melrezo.HybridSynthesizer.Models
         /// </summary>
         public override string RecordName => Synthesizer.CONTINUOUS_FIBER_RECORD_NAME(matrixName, reinforcementName,reinforcementType.GetDisplay().GetDescription(), p.ToStringCompact());
         private string shortName => p.ToStringCompact() + "%" + reinforcementName;
-        public override string RecordPath => Synthesizer.CONTINUOUS_FIBER_RECORD_PATH(matrixName,reinforcementType.GetDisplay().GetDescription(), reinforcementName, shortName);
+        public override string RecordPath => Synthesizer.CONTINUOUS_FIBER_RECORD_PATH(matrixName,reinforcementType.GetDisplay().GetDescription(), reinforcementName, p.ToStringCompact(), shortName);
 
 
 		[CalculatedData("Embodied energy, primary production", "MJ/kg")]

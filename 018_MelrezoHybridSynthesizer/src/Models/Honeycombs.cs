@@ -54,7 +54,7 @@ namespace Melrezo.HybridSynthesizer.Models
         {
             // Uses the mean of bulk density times f, divided by 1000 and rounded to 2 significant
             // figures. For example, 2700 × 0.1 gives 270, which becomes 0.27.
-            get { return (Synthesizer.HONEYCOMB_RECORD_NAME_SHORT((((bulkMaterial.Density * f).Mean / 1000)).RoundToSigFigs(2).ToString())); }
+            get { return (Synthesizer.HONEYCOMB_RECORD_NAME_SHORT((((bulkMaterial.Density * f).Mean / 1000)).RoundToSigFigs(2).ToString(), honeycombType.GetDisplay().GetDescription())); }
         }
 
         public override string RecordName

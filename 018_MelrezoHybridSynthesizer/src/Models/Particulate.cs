@@ -67,7 +67,7 @@ namespace Melrezo.HybridSynthesizer.Models
         /// </summary>
         private string shortName { get { return p.ToStringCompact() + @"%" + reinforcementName; } }
 
-        public override string RecordPath{ get{ return Synthesizer.PARTICULATE_RECORD_PATH(matrixName, reinforcementName, shortName); } }
+        public override string RecordPath{ get{ return Synthesizer.PARTICULATE_RECORD_PATH(matrixName, reinforcementName, p.ToStringCompact(), shortName); } }
 
         [CalculatedData("Embodied energy, primary production", "MJ/kg")]
         public DRange EmbodiedEnergy ()
