@@ -29,14 +29,12 @@ partial class Module1
 			normal = normal * -1.0;
 		}
 		// Both ends move by the same perpendicular, so the line keeps its direction.
-		int startOffsetY = (int)Module1.RoundHalfUp(normal.Y);
-		int startOffsetX = (int)Module1.RoundHalfUp(normal.X);
-		*(int*)inout_lineStart = *(int*)inout_lineStart + startOffsetX;
-		*(int*)((byte*)inout_lineStart + 4L) = *(int*)((byte*)inout_lineStart + 4L) + startOffsetY;
-		int endOffsetY = (int)Module1.RoundHalfUp(normal.Y);
-		int endOffsetX = (int)Module1.RoundHalfUp(normal.X);
-		*(int*)inout_lineEnd = *(int*)inout_lineEnd + endOffsetX;
-		*(int*)((byte*)inout_lineEnd + 4L) = *(int*)((byte*)inout_lineEnd + 4L) + endOffsetY;
+		int offsetY = (int)Module1.RoundHalfUp(normal.Y);
+		int offsetX = (int)Module1.RoundHalfUp(normal.X);
+		*(int*)inout_lineStart = *(int*)inout_lineStart + offsetX;
+		*(int*)((byte*)inout_lineStart + 4L) = *(int*)((byte*)inout_lineStart + 4L) + offsetY;
+		*(int*)inout_lineEnd = *(int*)inout_lineEnd + offsetX;
+		*(int*)((byte*)inout_lineEnd + 4L) = *(int*)((byte*)inout_lineEnd + 4L) + offsetY;
 	}
 
 	/// <summary>
